@@ -1,0 +1,1 @@
+// Placeholder so that the stand-in builds before its types are written.
