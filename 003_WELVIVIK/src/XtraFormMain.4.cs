@@ -7,7 +7,6 @@ using GarbeLio;
 using WELVIVIKSchema;
 using DbCommon;
 using DevExpress.XtraBars;
-using DBSessionManager;
 
 namespace WELVIVIK
 {
@@ -28,7 +27,7 @@ namespace WELVIVIK
                 {
                     this.CurrentSQLForm.Session = this.Session;
                 }
-                OracleSessionManager.Session = this.Session;
+                DBSessionManager.OracleSessionManager.Session = this.Session;
                 
                 // The running-SQL box is shown only while the active SQL form is busy; otherwise
                 // it is emptied and hidden, so script text never lingers from a session that is no
