@@ -3,7 +3,7 @@ using System.Data;
 using System.Collections.ObjectModel;
 namespace DbCommon
 {
-    public class ExecuteToFile
+    public partial class ExecuteToFile
     {
         public String FileType;
         public String FileName;

@@ -32,13 +32,13 @@ namespace DbCommon
 
             switch (type)
             {
-                case SQLEdit.CellEditorType.BLOBImage:
+                case SQLEdit.CellEditorType.Picture:
                     gv.FocusedColumn.ColumnEdit = repositoryItemPictureEdit;
                     break;
-                case SQLEdit.CellEditorType.CLOBText:
+                case SQLEdit.CellEditorType.Memo:
                     gv.FocusedColumn.ColumnEdit = repositoryItemMemoEdit;
                     break;
-                case SQLEdit.CellEditorType.Number:
+                case SQLEdit.CellEditorType.Calc:
                     gv.FocusedColumn.ColumnEdit = repositoryItemCalcEdit;
                     break;
                 case SQLEdit.CellEditorType.Date:
@@ -47,11 +47,11 @@ namespace DbCommon
                 case SQLEdit.CellEditorType.Time:
                     gv.FocusedColumn.ColumnEdit = repositoryItemTimeEdit;                    
                     break;
-                case SQLEdit.CellEditorType.Integer:
+                case SQLEdit.CellEditorType.Spin:
                     gv.FocusedColumn.ColumnEdit = repositoryItemSpinEdit;
                     break;
 
-                case SQLEdit.CellEditorType.ViewBlobToText:
+                case SQLEdit.CellEditorType.Text:
                     // The blob-to-text editor is allowed only on byte[] or string columns. For any
                     // other type a message is shown and the current editor stays.
                     if (columnType != "System.Byte[]" && columnType != "System.String")
@@ -60,7 +60,7 @@ namespace DbCommon
                     } 
                     else gv.FocusedColumn.ColumnEdit = repositoryItemButtonEditViewBlobToText;
                     break;
-                case SQLEdit.CellEditorType.ButtonEditDateTime:
+                case SQLEdit.CellEditorType.DateTime:
                     // The date button editor is allowed only on DateTime columns; other types keep
                     // their editor.
                     if (columnType != "System.DateTime")

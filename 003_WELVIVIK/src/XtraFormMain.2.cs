@@ -356,7 +356,7 @@ namespace WELVIVIK {
             // This can be raised from a worker thread, so the call is sent to the UI thread before
             // any control is touched.
             if (this.InvokeRequired) {
-                WorkStartHandler c = new WorkStartHandler(WorkStarted);
+                XtraFormSQL.WorkStartHandler c = new XtraFormSQL.WorkStartHandler(WorkStarted);
                 this.Invoke(c, new object[] { session, sql });
             } else {
                 // The session combo holds session keys as int values. Only the session selected
@@ -406,6 +406,8 @@ namespace WELVIVIK {
                 ShowLocalMessage(_Session.LastMessage.Message);
             }
         }
+
+        private delegate void ShowLocalMessageCallback(string msg);
 
         private void ShowLocalMessage(string msg) {
             if (this.InvokeRequired) {

@@ -329,7 +329,6 @@ namespace WELVIVIK
         private DevExpress.Utils.ImageCollection imageCollectionTab;
         private DevExpress.XtraBars.BarButtonItem barButtonItemSetupTimeout;
         private DevExpress.XtraBars.BarButtonItem barButtonItemSQLHistory;
-        private System.ComponentModel.IContainer components = null;
 
         public XtraFormMain()
         {

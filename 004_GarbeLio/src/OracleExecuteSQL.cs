@@ -579,7 +579,7 @@ namespace GarbeLio
             {
                 MasterDetailSQL mds = pmds.ChildMasterDetailSQLs[i];
                 string detail_table = "DetailTable" + mds.id;
-                count = mds.DataAdapter.Update(ds, detail_table);
+                count += mds.DataAdapter.Update(ds, detail_table);
                 DataRow[] Rows = ds.Tables[detail_table].GetErrors();
                 for (int r = 0; r < Rows.Length; r++)
                 {
@@ -640,7 +640,9 @@ namespace GarbeLio
                 Session.ConnectionState = ConnectionState.Executing;
                 Session.InitAutoRollback(auto_rollback_tm);
                 // ExistsParameter is part of the loop condition, so a command without parameters
-                // adds none. input_index picks which stored value set is bound.
+                // adds none. input_index picks which stored value set is bound; the reused
+                // command's parameters from the previous set are cleared first.
+                OracleCmd.Parameters.Clear();
                 for (int i = 0; SQLCmd.ExistsParameter && i < SQLCmd.OracleParameters.Count; i++)
                 {
                     OracleParameter param = new OracleParameter();
@@ -1294,7 +1296,7 @@ namespace GarbeLio
                                     xw.WriteValue(values[i]);
                                 else
                                 {
-                                    string fixString = string.Format("{{{0}:{1}}}", i, SetupFile.Setup.DateTimeFormatString);
+                                    string fixString = string.Format("{{0:{0}}}", SetupFile.Setup.DateTimeFormatString);
                                     xw.WriteString(string.Format(fixString, values[i]));
                                 }
                             }
@@ -1791,7 +1793,7 @@ namespace GarbeLio
                             Session.LastMessage.Message = string.Format("{0:N0} rows", fetchCnt);
                         }
                     }
-                    if (SQLCmd.DetailCount > 0 && callBackCnt > 0)
+                    if (bMaxRow && SQLCmd.DetailCount > 0 && callBackCnt > 0)
                     {
                         GetDetailData(SQLCmd.MasterDetailSQL, iFetch);
                     }

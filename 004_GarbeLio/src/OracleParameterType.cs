@@ -18,9 +18,9 @@ namespace GarbeLio
                     return OracleDbType.Boolean;
                 case InputType.Integer:
                     return OracleDbType.Integer;
-                case InputType.Double:
+                case InputType.Number:
                     return OracleDbType.Double;
-                case InputType.DateTime:
+                case InputType.Date:
                     return OracleDbType.DateTime;
                 case InputType.String:
                     return OracleDbType.VarChar;

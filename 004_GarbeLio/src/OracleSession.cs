@@ -535,11 +535,9 @@ namespace GarbeLio
             this.SavePoints.TotalSavePoint.UpdateCount -= this.SavePoints[savePoint].UpdateCount;
             this.SavePoints.TotalSavePoint.DeleteCount -= this.SavePoints[savePoint].DeleteCount;
 
-            SavePoints.Remove(this.SavePoints[savePoint]);
-
             int i, index = -1;
 
-            for (i = 0; i < this.SqlExecuteHistorys.Count; i++)
+            for (i = 0; i < this.SavePoints.Count; i++)
             {
                 if (SavePoints[i].PointName == savePoint)
                 {
@@ -548,9 +546,11 @@ namespace GarbeLio
                 }
             }
 
+            SavePoints.Remove(this.SavePoints[savePoint]);
+
             if (index == -1) return;
 
-            for (i = this.SqlExecuteHistorys.Count; i <= index; i--)
+            for (i = this.SqlExecuteHistorys.Count - 1; i >= index; i--)
             {
                 this.SqlExecuteHistorys.RemoveAt(i);
             }

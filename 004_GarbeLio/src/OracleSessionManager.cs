@@ -405,14 +405,14 @@ namespace GarbeLio
         
 		/// <summary>
 		/// Handler for the password dialog. It also updates the password of every open session
-		/// whose ServerID and UserID match.
+		/// whose ServiceID and UserID match.
 		/// </summary>
 		public void ChangedPassword(string Password, string ServiceID, string UserID)
 		{
 			this.NewPassword = Password;
 			for (int i = 0; i < this.Sessions.Count; i++)
 			{
-				if (ServiceID == this.Sessions[i].ServerID && UserID == this.Sessions[i].UserID)
+				if (ServiceID == this.Sessions[i].ServiceID && UserID == this.Sessions[i].UserID)
 				{
 					this.Sessions[i].Password = Password;
 				}
@@ -586,7 +586,7 @@ namespace GarbeLio
 				if (oe.Code == 28001)
 				{
 					//비밀번호가 만료 되었습니다.
-					using(XtraFormChangePassword XFCP = new XtraFormChangePassword(con, os.ServerID, os.UserID, true))
+					using(XtraFormChangePassword XFCP = new XtraFormChangePassword(con, os.ServiceID, os.UserID, true))
 					{
 						XFCP.PasswordCheanged += new GarbeLio.XtraFormChangePassword.PasswordCheangedHandler(ChangedPassword);
 						if (XFCP.ShowDialog(this.ParentForm) == DialogResult.Cancel) return this.OracleCode;
@@ -759,7 +759,7 @@ namespace GarbeLio
 		/// </summary>
 		public bool CloseSession(OracleSession session)
 		{
-			if (this.Session.ConnectionState == System.Data.ConnectionState.Executing)
+			if (session.ConnectionState == System.Data.ConnectionState.Executing)
 			{
 				DialogResult dr = XtraMessageBox.Show(this.ParentForm, "작업이 진행중 입니다.", this.Session.SessionName, MessageBoxButtons.OK, MessageBoxIcon.Information);
 				return false;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 
 using I4EditLib;
-using SQLEdit.SetupFile;
 using ActiproSoftware.SyntaxEditor;
 
 using DbCommon;
@@ -225,7 +224,7 @@ namespace GarbeLio
 
 			SessionManager.StatusMessage = "전체 SQL을 실행 중 입니다.";
 			// Marks left by a previous run are removed before the new statements are marked.
-			Setup.ExecuteLineMarkClear(i4Edit);
+			SQLEdit.SetupFile.Setup.ExecuteLineMarkClear(i4Edit);
 
 			try
 			{
@@ -242,7 +241,7 @@ namespace GarbeLio
 						{
 							xtraUserControlSQLExecStatus.AddSQL(command);
 
-							Setup.ExecuteLineMarking(i4Edit, command.StartOffset);						
+							SQLEdit.SetupFile.Setup.ExecuteLineMarking(i4Edit, command.StartOffset);						
 						}
 						if(command.CommandType == SQLCommandType.Desc)
 						{   
@@ -330,7 +329,7 @@ namespace GarbeLio
 						}
 					}
 					commands.ProInputCnt++;
-				} while(commands.ProInputCnt < commands.Commands[0].ParameterValueCount);
+				} while(commands.ProInputCnt < commands.ParameterValueCount);
 			}
 			finally
 			{
@@ -419,7 +418,7 @@ namespace GarbeLio
 						SessionManager.StatusMessage = "SQL을 실행을 완료했습니다. 작업상태창의 결과를 확인하세요.";
 					i4Edit.ReadOnly = false;
 				}
-				Setup.ExecuteLineMarkClear(i4Edit);
+				SQLEdit.SetupFile.Setup.ExecuteLineMarkClear(i4Edit);
 			}
 		}
 
@@ -516,7 +515,6 @@ namespace GarbeLio
 			FormShowCustomTable frm = new FormShowCustomTable(schemas.SchemaTable);
 			frm.Show(this);
 		}
-		public delegate void ShowOracleGridResultCallback(OracleSQLResult SQLResult);
 		private void ShowOracleGridResult(OracleSQLResult SQLResult)
 		{
 			// Can be called from a non-UI thread; the call is marshalled to the form's thread
@@ -573,7 +571,6 @@ namespace GarbeLio
 				ResultTabSelected?.Invoke(SQLResult);
 			}
 		}
-		public delegate void RefreshOracleGridResultCallback(OracleSQLResult SQLResult);
 		private void RefreshOracleGridResult(OracleSQLResult SQLResult)
 		{
 			if (this.InvokeRequired)

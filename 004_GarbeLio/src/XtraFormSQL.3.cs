@@ -12,7 +12,6 @@ using DbCommon;
 using GarbeLio.SQLExecStatus;
 using WELVIVIKSchema;
 using I4EditLib;
-using SQLEdit.SetupFile;
 using SQLEdit;
 
 using DevExpress.XtraBars;
@@ -360,13 +359,14 @@ namespace GarbeLio
             if (sqlCommand.IsMultiParameter)
             {
                 xtraSql = xtraUserControlSQLExecStatus;
+                xtraUserControlSQLExecStatus.AddSQL(sqlCommand);
             }
 
             int numberWork = 0;
             long total_affected_rows = 0;
             long total_execute_time = 0;
 
-            Setup.ExecuteLineMarking((ActiproSoftware.SyntaxEditor.SyntaxEditor)i4Edit, sqlCommand.StartOffset);
+            SQLEdit.SetupFile.Setup.ExecuteLineMarking((ActiproSoftware.SyntaxEditor.SyntaxEditor)i4Edit, sqlCommand.StartOffset);
             
             try
             {
@@ -377,7 +377,7 @@ namespace GarbeLio
                     oracleExecSQL.select_timeout = Convert.ToInt32(sqlCommand.Timeout.Select);
                     oracleExecSQL.insert_timeout = Convert.ToInt32(sqlCommand.Timeout.Insert);
                     oracleExecSQL.update_timeout = Convert.ToInt32(sqlCommand.Timeout.Update);
-                    oracleExecSQL.delete_timeout = Convert.ToInt32(sqlCommand.Timeout.Select);
+                    oracleExecSQL.delete_timeout = Convert.ToInt32(sqlCommand.Timeout.Delete);
                     oracleExecSQL.auto_rollback_tm = Convert.ToInt32(sqlCommand.Timeout.AutoRollback);
 
                     oracleExecSQL.OracleSQLResult = oracleSQLResult;
@@ -487,7 +487,7 @@ namespace GarbeLio
 
                 WorkCompleted(Session);
 
-                Setup.ExecuteLineMarkClear((ActiproSoftware.SyntaxEditor.SyntaxEditor)i4Edit);
+                SQLEdit.SetupFile.Setup.ExecuteLineMarkClear((ActiproSoftware.SyntaxEditor.SyntaxEditor)i4Edit);
 
                 ((I4EditComponent)i4Edit).ReadOnly = false;
 
@@ -582,9 +582,8 @@ namespace GarbeLio
                     {
                         Session.SqlExecuteHistorys.Clear();
                     }
-                    // errMsg is never filled before this point, so the status shows the message of
-                    // a new ErrorMessage.
-                    SessionManager.StatusMessage = errMsg.Message;
+                    // The status shows the message that Update left in the session.
+                    SessionManager.StatusMessage = Session.LastMessage.Message;
                     return;
                 }
                 else if (sqlCommand.CommandType == SQLCommandType.ROLLBACK)
@@ -593,7 +592,7 @@ namespace GarbeLio
                     {
                         Session.SqlExecuteHistorys.Clear();
                     }
-                    SessionManager.StatusMessage = errMsg.Message;
+                    SessionManager.StatusMessage = Session.LastMessage.Message;
                     return;
                 }
 

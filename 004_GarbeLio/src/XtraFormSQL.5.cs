@@ -316,7 +316,7 @@ namespace GarbeLio
 
         private void barButtonItemGridColumnEditCalc_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            this.CurrentOracleSQLResult.GridResultControl.SetColumnEditor(CellEditorType.CalcEdit);
+            this.CurrentOracleSQLResult.GridResultControl.SetColumnEditor(CellEditorType.Calc);
         }
 
         private void barButtonItemGridColumnEditDate_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -341,7 +341,7 @@ namespace GarbeLio
  
         private void barButtonItemGridColumnEditText_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            this.CurrentOracleSQLResult.GridResultControl.SetColumnEditor(CellEditorType.TextEdit);
+            this.CurrentOracleSQLResult.GridResultControl.SetColumnEditor(CellEditorType.Text);
         }
         
  

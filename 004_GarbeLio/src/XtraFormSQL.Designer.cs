@@ -1458,7 +1458,7 @@ namespace GarbeLio {
             this.Name = "XtraFormSQL";
             this.Text = "XtraFormSQL";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.XtraFormSQL_FormClosing);
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.XtraFormSQL_FormClosed);
+            base.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.XtraFormSQL_FormClosed);
             this.Load += new System.EventHandler(this.XtraFormSQL_Load);
             this.Resize += new System.EventHandler(this.XtraFormSQL_Resize);
             ((System.ComponentModel.ISupportInitialize)(this.panelControlResult)).EndInit();

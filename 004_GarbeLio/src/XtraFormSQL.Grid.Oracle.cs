@@ -122,7 +122,7 @@ namespace GarbeLio
                     SQLRun.select_timeout = System.Convert.ToInt32(osc.Timeout.Select);
                     SQLRun.insert_timeout = System.Convert.ToInt32(osc.Timeout.Insert);
                     SQLRun.update_timeout = System.Convert.ToInt32(osc.Timeout.Update);
-                    SQLRun.delete_timeout = System.Convert.ToInt32(osc.Timeout.Select);
+                    SQLRun.delete_timeout = System.Convert.ToInt32(osc.Timeout.Delete);
                     SQLRun.auto_rollback_tm = System.Convert.ToInt32(osc.Timeout.AutoRollback);
 
                     SQLRun.OracleSQLResult = SQLResult;
@@ -172,7 +172,7 @@ namespace GarbeLio
                         SQLRun.select_timeout = System.Convert.ToInt32(osc.Timeout.Select);
                         SQLRun.insert_timeout = System.Convert.ToInt32(osc.Timeout.Insert);
                         SQLRun.update_timeout = System.Convert.ToInt32(osc.Timeout.Update);
-                        SQLRun.delete_timeout = System.Convert.ToInt32(osc.Timeout.Select);
+                        SQLRun.delete_timeout = System.Convert.ToInt32(osc.Timeout.Delete);
                         SQLRun.auto_rollback_tm = System.Convert.ToInt32(osc.Timeout.AutoRollback);
 
                         SQLRun.OracleSQLResult = SQLResult;
@@ -682,7 +682,7 @@ namespace GarbeLio
             WELVIVIKSchema.ObjectTypeParser otp = new ObjectTypeParser(ti.table_id, conn_string);
 
             // The popup opens only for a known object type or a database link.
-            if (!(otp.ObjectInfo.Object_Type != WELVIVIKSchema.OracleObjectType.Unknown &&
+            if ((otp.ObjectInfo.Object_Type != WELVIVIKSchema.OracleObjectType.Unknown &&
                 otp.ObjectInfo.Object_Type != WELVIVIKSchema.OracleObjectType.Others) ||
                 otp.ObjectInfo.Object_Type == WELVIVIKSchema.OracleObjectType.Database_link)
             {
@@ -845,7 +845,7 @@ namespace GarbeLio
         public bool CloseGrid(OracleSQLResult SQLResult)
         {
 
-            if (this.IsGridWorking)
+            if (SQLResult != null && SQLResult.ExecuteSQL.IsWorking && SQLResult.ExecuteSQL.Connection.State != ConnectionState.Closed)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show(ParentForm, "작업중인 그리드는 닫을 수 없습니다.",
                     ParentForm.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -40,7 +40,6 @@ namespace GarbeLio
         private WeakReference wr_SessionManager;
         private string lastMessage = string.Empty;
         private int work_count = 0;
-        private enum ResultSelectType { Explain, Status, Grid };
 
         private DevExpress.XtraBars.BarCheckItem PreviousCheckItem = null;
         private System.Collections.ObjectModel.Collection<DevExpress.XtraBars.BarShortcut> GridShortCuts = new System.Collections.ObjectModel.Collection<DevExpress.XtraBars.BarShortcut>();
@@ -215,7 +214,6 @@ namespace GarbeLio
 
         #region Editor Event
 
-        public delegate void EditorClosedEventHandler(XtraFormSQL frm_Editor);
         /// <summary>
         /// 자식폼이 닫힐때
         /// </summary>
@@ -359,16 +357,12 @@ namespace GarbeLio
 
         #region 폼 이벤트 정의
 
-        public delegate void WorkStartHandler();
         public event WorkStartHandler WorkStarted;
 
-        public delegate void WorkCompleteHandler(bool result);
         public event WorkCompleteHandler WorkCompleted;
 
-        public delegate void ResultTabSelectedHandler(OracleSQLResult result);
         public event ResultTabSelectedHandler ResultTabSelected;
 
-        public delegate void ShowTableDescHandler(string tableName);
         public event ShowTableDescHandler ShowTableDesc;
 
 
@@ -385,7 +379,6 @@ namespace GarbeLio
         /// <summary>
         /// 메시지 박스 표시여부
         /// </summary>
-        public delegate void MessageBoxHandler(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon);
         public event MessageBoxHandler MessageBox;
         /// <summary>
         /// MessageBox is called without a null check, so this throws if nobody has subscribed.
@@ -462,7 +455,6 @@ namespace GarbeLio
         /// EditMode가 바뀔때 발생
         /// </summary>
         /// <param name="editMode">(bool)수정가능여부</param>
-        public delegate void GridEditModeHandler(bool editMode);
         public event GridEditModeHandler Grid_EditMode;
 
         #region 프로퍼티

@@ -368,7 +368,7 @@ namespace GarbeLio.Code
                 {
                     CodeTable other_table = CodeQuery.GetQuery(Session.ServerID, other_column.TableOwner, other_column.TableName);
                     if (other_table == null)
-                        other_table = new CodeTable(other_columns.TableOwner);
+                        other_table = new CodeTable(other_column.TableName);
                 
                     // An existing entry with the same column name is removed first, so a save
                     // replaces that table's query instead of adding a second one.

@@ -328,7 +328,7 @@ namespace GarbeLio.Explainplan
         {
             OracleSQLCommand sqlCmd = new OracleSQLCommand(Editor,false);
 
-            if (sqlCmd.CommandType == CommandTypes.SyntaxError || sqlCmd.CommandType == CommandTypes.DataPump) return false;
+            if (sqlCmd.CommandType == SQLCommandType.Error || sqlCmd.CommandType == SQLCommandType.None) return false;
 
             try
             {
