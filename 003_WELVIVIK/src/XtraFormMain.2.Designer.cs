@@ -140,6 +140,10 @@ namespace WELVIVIK
             this.barButtonItemCreateDMLMearge = new DevExpress.XtraBars.BarButtonItem();
             this.barSubItemTool = new DevExpress.XtraBars.BarSubItem();
             this.barButtonItemCopyFileName = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemSavePoint = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemSchemaBrowser = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemObjectBrowser = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemLocalSchemaRegister = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemCopyFullFileName = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemViewInExplorer = new DevExpress.XtraBars.BarButtonItem();
             this.barSubItemWindow = new DevExpress.XtraBars.BarSubItem();
@@ -353,9 +357,13 @@ namespace WELVIVIK
             this.barStaticItemOffset,
             this.barButtonItemExecuteExplainPlanInSameSession,
             this.barButtonItemSetupTimeout,
-            this.barButtonItemSQLHistory});
+            this.barButtonItemSQLHistory,
+            this.barButtonItemSavePoint,
+            this.barButtonItemSchemaBrowser,
+            this.barButtonItemObjectBrowser,
+            this.barButtonItemLocalSchemaRegister});
             this.barManagerMain.MainMenu = this.barMainMenu;
-            this.barManagerMain.MaxItemId = 154;
+            this.barManagerMain.MaxItemId = 158;
             this.barManagerMain.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
             this.repositoryItemSpinEditTabsize,
             this.repositoryItemColorEditIndentGuideLineColor,
@@ -511,6 +519,7 @@ namespace WELVIVIK
             this.barButtonItemStop.Glyph = ((System.Drawing.Image)(resources.GetObject("barButtonItemStop.Glyph")));
             this.barButtonItemStop.Id = 13;
             this.barButtonItemStop.Name = "barButtonItemStop";
+            this.barButtonItemStop.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemStop_ItemClick);
             // 
             // barButtonItemExecuteExplainPlanInSameSession
             // 
@@ -1377,8 +1386,16 @@ namespace WELVIVIK
             new DevExpress.XtraBars.LinkPersistInfo(this.barEditItemSessions),
             new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItemCommit, true),
             new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItemSessionRollback),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItemSavePoint),
             new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItemChangePassword, true)});
             this.barSubItemSession.Name = "barSubItemSession";
+            // 
+            // barButtonItemSavePoint
+            // 
+            this.barButtonItemSavePoint.Caption = "Save Point";
+            this.barButtonItemSavePoint.Id = 154;
+            this.barButtonItemSavePoint.Name = "barButtonItemSavePoint";
+            this.barButtonItemSavePoint.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemSavePoint_ItemClick);
             // 
             // barButtonItemChangePassword
             // 
@@ -1488,8 +1505,32 @@ namespace WELVIVIK
             this.barSubItemTool.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
             new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItemCopyFileName),
             new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItemCopyFullFileName),
-            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItemViewInExplorer, true)});
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItemViewInExplorer, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItemSchemaBrowser, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItemObjectBrowser),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItemLocalSchemaRegister)});
             this.barSubItemTool.Name = "barSubItemTool";
+            // 
+            // barButtonItemSchemaBrowser
+            // 
+            this.barButtonItemSchemaBrowser.Caption = "&Schema Browser";
+            this.barButtonItemSchemaBrowser.Id = 155;
+            this.barButtonItemSchemaBrowser.Name = "barButtonItemSchemaBrowser";
+            this.barButtonItemSchemaBrowser.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemSchemaBrowser_ItemClick);
+            // 
+            // barButtonItemObjectBrowser
+            // 
+            this.barButtonItemObjectBrowser.Caption = "&Object Browser";
+            this.barButtonItemObjectBrowser.Id = 156;
+            this.barButtonItemObjectBrowser.Name = "barButtonItemObjectBrowser";
+            this.barButtonItemObjectBrowser.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemObjectBrowser_ItemClick);
+            // 
+            // barButtonItemLocalSchemaRegister
+            // 
+            this.barButtonItemLocalSchemaRegister.Caption = "&Register Local Schema";
+            this.barButtonItemLocalSchemaRegister.Id = 157;
+            this.barButtonItemLocalSchemaRegister.Name = "barButtonItemLocalSchemaRegister";
+            this.barButtonItemLocalSchemaRegister.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemLocalSchemaRegister_ItemClick);
             // 
             // barButtonItemCopyFileName
             // 

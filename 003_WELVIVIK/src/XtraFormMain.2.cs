@@ -204,6 +204,7 @@ namespace WELVIVIK {
                 frmSQL.WorkStarted += new XtraFormSQL.WorkStartHandler(WorkStarted);
                 frmSQL.WorkCompleted += new XtraFormSQL.WorkCompleteHandler(WorkCompleted);
                 frmSQL.Reconnect += new XtraFormErrorMessage.ReconnectHandler(DBSessionManager.OracleSessionManager.Reconnection);
+                frmSQL.MessageBox += new XtraFormSQL.MessageBoxHandler(SQLFormMessageBox);
 
                 frmSQL.Editor.EditorInit(this.editOptions);
 
@@ -339,6 +340,17 @@ namespace WELVIVIK {
         private void GridFocusedColumnChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedColumnChangedEventArgs e) {
         }
 
+
+        /// <summary>
+        /// Shows a SQL window's message over the main window, on the UI thread.
+        /// </summary>
+        private void SQLFormMessageBox(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) {
+            if (this.InvokeRequired) {
+                this.Invoke(new XtraFormSQL.MessageBoxHandler(SQLFormMessageBox), new object[] { text, caption, buttons, icon });
+            } else {
+                XtraMessageBox.Show(this, text, caption, buttons, icon);
+            }
+        }
 
         private void SQLFormClosed(object sender, FormClosedEventArgs e) {
             // CurrentForm is cleared only when the closed window was the current one.
@@ -555,7 +567,7 @@ namespace WELVIVIK {
         private bool flogin_DbConnected(Form login_form, DbServerType db_type, string server_group_cd, string server_id, string server_caption, ConnectionType connection_type, string service_name, string host, Int16 port, string home, ConnectionProtocol protocol, string UserID, string Password, DBUserConnectionType dba, int timeout, int WinColor) {
             if (db_type == DbServerType.Oracle) {
                 if (DBSessionManager.OracleSessionManager.NewConnection(login_form, server_group_cd, server_id, server_caption, connection_type, service_name, host, port, home, protocol, UserID, Password, dba, timeout, WinColor) != 0) return false;
-            } else if (db_type == DbServerType.MSSQL) {
+            } else if (db_type == DbServerType.SQLServer) {
             } else if (db_type == DbServerType.MSAccess) {
             } else return false;
 
@@ -591,7 +603,7 @@ namespace WELVIVIK {
         private bool flogin_DbConnecteTest(DbServerType db_type, ConnectionType connection_type, string service_name, string host, Int16 port, string home, ConnectionProtocol protocol, string UserID, string Password, DBUserConnectionType dba) {
             if (db_type == DbServerType.Oracle) {
                 if (!DBSessionManager.OracleSessionManager.TestConnection(connection_type, service_name, host, port, home, protocol, UserID, Password, dba)) return false;
-            } else if (db_type == DbServerType.MSSQL) {
+            } else if (db_type == DbServerType.SQLServer) {
             }
 
             return true;

@@ -134,6 +134,64 @@ namespace WELVIVIK
 
         private void barButtonItemFileCloseAll_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
+            if (CurrentDBType != Db.Define.DbServerType.Oracle) return;
+            foreach (Form child in this.MdiChildren)
+            {
+                if (child is XtraFormSQL) child.Close();
+            }
+        }
+
+        /// <summary>
+        /// Sets a save point in the current SQL window's session.
+        /// </summary>
+        private void barButtonItemSavePoint_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            if (!CheckSessionStatus()) return;
+            if (CurrentDBType == Db.Define.DbServerType.Oracle) CurrentSQLForm.OracleSavePoint();
+        }
+
+        /// <summary>
+        /// Opens the schema browser on the current session's server and user.
+        /// </summary>
+        private void barButtonItemSchemaBrowser_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            if (Session == null) return;
+            Devart.Data.Oracle.OracleConnectionStringBuilder builder = new Devart.Data.Oracle.OracleConnectionStringBuilder(Session.Connection.ConnectionString);
+            builder.Password = Session.Password;
+            WELVIVIKSchema.Browser.XtraFormSchemaBrowser browser = new WELVIVIKSchema.Browser.XtraFormSchemaBrowser(Session.SessionName);
+            if (browser.Init(builder.ConnectionString)) browser.Show(this);
+            else browser.Dispose();
+        }
+
+        /// <summary>
+        /// Opens the object browser on the current session's connection.
+        /// </summary>
+        private void barButtonItemObjectBrowser_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            if (Session == null) return;
+            WELVIVIKSchema.ObjectBrowser.XtraFormObjectBrowser browser = new WELVIVIKSchema.ObjectBrowser.XtraFormObjectBrowser(Session.SessionName, Session.Connection, Session.UserID, null, false, false);
+            browser.Show(this);
+        }
+
+        /// <summary>
+        /// Registers every object of the current session's user in the local schema cache.
+        /// </summary>
+        private void barButtonItemLocalSchemaRegister_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            if (Session == null) return;
+            using (WELVIVIKSchema.Local.XtraFormOracleLocalSchemaRegister f = new WELVIVIKSchema.Local.XtraFormOracleLocalSchemaRegister(Session.Connection, Session.ServerID, Session.UserID))
+            {
+                f.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// Cancels the statement running in the current SQL window, as Esc does there.
+        /// </summary>
+        private void barButtonItemStop_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            if (CurrentSQLForm != null)
+                CurrentSQLForm.CancelOracleSQL();
         }
 
         private void barButtonItemFileFTPOpen_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

@@ -149,7 +149,7 @@ namespace WELVIVIK
         {
             if (this.CurrentSQLForm != null)
             {
-                this.CurrentSQLForm.ShowMode = EditorShowMode.Split;
+                this.CurrentSQLForm.ShowMode = EditorShowMode.Both;
                 this.barButtonItemFullEditor.Down = false;
                 this.barButtonItemSplitWindow.Down = true;
                 this.barButtonItemFullGrid.Down = false;
@@ -314,6 +314,8 @@ namespace WELVIVIK
         /// </summary>
         private void barButtonItemAboutWELVIVIK_ItemClick(object sender, ItemClickEventArgs e)
         {
+            DevExpress.XtraEditors.XtraMessageBox.Show(this, string.Format("{0}\r\nVersion {1}", this.Text,
+                System.Reflection.Assembly.GetExecutingAssembly().GetName().Version), "About", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         /// <summary>

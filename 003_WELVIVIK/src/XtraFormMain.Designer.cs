@@ -297,15 +297,15 @@ namespace WELVIVIK
                 DML DataManipulation = new DML();
 
                 string sqlString = string.Empty;
-                if (sType == SQLCommandType.SelectCommand)
+                if (sType == SQLCommandType.SELECT)
                     sqlString = DataManipulation.CreateSelect(Session.Connection, tinfo.table_id);
-                else if (sType == SQLCommandType.InsertCommand)
+                else if (sType == SQLCommandType.INSERT)
                     sqlString = DataManipulation.CreateInsert(Session.Connection, tinfo.table_id);
-                else if (sType == SQLCommandType.UpdateCommand)
+                else if (sType == SQLCommandType.UPDATE)
                     sqlString = DataManipulation.CreateUpdate(Session.Connection, tinfo.table_id);
-                else if (sType == SQLCommandType.DeleteCommand)
+                else if (sType == SQLCommandType.DELETE)
                     sqlString = DataManipulation.CreateDelete(Session.Connection, tinfo.table_id);
-                else if (sType == SQLCommandType.Merge)
+                else if (sType == SQLCommandType.MERGE)
                     sqlString = DataManipulation.CreateMerge(Session.Connection, tinfo.table_id);
 
                 if (sqlString != string.Empty)
@@ -326,27 +326,27 @@ namespace WELVIVIK
 
         private void barButtonItemCreateDMLSelect_ItemClick(object sender, ItemClickEventArgs e)
         {
-            CreateDML(SQLCommandType.SelectCommand);
+            CreateDML(SQLCommandType.SELECT);
         }
 
         private void barButtonItemCreateDMLInsert_ItemClick(object sender, ItemClickEventArgs e)
         {
-            CreateDML(SQLCommandType.InsertCommand);
+            CreateDML(SQLCommandType.INSERT);
         }
 
         private void barButtonItemCreateDMLUpdate_ItemClick(object sender, ItemClickEventArgs e)
         {
-            CreateDML(SQLCommandType.UpdateCommand);
+            CreateDML(SQLCommandType.UPDATE);
         }
 
         private void barButtonItemCreateDMLDelete_ItemClick(object sender, ItemClickEventArgs e)
         {
-            CreateDML(SQLCommandType.DeleteCommand);
+            CreateDML(SQLCommandType.DELETE);
         }
 
         private void barButtonItemCreateDMLMearge_ItemClick(object sender, ItemClickEventArgs e)
         {
-            CreateDML(SQLCommandType.Merge);
+            CreateDML(SQLCommandType.MERGE);
         }
 
 
@@ -355,13 +355,13 @@ namespace WELVIVIK
         #region Execute
         private void barButtonItemExecuteExplainPlan_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (CurrentDBType== Common.Define.DbServerType.ORACLE && CurrentSQLForm != null && Session != null)
+            if (CurrentDBType== Common.Define.DbServerType.Oracle && CurrentSQLForm != null && Session != null)
                 CurrentSQLForm.GetOracleExplainPlan();
         }
 
         private void barButtonItemExecuteExplainPlanInSameSession_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (CurrentDBType == Common.Define.DbServerType.ORACLE && CurrentSQLForm != null && Session != null)
+            if (CurrentDBType == Common.Define.DbServerType.Oracle && CurrentSQLForm != null && Session != null)
                 CurrentSQLForm.GetOracleExplainPlan(true);
 
         }

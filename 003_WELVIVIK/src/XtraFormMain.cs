@@ -112,7 +112,7 @@ namespace WELVIVIK
                 // No form has ever been made current, so there is no connection type to report.
                 if (wr_CurrentSQLForm == null)
                 {
-                    return Common.Define.DbServerType.NONE;
+                    return Common.Define.DbServerType.Unknow;
                 }
                 else
                 {
@@ -120,11 +120,11 @@ namespace WELVIVIK
                     // (null) also fails the is-test and falls through to NONE.
                     if (wr_CurrentSQLForm.Target is GarbeLio.XtraFormSQL)
                     {
-                        return Common.Define.DbServerType.ORACLE;
+                        return Common.Define.DbServerType.Oracle;
                     }
                     else
                     {
-                        return Common.Define.DbServerType.NONE;
+                        return Common.Define.DbServerType.Unknow;
                     }
                 }
             }
@@ -318,6 +318,10 @@ namespace WELVIVIK
         private DevExpress.XtraBars.BarSubItem barSubItemFileType;
         private DevExpress.XtraBars.BarSubItem barSubItemTool;
         private DevExpress.XtraBars.BarButtonItem barButtonItemCopyFileName;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemSavePoint;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemSchemaBrowser;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemObjectBrowser;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemLocalSchemaRegister;
         private DevExpress.XtraBars.BarButtonItem barButtonItemCopyFullFileName;
         private DevExpress.XtraBars.BarButtonItem barButtonItemViewInExplorer;
         private DevExpress.XtraBars.BarButtonItem barButtonItemReadOnly;

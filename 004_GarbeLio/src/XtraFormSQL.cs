@@ -309,6 +309,7 @@ namespace GarbeLio
             set
             {
                 wr_session = new WeakReference(value);
+                xtraUserControlSQLExecStatus.Session = value;
             }
         }
 

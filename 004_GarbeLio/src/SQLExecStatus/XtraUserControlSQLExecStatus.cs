@@ -43,6 +43,7 @@ namespace GarbeLio.SQLExecStatus
         private DevExpress.XtraBars.BarButtonItem barButtonItemPrint;
         private DevExpress.XtraBars.BarButtonItem barButtonItemBestFit;
         private DevExpress.XtraBars.BarButtonItem barButtonItemSave;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemClear;
         private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit repositoryItemButtonEditSQL;
         private DevExpress.XtraGrid.Columns.GridColumn colRUN_TIME;
         private DevExpress.XtraBars.BarStaticItem barStaticItemTotalCnt;
@@ -351,6 +352,7 @@ namespace GarbeLio.SQLExecStatus
             this.barStaticItemError = new DevExpress.XtraBars.BarStaticItem();
             this.barButtonItemPrint = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemSave = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemClear = new DevExpress.XtraBars.BarButtonItem();
             this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
@@ -526,8 +528,9 @@ namespace GarbeLio.SQLExecStatus
             this.barButtonItemSave,
             this.barStaticItemTotalCnt,
             this.barStaticItemSuccess,
-            this.barStaticItemError});
-            this.barManagerStatus.MaxItemId = 10;
+            this.barStaticItemError,
+            this.barButtonItemClear});
+            this.barManagerStatus.MaxItemId = 11;
             this.barManagerStatus.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
             this.repositoryItemProgressBarStatus});
             this.barManagerStatus.StatusBar = this.bar3;
@@ -546,7 +549,8 @@ namespace GarbeLio.SQLExecStatus
             new DevExpress.XtraBars.LinkPersistInfo(this.barStaticItemSuccess),
             new DevExpress.XtraBars.LinkPersistInfo(this.barStaticItemError),
             new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItemPrint, true),
-            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItemSave)});
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItemSave),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItemClear)});
             this.bar3.OptionsBar.AllowQuickCustomization = false;
             this.bar3.OptionsBar.DrawDragBorder = false;
             this.bar3.OptionsBar.UseWholeRow = true;
@@ -629,6 +633,13 @@ namespace GarbeLio.SQLExecStatus
             this.barButtonItemSave.Id = 5;
             this.barButtonItemSave.Name = "barButtonItemSave";
             this.barButtonItemSave.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemSave_ItemClick);
+            // 
+            // barButtonItemClear
+            // 
+            this.barButtonItemClear.Caption = "Clear";
+            this.barButtonItemClear.Id = 10;
+            this.barButtonItemClear.Name = "barButtonItemClear";
+            this.barButtonItemClear.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemClear_ItemClick);
             // 
             // barDockControlTop
             // 
