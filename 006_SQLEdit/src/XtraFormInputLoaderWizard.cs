@@ -592,7 +592,7 @@ namespace SQLEdit
                                 {
                                     if (DataTableTemp.Columns[inputVar].DataType.Equals(typeof(System.DateTime)))
                                         row[inputVar] = DateTime.ParseExact(arrLine[file_column].Trim(), format, cultureInfo, System.Globalization.DateTimeStyles.None);
-                                    else if (DataTablePreview.Columns[inputVar].DataType.Equals(typeof(System.Double)))
+                                    else if (DataTableTemp.Columns[inputVar].DataType.Equals(typeof(System.Double)))
                                     {
                                         if (arrLine[file_column].Trim() == string.Empty) row[inputVar] = DBNull.Value;
                                         else row[inputVar] = arrLine[file_column];
@@ -636,7 +636,7 @@ namespace SQLEdit
                                         if (line.Length > begin)
                                         {
                                             s = checkEditTrim.Checked ? line.Substring(begin).Trim() : line.Substring(begin);
-                                            if (DataTablePreview.Columns[inputVar].DataType.Equals(typeof(System.DateTime)))
+                                            if (DataTableTemp.Columns[inputVar].DataType.Equals(typeof(System.DateTime)))
                                                 row[inputVar] = DateTime.ParseExact(s.Trim(), format, cultureInfo, System.Globalization.DateTimeStyles.None);
                                             else
                                                 row[inputVar] = s;
@@ -645,7 +645,7 @@ namespace SQLEdit
                                     else
                                     {
                                         s = checkEditTrim.Checked ? line.Substring(begin, end - begin).Trim() : line.Substring(begin, end - begin);
-                                        if (DataTablePreview.Columns[inputVar].DataType.Equals(typeof(System.DateTime)))
+                                        if (DataTableTemp.Columns[inputVar].DataType.Equals(typeof(System.DateTime)))
                                             row[inputVar] = DateTime.ParseExact(s.Trim(), format, cultureInfo, System.Globalization.DateTimeStyles.None);
                                         else
                                             row[inputVar] = s;

@@ -280,7 +280,7 @@ namespace SQLEdit
                 }
             }
             // Editor를 관리할 수 있는 BarItem 생성& PopupMenuEditor 추가
-            if (this.barManagerInput.Items.Count == 0)
+            if (this.popupMenuEditor.ItemLinks.Count == 0)
             {
                 Type tCellEditorType = Type.GetType("SQLEdit.CellEditorType", true);
                 string[] cellEditorTypes = Enum.GetNames(tCellEditorType);
@@ -422,14 +422,14 @@ namespace SQLEdit
             {
                 this.MuiltInputMode = false;
                 this.vGridControlInput.Focus();
-                ShowColumnType(this.gridViewInput.FocusedColumn);
+                ShowColumnType(this.vGridControlInput.FocusedRow);
             }
             else
             {
                 this.MuiltInputMode = true;
                 this.gridViewInput.Focus();
                 this.gridViewInput.BestFitColumns();
-                ShowColumnType(this.vGridControlInput.FocusedRow);
+                ShowColumnType(this.gridViewInput.FocusedColumn);
             }
         }
 
