@@ -16,7 +16,7 @@ namespace SQLEdit
         System.Collections.Hashtable names;
         public event CollectionChangeEventHandler CollectionChange;
         private bool SequenceBaseInput = false;
-        public Define.DbServerType DbType = Define.DbServerType.OLEDB;
+        public Common.Define.DbServerType DbType = Common.Define.DbServerType.OLEDB;
 
         public SqlInputParmaterCollection(bool SequenceBase)
         {

@@ -8,7 +8,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraEditors.Mask;
 using System.IO;
-using SetupFile;
 using I4EditLib;
 
 namespace SQLEdit
