@@ -470,7 +470,7 @@ namespace WELVIVIK {
                         // entry is skipped. An unsaved entry gets a new window holding its stored
                         // text.
                         if ((coll[i].NewFile == false) && (coll[i].DocumentFilename != null && coll[i].DocumentFilename.Length > 0)) {
-                            if (File.Exists(coll[i].DocumentFilename)) OpenCherrySQL(coll[i].DocumentFilename);
+                            if (System.IO.File.Exists(coll[i].DocumentFilename)) OpenCherrySQL(coll[i].DocumentFilename);
                             else continue;
                         } else {
                             XtraFormSQL frmSQL = OpenCherrySQL();
@@ -493,7 +493,7 @@ namespace WELVIVIK {
                 // existing files are ignored.
                 for (int i = 1 ; i < arguments.Length; i++) {
                     // 실행파일 인수로 선택된 파일이 존재 하는지 확인
-                    if (File.Exists(arguments[i])) {
+                    if (System.IO.File.Exists(arguments[i])) {
                         OpenCherrySQL(arguments[i]);
                     }
                 }

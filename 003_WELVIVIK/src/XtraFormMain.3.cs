@@ -265,7 +265,7 @@ namespace WELVIVIK
             if (CurrentEditor == null) return;
             string path, file;
             // Only the file-name part is offered as the default remote name.
-            Util.GetFileInfo(CurrentEditor.FileName, out path, out file);
+            Db.Util.GetFileInfo(CurrentEditor.FileName, out path, out file);
             using (XtraFormFtpOpen dFtpOpen = new XtraFormFtpOpen(FtpServers, editOptions, true, file))
             {
                 dFtpOpen.FtpSave += new XtraFormFtpOpen.FtpSaveHandler(this.FtpOpen_FtpSave);

@@ -245,7 +245,7 @@ namespace WELVIVIK
                         return;
                     }
                 }
-                ColumnGuide columnGuide = new ColumnGuide(ActiproSoftware.SyntaxEditor.ColumnGuideValueType.Absolute, pos,
+                ActiproSoftware.SyntaxEditor.ColumnGuide columnGuide = new ActiproSoftware.SyntaxEditor.ColumnGuide(ActiproSoftware.SyntaxEditor.ColumnGuideValueType.Absolute, pos,
                                                                 Color.RosyBrown, System.Drawing.Drawing2D.DashStyle.Dot);
                 editOptions.ColumnGuides.Add(columnGuide);
                 editOptions.ShowColumnGuide = barButtonItemEditorViewShowColumnGuideLine.Down = true;
@@ -576,12 +576,12 @@ namespace WELVIVIK
 
         private void barButtonItemAllowSchema_DownChanged(object sender, ItemClickEventArgs e)
         {
-            SetupFile.Setup.AllowSchema = barButtonItemAllowSchema.Down;
+            SQLEdit.SetupFile.Setup.AllowSchema = barButtonItemAllowSchema.Down;
         }
 
         private void barButtonItemMultiGrid_DownChanged(object sender, ItemClickEventArgs e)
         {
-            SetupFile.Setup.MultiGrid = barButtonItemMultiGrid.Down;
+            SQLEdit.SetupFile.Setup.MultiGrid = barButtonItemMultiGrid.Down;
         }
     }
 }

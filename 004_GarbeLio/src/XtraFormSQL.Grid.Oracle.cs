@@ -57,7 +57,7 @@ namespace GarbeLio
                         // The dialog can cancel the running SQL or reconnect; both handlers are
                         // wired before ShowDialog because the dialog is modal.
                         errorDialog.CancelSQL += new XtraFormErrorMessage.CancelOracleSQLHandler(CancelOracleSQL);
-                        errorDialog.Reconnect += new EventHandler(Reconnect);
+                        errorDialog.Reconnect += new XtraFormErrorMessage.ReconnectHandler(Reconnect);
 
                         errorDialog.ShowDialog(this.ParentForm);
                     }
@@ -112,8 +112,8 @@ namespace GarbeLio
                 // A plain Select or DML with parameter sets and no detail or multi-grid SQL reuses
                 // one executor. The first set runs with ExecuteSQL and later sets append with
                 // ExecuteAppendSQL, so every row ends up in one grid.
-                if ((osc.CommandType == DbCommon.SQLCommandType.Select ||
-                    osc.CommandType == DbCommon.SQLCommandType.DML) &&
+                if ((osc.CommandType == DbCommon.SQLCommandType.SELECT ||
+                    osc.CommandType == DbCommon.SQLCommandType.WITH) &&
                     osc.MasterDetailSQL.ChildMasterDetailSQLs.Count == 0 && 
                     !osc.IsMultiGrid &&
                     osc.IsMultiParameter)
@@ -193,8 +193,8 @@ namespace GarbeLio
 
                         // Non-row commands run with parameter sets are disposed at once. Their
                         // outcome is already in the status control, so they produce no tab.
-                        if ((osc.CommandType != DbCommon.SQLCommandType.Select &&
-                            osc.CommandType != DbCommon.SQLCommandType.DML) && osc.IsMultiParameter)
+                        if ((osc.CommandType != DbCommon.SQLCommandType.SELECT &&
+                            osc.CommandType != DbCommon.SQLCommandType.WITH) && osc.IsMultiParameter)
                             SQLRun.Dispose();
                         else
                             resultRun.Add(SQLRun);
@@ -271,8 +271,8 @@ namespace GarbeLio
                                 }
                             }
 
-                            if (SQLRun.SQLCommand.CommandType == DbCommon.SQLCommandType.Select ||
-                                SQLRun.SQLCommand.CommandType == DbCommon.SQLCommandType.DML)
+                            if (SQLRun.SQLCommand.CommandType == DbCommon.SQLCommandType.SELECT ||
+                                SQLRun.SQLCommand.CommandType == DbCommon.SQLCommandType.WITH)
                             {
                                 // A result that was reused from the current tab is refreshed in
                                 // place; otherwise a new tab is made with all the grid callbacks
@@ -653,8 +653,8 @@ namespace GarbeLio
                     xtraUserControlExplainPlan.BestFitColumns();
                 }
                 this.ResultSelectMode = ResultSelectType.ExplainPlan;
-                if (ShowMode != EditorShowMode.Normal)
-                    this.ShowMode = DbCommon.EditorShowMode.Normal;
+                if (ShowMode != EditorShowMode.Both)
+                    this.ShowMode = DbCommon.EditorShowMode.Both;
             }
             finally
             {

@@ -51,7 +51,7 @@ namespace SQLEdit
                 row["type"] = SqlInputParmater.GetInputType(clm.DataType).ToString();
                 // Date variables start with the configured default format, so they can parse
                 // without a trip to the format dialog.
-                if (clm.DataType.Equals(typeof(System.DateTime))) row["format"] = Setup.DateTimeFormatString;
+                if (clm.DataType.Equals(typeof(System.DateTime))) row["format"] = SetupFile.Setup.DateTimeFormatString;
 
                 DataTableInputLoader.Rows.Add(row);
 

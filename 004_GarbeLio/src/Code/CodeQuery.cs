@@ -17,14 +17,14 @@ namespace GarbeLio.Code
         /// </summary>
         public static CodeTable GetQuery(string server_id, string owner, string table_name)
         {
-            string Path = string.Format("{0}{1}\\{2}\\", Folder.CherryCodeSQLFolder, server_id, owner.ToUpper());             
+            string Path = string.Format("{0}{1}\\{2}\\", Common.Setup.Folder.CherryCodeSQLFolder, server_id, owner.ToUpper());             
 
             if (System.IO.Directory.Exists(Path) == false)
                 System.IO.Directory.CreateDirectory(Path);
 
             var c = I4EditLib.Setup.ClassFile.OpenClass(Path, table_name.ToUpper()) as CodeTable;
              
-            Path = string.Format("{0}{1}\\{2}\\", Folder.CherryCodeSQLFolder, "Public", owner.ToUpper());            
+            Path = string.Format("{0}{1}\\{2}\\", Common.Setup.Folder.CherryCodeSQLFolder, "Public", owner.ToUpper());            
 
             if (System.IO.Directory.Exists(Path) == false)
                 System.IO.Directory.CreateDirectory(Path);
@@ -58,14 +58,14 @@ namespace GarbeLio.Code
                     cQ.Add(rqs[i]);
             }
 
-            string Path = string.Format("{0}{1}\\{2}\\", Folder.CherryCodeSQLFolder, "Public", owner.ToUpper());            
+            string Path = string.Format("{0}{1}\\{2}\\", Common.Setup.Folder.CherryCodeSQLFolder, "Public", owner.ToUpper());            
 
             if (System.IO.Directory.Exists(Path) == false)
                 System.IO.Directory.CreateDirectory(Path);
 
             I4EditLib.Setup.ClassFile.SaveClass(Path, table_name.ToUpper(), cP);
 
-            Path = string.Format("{0}{1}\\{2}\\", Folder.CherryCodeSQLFolder, server_id, owner.ToUpper());
+            Path = string.Format("{0}{1}\\{2}\\", Common.Setup.Folder.CherryCodeSQLFolder, server_id, owner.ToUpper());
 
             if (System.IO.Directory.Exists(Path) == false)
                 System.IO.Directory.CreateDirectory(Path);

@@ -16,13 +16,13 @@ namespace GarbeLio.RelationQuery
             // The private folder is keyed by server_id and the uppercased owner, table and column;
             // the file name is the uppercased table name. A missing folder is created so that a
             // lookup also prepares the location for a later save.
-            folder = string.Format("{0}{1}\\{2}\\{3}\\{4}\\", Setup.Folder.CherryRelationSQLFolder, server_id, owner.ToUpper(), table_name.ToUpper(), column_name.ToUpper());
+            folder = string.Format("{0}{1}\\{2}\\{3}\\{4}\\", Common.Setup.Folder.CherryRelationSQLFolder, server_id, owner.ToUpper(), table_name.ToUpper(), column_name.ToUpper());
             if (!Directory.Exists(folder))
                 Directory.CreateDirectory(folder);
 
             var return_value = ClassFile.OpenClass(folder, table_name.ToUpper()) as RelationColumn;
 
-            folder = string.Format("{0}{1}\\{2}\\{3}\\{4}\\", Setup.Folder.CherryRelationSQLFolder, "Public", owner.ToUpper(), table_name.ToUpper(), column_name.ToUpper());
+            folder = string.Format("{0}{1}\\{2}\\{3}\\{4}\\", Common.Setup.Folder.CherryRelationSQLFolder, "Public", owner.ToUpper(), table_name.ToUpper(), column_name.ToUpper());
             if (!Directory.Exists(folder))
                 Directory.CreateDirectory(folder);
 
@@ -66,7 +66,7 @@ namespace GarbeLio.RelationQuery
 
             string folder;
 
-            folder = string.Format("{0}{1}\\{2}\\{3}\\{4}\\", Setup.Folder.CherryRelationSQLFolder, "Public", owner.ToUpper(), table_name.ToUpper(), column_name.ToUpper());
+            folder = string.Format("{0}{1}\\{2}\\{3}\\{4}\\", Common.Setup.Folder.CherryRelationSQLFolder, "Public", owner.ToUpper(), table_name.ToUpper(), column_name.ToUpper());
             if (!Directory.Exists(folder))
                 Directory.CreateDirectory(folder);
 
@@ -74,7 +74,7 @@ namespace GarbeLio.RelationQuery
             // shared query clears it for all servers.
             ClassFile.SaveClass(folder, table_name.ToUpper(), public_query);
 
-            folder = string.Format("{0}{1}\\{2}\\{3}\\{4}\\", Setup.Folder.CherryRelationSQLFolder, server_id, owner.ToUpper(), table_name.ToUpper(), column_name.ToUpper());
+            folder = string.Format("{0}{1}\\{2}\\{3}\\{4}\\", Common.Setup.Folder.CherryRelationSQLFolder, server_id, owner.ToUpper(), table_name.ToUpper(), column_name.ToUpper());
             if (!Directory.Exists(folder))
                 Directory.CreateDirectory(folder);
 

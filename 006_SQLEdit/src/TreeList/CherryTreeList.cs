@@ -622,7 +622,7 @@ namespace SQLEdit.TreeList
                 {
                     hisotyList[i] = mruEditFindText.Properties.Items[i] as string;
                 }
-                System.IO.File.WriteAllLines(Setup.File.FindTreeHistoryFileName, hisotyList, System.Text.Encoding.Default);
+                System.IO.File.WriteAllLines(Common.Setup.File.FindTreeHistoryFileName, hisotyList, System.Text.Encoding.Default);
             }
             catch (Exception)
             {
