@@ -1,1 +1,0 @@
-// Placeholder so that the stand-in builds before its types are written.

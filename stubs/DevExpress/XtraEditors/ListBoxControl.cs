@@ -1,0 +1,63 @@
+// Stand-in for DevExpress XtraEditors: ListBoxControl and CheckedListBoxControl on the WinForms list boxes.
+using System.ComponentModel;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
+
+namespace DevExpress.XtraEditors
+{
+    /// <summary>A list box over Items or a DataSource.</summary>
+    public class ListBoxControl : ListBox, ISupportInitialize
+    {
+        public ListBoxControl()
+        {
+            IntegralHeight = false;
+        }
+
+        /// <summary>The layout control whose look this list takes; kept for the designer.</summary>
+        public object StyleController { get; set; }
+
+        /// <summary>The number of items shown (of Items or of the data source).</summary>
+        public int ItemCount
+        {
+            get { return Items.Count; }
+        }
+
+        /// <summary>The item at index (a data row view when the list is bound).</summary>
+        public object GetItem(int index)
+        {
+            return index >= 0 && index < Items.Count ? Items[index] : null;
+        }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    /// <summary>A list of check boxes; Items reach each item's check state, CheckedItems the checked values.</summary>
+    public class CheckedListBoxControl : CheckedListBox, ISupportInitialize
+    {
+        private readonly CheckedListBoxItemCollection items;
+        private readonly Controls.CheckedItemCollection checkedItems;
+
+        public CheckedListBoxControl()
+        {
+            CheckOnClick = true;
+            IntegralHeight = false;
+            items = new CheckedListBoxItemCollection(this);
+            checkedItems = new Controls.CheckedItemCollection(this);
+        }
+
+        public new CheckedListBoxItemCollection Items { get { return items; } }
+
+        public new Controls.CheckedItemCollection CheckedItems { get { return checkedItems; } }
+
+        public object StyleController { get; set; }
+
+        public int ItemCount
+        {
+            get { return base.Items.Count; }
+        }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}
