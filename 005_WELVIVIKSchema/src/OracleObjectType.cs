@@ -28,5 +28,9 @@ namespace WELVIVIKSchema
         LIBRARY,
         PROGRAM,
         XML_SCHEMA,
+        // The names GarbeLio's describe-object test uses; Unknown is UNDEFINED.
+        Others,
+        Database_link,
+        Unknown = UNDEFINED,
     }
 }

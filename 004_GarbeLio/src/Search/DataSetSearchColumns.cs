@@ -4,8 +4,8 @@ using System.Data;
 namespace GarbeLio.Search
 {
     /// <summary>
-    /// The column search's data: the columns found (CHECKED is "Y" or "N") and, per table, the
-    /// index columns, related through the table's owner and name.
+    /// The column search's data: the columns found (CHECKED is "Y" or "N") and the indexes on
+    /// each of them, related through the table's owner and name and the column name.
     /// </summary>
     public class DataSetSearchColumns : DataSet
     {
@@ -20,8 +20,8 @@ namespace GarbeLio.Search
             foreach (string name in new string[] { "TABLE_OWNER", "TABLE_NAME", "INDEX_NAME", "COLUMN_NAME", "IND_COLUMN_COMMENTS" })
                 index.Columns.Add(name, typeof(string));
             this.Relations.Add("DataTableColumn_DataTableIndex",
-                new DataColumn[] { column.Columns["TABLE_OWNER"], column.Columns["TABLE_NAME"] },
-                new DataColumn[] { index.Columns["TABLE_OWNER"], index.Columns["TABLE_NAME"] }, false);
+                new DataColumn[] { column.Columns["TABLE_OWNER"], column.Columns["TABLE_NAME"], column.Columns["COLUMN_NAME"] },
+                new DataColumn[] { index.Columns["TABLE_OWNER"], index.Columns["TABLE_NAME"], index.Columns["COLUMN_NAME"] }, false);
         }
 
         public DataTable DataTableColumn
