@@ -7,7 +7,7 @@ using System.Text;
 using System.Data;
 using DevExpress.XtraEditors;
 using System.IO;
-using SetupFile;
+using static DbCommon.SetupFile;
 
 namespace DbCommon
 {

@@ -4,7 +4,7 @@ using System.IO;
  
 using DevExpress.XtraEditors; 
 
-using SetupFile;
+using static DbCommon.SetupFile;
 
 namespace DbCommon
 {

@@ -387,14 +387,14 @@ namespace DbCommon
                     // A cell equal to the configured null text is skipped, leaving the target
                     // value unchanged rather than setting it to DBNull.
                     if (SetupFile.Setup.NullString == Columns[j]) continue;
-                    if (Util.IsDateTime(gv.VisibleColumns[idxStartColumn + j].ColumnType))
+                    if (Common.Util.IsDateTime(gv.VisibleColumns[idxStartColumn + j].ColumnType))
                     {
-                        gv.SetRowCellValue(Row + i, gv.VisibleColumns[idxStartColumn + j], Util.ConvertString2DateTime(Columns[j],SetupFile.Setup.DateTimeFormatString));
+                        gv.SetRowCellValue(Row + i, gv.VisibleColumns[idxStartColumn + j], Common.Util.ConvertString2DateTime(Columns[j],SetupFile.Setup.DateTimeFormatString));
                     }
-                    else if (Util.IsNumericType(gv.VisibleColumns[idxStartColumn + j].ColumnType))
+                    else if (Common.Util.IsNumericType(gv.VisibleColumns[idxStartColumn + j].ColumnType))
                     {
                         // Non-numeric text aimed at a numeric column is ignored silently.
-                        if (Util.IsNumeric(Columns[j])) gv.SetRowCellValue(Row + i, gv.VisibleColumns[idxStartColumn + j], Columns[j]);
+                        if (Common.Util.IsNumeric(Columns[j])) gv.SetRowCellValue(Row + i, gv.VisibleColumns[idxStartColumn + j], Columns[j]);
                     }
                     else
                     {

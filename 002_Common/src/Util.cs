@@ -10,7 +10,7 @@ namespace Common
 	/// <summary>
 	///  기능 : 서버접근의 중계자 역활
 	/// </summary>
-	public class Util
+	public partial class Util
 	{
 		[DllImport("Kernel32", EntryPoint = "CloseHandle")]
 		public static extern bool CloseHandle(IntPtr handle);

@@ -494,15 +494,15 @@ namespace GarbeLio
                         switch (dt.Rows[i].RowState)
                         {
                             case DataRowState.Added:
-                                GridUpdateReport(SQLCommandType.Insert, mds.DataAdapter.InsertCommand, exec_cnt, rt.RunningMSec);
+                                GridUpdateReport(SQLCommandType.INSERT, mds.DataAdapter.InsertCommand, exec_cnt, rt.RunningMSec);
                                 UpdateResult.InsertCount += exec_cnt;
                                 break;
                             case DataRowState.Modified:
-                                GridUpdateReport(SQLCommandType.Update, mds.DataAdapter.UpdateCommand, exec_cnt, rt.RunningMSec);
+                                GridUpdateReport(SQLCommandType.UPDATE, mds.DataAdapter.UpdateCommand, exec_cnt, rt.RunningMSec);
                                 UpdateResult.UpdateCount += exec_cnt;
                                 break;
                             case DataRowState.Deleted:
-                                GridUpdateReport(SQLCommandType.Delete, mds.DataAdapter.DeleteCommand, exec_cnt, rt.RunningMSec);
+                                GridUpdateReport(SQLCommandType.DELETE, mds.DataAdapter.DeleteCommand, exec_cnt, rt.RunningMSec);
                                 UpdateResult.DeleteCount += exec_cnt;
                                 break;
                             default:
@@ -546,13 +546,13 @@ namespace GarbeLio
         {
             switch (type)
             {
-                case SQLCommandType.Insert:
+                case SQLCommandType.INSERT:
                     Session.InsertCount += proc_cnt;
                     break;
-                case SQLCommandType.Update:
+                case SQLCommandType.UPDATE:
                     Session.UpdateCount += proc_cnt;
                     break;
-                case SQLCommandType.Delete:
+                case SQLCommandType.DELETE:
                     Session.DeleteCount += proc_cnt;
                     break;
             }
@@ -754,8 +754,8 @@ namespace GarbeLio
                 // SubCommandType picks the timeout.
                 switch (SQLCmd.CommandType)
                 {
-                    case SQLCommandType.Select:
-                    case SQLCommandType.Explain:
+                    case SQLCommandType.SELECT:
+                    case SQLCommandType.EXPLAIN:
                         OracleDataAdapter da = new OracleDataAdapter();
                         da.SelectCommand = OracleCmd;
                         da.ContinueUpdateOnError = false;
@@ -765,25 +765,25 @@ namespace GarbeLio
                         SQLCmd.MasterDetailSQL.DataAdapter = da;
                         OracleCmd.CommandTimeout = select_timeout;
                         break;
-                    case SQLCommandType.Delete:
+                    case SQLCommandType.DELETE:
                         OracleCmd.CommandTimeout = delete_timeout;
                         break;
-                    case SQLCommandType.Insert:
+                    case SQLCommandType.INSERT:
                         OracleCmd.CommandTimeout = insert_timeout;
                         break;
-                    case SQLCommandType.Update:
+                    case SQLCommandType.UPDATE:
                         OracleCmd.CommandTimeout = update_timeout;
                         break;
-                    case SQLCommandType.Merge:
+                    case SQLCommandType.MERGE:
                         switch (SQLCmd.SubCommandType)
                         {
-                            case SQLCommandType.Delete:
+                            case SQLCommandType.DELETE:
                                 OracleCmd.CommandTimeout = delete_timeout;
                                 break;
-                            case SQLCommandType.Insert:
+                            case SQLCommandType.INSERT:
                                 OracleCmd.CommandTimeout = insert_timeout;
                                 break;
-                            case SQLCommandType.Update:
+                            case SQLCommandType.UPDATE:
                                 OracleCmd.CommandTimeout = update_timeout;
                                 break;
                             default:
@@ -825,8 +825,8 @@ namespace GarbeLio
                 #endregion
                 switch (SQLCmd.CommandType)
                 {
-                    case SQLCommandType.Explain:
-                    case SQLCommandType.Select:
+                    case SQLCommandType.EXPLAIN:
+                    case SQLCommandType.SELECT:
                         OracleDataTable dt = new OracleDataTable("MasterTable");
 
                         // Tables.Add throws if a MasterTable already exists in ds. The exception
@@ -932,36 +932,36 @@ namespace GarbeLio
                         {
                             switch (SQLCmd.CommandType)
                             {
-                                case SQLCommandType.Delete:
+                                case SQLCommandType.DELETE:
                                     Session.LastMessage.Message = resultCnt + (resultCnt > 1 ? " rows " : " row");
                                     Session.LastMessage.Message += " deleted";
                                     Session.DeleteCount += resultCnt;
                                     break;
-                                case SQLCommandType.Insert:
+                                case SQLCommandType.INSERT:
                                     Session.LastMessage.Message = resultCnt + (resultCnt > 1 ? " rows " : " row");
                                     Session.LastMessage.Message += " inserted";
                                     Session.InsertCount += resultCnt;
                                     break;
-                                case SQLCommandType.Update:
+                                case SQLCommandType.UPDATE:
                                     Session.LastMessage.Message = resultCnt + (resultCnt > 1 ? " rows " : " row");
                                     Session.LastMessage.Message += " updated";
                                     Session.UpdateCount += resultCnt;
                                     break;
                                 // 2008.10.10 코드 추가 Script의 처리건수가 인식되지 않는 문제
-                                case SQLCommandType.Merge:
+                                case SQLCommandType.MERGE:
                                     switch (SQLCmd.SubCommandType)
                                     {
-                                        case SQLCommandType.Delete:
+                                        case SQLCommandType.DELETE:
                                             Session.LastMessage.Message = resultCnt + (resultCnt > 1 ? " rows " : " row");
                                             Session.LastMessage.Message += " deleted";
                                             Session.DeleteCount += resultCnt;
                                             break;
-                                        case SQLCommandType.Insert:
+                                        case SQLCommandType.INSERT:
                                             Session.LastMessage.Message = resultCnt + (resultCnt > 1 ? " rows " : " row");
                                             Session.LastMessage.Message += " inserted";
                                             Session.InsertCount += resultCnt;
                                             break;
-                                        case SQLCommandType.Update:
+                                        case SQLCommandType.UPDATE:
                                             Session.LastMessage.Message = resultCnt + (resultCnt > 1 ? " rows " : " row");
                                             Session.LastMessage.Message += " updated";
                                             Session.UpdateCount += resultCnt;

@@ -573,7 +573,7 @@ namespace GarbeLio
                     this.SqlCommand.ExecuteOracleSQL.OracleCommand.Cancel();
             }
 
-            return Update(DbUpdateType.RollBack, skipPopup);
+            return Update(DbUpdateType.Rollback, skipPopup);
         }
 
         public bool Commit()
@@ -651,7 +651,7 @@ namespace GarbeLio
                 {
                     if (CommitOrRollback == DbCommon.DbUpdateType.Commit)
                         dlgResult = DialogResult.Yes;
-                    else if (CommitOrRollback == DbCommon.DbUpdateType.RollBack)
+                    else if (CommitOrRollback == DbCommon.DbUpdateType.Rollback)
                         dlgResult = DialogResult.No;
                 }
 
@@ -675,7 +675,7 @@ namespace GarbeLio
                         Transaction.Commit();
                         ClearSavePoint();
 
-                        LastMessage.Message += string.Format("Commit executed at {0}", Util.ConvertDate2String(DateTime.Now, SetupFile.Setup.DateTimeFormatString));
+                        LastMessage.Message += string.Format("Commit executed at {0}", Common.Util.ConvertDate2String(DateTime.Now, SetupFile.Setup.DateTimeFormatString));
 
                         // A fresh ReadCommitted transaction is begun right away, since later
                         // commands and savepoints need a live Transaction. If it fails the error
@@ -694,14 +694,14 @@ namespace GarbeLio
                             Transaction.Rollback(rollbackSavePointName);
                             DeleteSavePoint(rollbackSavePointName);
 
-                            LastMessage.Message = string.Format("Rollback executed at {0} [to {1}]", Util.ConvertDate2String(DateTime.Now, SetupFile.Setup.DateTimeFormatString), rollbackSavePointName);
+                            LastMessage.Message = string.Format("Rollback executed at {0} [to {1}]", Common.Util.ConvertDate2String(DateTime.Now, SetupFile.Setup.DateTimeFormatString), rollbackSavePointName);
                         }
                         else
                         {
                             Transaction.Rollback();
                             ClearSavePoint();
 
-                            LastMessage.Message = string.Format("Rollback executed at {0}", Util.ConvertDate2String(DateTime.Now, SetupFile.Setup.DateTimeFormatString));
+                            LastMessage.Message = string.Format("Rollback executed at {0}", Common.Util.ConvertDate2String(DateTime.Now, SetupFile.Setup.DateTimeFormatString));
                             this.SqlExecuteHistorys.Clear();
                         }
                         

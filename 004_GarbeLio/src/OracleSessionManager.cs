@@ -33,7 +33,7 @@ namespace GarbeLio
 		#endregion
 
 		#region  Declare - enum
-		public Common.Define.DbServerType DbType =  Common.Define.DbServerType.ORACLE;
+		public Common.Define.DbServerType DbType =  Common.Define.DbServerType.Oracle;
 		private int OracleCode = 0;
 		private int SessionkeySeq = 1;
 		public bool MultiSession = false;
@@ -155,7 +155,7 @@ namespace GarbeLio
 			// Any other type leaves Server unset.
 			switch (connection_type)
 			{
-				case ConnectionType.OCI :
+				case ConnectionType.TNS :
 					oscb.Server = service_name;
 					oscb.Direct = false;
 					break;
@@ -163,7 +163,7 @@ namespace GarbeLio
 					oscb.Server = string.Format("(DESCRIPTION=(ADDRESS=(PROTOCOL={0})(HOST={1})(PORT={2}))(CONNECT_DATA=(SERVICE_NAME={3})))", protocol.ToString(), host, port, service_name);
 					oscb.Direct = false;
 					break;
-				case ConnectionType.TCPIP :
+				case ConnectionType.Direct :
 					oscb.Server = host;
 					oscb.Port = port;
 					oscb.Sid = service_name;
@@ -173,13 +173,13 @@ namespace GarbeLio
 			
 			switch (dba)
 			{
-				case DBUserConnectionType.None :
+				case DBUserConnectionType.Normal :
 					oscb.ConnectMode = OracleConnectMode.Normal;
 					break;
-				case DBUserConnectionType.SysDBA :
+				case DBUserConnectionType.SYSDBA :
 					oscb.ConnectMode = OracleConnectMode.SysDBA;
 					break;
-				case  DBUserConnectionType.SysOPER :
+				case  DBUserConnectionType.SYSOPER :
 					oscb.ConnectMode = OracleConnectMode.SysOPER;
 					break;
 			}
@@ -256,7 +256,7 @@ namespace GarbeLio
 
 			switch (connection_type)
 			{
-				case ConnectionType.OCI :
+				case ConnectionType.TNS :
 					oscb.Server = service_name;
 					oscb.Direct = false;
 					break;
@@ -264,7 +264,7 @@ namespace GarbeLio
 					oscb.Server = string.Format("(DESCRIPTION=(ADDRESS=(PROTOCOL={0})(HOST={1})(PORT={2}))(CONNECT_DATA=(SERVICE_NAME={3})))", protocol.ToString(), host, port, service_name);
 					oscb.Direct = false;
 					break;
-				case ConnectionType.TCPIP :
+				case ConnectionType.Direct :
 					oscb.Server = host;
 					oscb.Port = port;
 					oscb.Sid = service_name;
@@ -277,14 +277,14 @@ namespace GarbeLio
 			OracleConnectMode oc = OracleConnectMode.Normal;
 			switch (dba)
 			{
-				case DBUserConnectionType.None :
+				case DBUserConnectionType.Normal :
 					oscb.ConnectMode = OracleConnectMode.Normal;
 					break;
-				case DBUserConnectionType.SysDBA :
+				case DBUserConnectionType.SYSDBA :
 					oc = OracleConnectMode.SysDBA;
 					oscb.ConnectMode = OracleConnectMode.SysDBA;
 					break;
-				case  DBUserConnectionType.SysOPER :
+				case  DBUserConnectionType.SYSOPER :
 					oc = OracleConnectMode.SysOPER;
 					oscb.ConnectMode = OracleConnectMode.SysOPER;
 					break;
@@ -730,7 +730,7 @@ namespace GarbeLio
 				{
 					this.StatusMessage = string.Format("{0}의 작업을 Rollback 중 입니다.", this.Sessions[i].SessionName);
 
-					if (!this.Sessions[i].Update( DbUpdateType.RollBack, true, true))
+					if (!this.Sessions[i].Update( DbUpdateType.Rollback, true, true))
 					{
 						// With when_error_calcel set, the first failed rollback stops the loop and
 						// the remaining sessions stay open.
@@ -767,7 +767,7 @@ namespace GarbeLio
 
 			if (session.TotalCount != 0)
 			{
-				if (!session.Update(DbUpdateType.RollBack))
+				if (!session.Update(DbUpdateType.Rollback))
 				{
 					return false;
 				}

@@ -156,7 +156,7 @@ namespace GarbeLio
 				for(int i = 0; i < commands.Commands.Count; i++)
 				{
 					commands.Commands[i].IsMultiGrid = newTab;
-					if(commands.Commands[i].CommandType == SQLCommandType.Select || commands.Commands[i].CommandType == SQLCommandType.SelectGrid)
+					if(commands.Commands[i].CommandType == SQLCommandType.SELECT || commands.Commands[i].CommandType == SQLCommandType.WITH)
 						cnt++;
 				}
 
@@ -184,8 +184,8 @@ namespace GarbeLio
 					OracleErrorMessage = new ErrorMessage{ Message = OVER_MAX_GRID_MESSAGE };
 					return;
 				}
-				if(ShowMode != EditorShowMode.ResultTab)
-					ShowMode = EditorShowMode.ResultTab;
+				if(ShowMode != EditorShowMode.Both)
+					ShowMode = EditorShowMode.Both;
 
 				xtraUserControlSQLExecStatus.ClearStatus();
 				// Expected number of status rows. For example, 3 commands with 4 parameter values
@@ -243,17 +243,17 @@ namespace GarbeLio
 
 							SQLEdit.SetupFile.Setup.ExecuteLineMarking(i4Edit, command.StartOffset);						
 						}
-						if(command.CommandType == SQLCommandType.Desc)
+						if(command.CommandType == SQLCommandType.DESC)
 						{   
 							RunTime runtime = new RunTime();
 							GetOracleTableDESC();
 							xtraUserControlSQLExecStatus.AddStatus(false, commands.ProInputCnt + 1, commands.ProInputCnt + 1, ic + 1,
 								command.CommandType.ToString(), 0, string.Empty, -1, runtime.ToString());
 						}
-						else if(command.CommandType == SQLCommandType.Commit)
+						else if(command.CommandType == SQLCommandType.COMMIT)
 						{   
 							RunTime runtime = new RunTime();
-							if(Session.Update(DbUpdateType.COMMIT, true, true))
+							if(Session.Update(DbUpdateType.Commit, true, true))
 							{
 								// Execution history is cleared only when the commit or rollback
 								// succeeds.
@@ -262,10 +262,10 @@ namespace GarbeLio
 							xtraUserControlSQLExecStatus.AddStatus(false, commands.ProInputCnt + 1, commands.ProInputCnt + 1, ic + 1,
 								command.CommandType.ToString(), Session.LastMessage.Code, Session.LastMessage.Message, -1, runtime.ToString());
 						}
-						else if(command.CommandType == SQLCommandType.Rollback)
+						else if(command.CommandType == SQLCommandType.ROLLBACK)
 						{
 							RunTime runtime = new RunTime();
-							if(Session.Update(DbUpdateType.ROLLBACK, true, true))
+							if(Session.Update(DbUpdateType.Rollback, true, true))
 							{
 								Session.SqlExecuteHistorys.Clear();
 							}
@@ -320,7 +320,7 @@ namespace GarbeLio
 								if(exeSQL.LastMessage.Code == 1403) { }
 								else continue;
 							}
-							if(command.CommandType == SQLCommandType.Select || command.CommandType == SQLCommandType.SelectGrid)
+							if(command.CommandType == SQLCommandType.SELECT || command.CommandType == SQLCommandType.WITH)
 								command.ExecuteOracleSQLs.Add(exeSQL);
 							if(exeSQL.JobCancel) 
 							{
@@ -363,7 +363,7 @@ namespace GarbeLio
 							SessionManager.StatusMessage = string.Format("{0} Operation was canceled.", Session.SessionName);
 							jobCancel = true;
 						}
-						if(command.CommandType == SQLCommandType.Select || command.CommandType == SQLCommandType.SelectGrid)
+						if(command.CommandType == SQLCommandType.SELECT || command.CommandType == SQLCommandType.WITH)
 						{
 							tabCnt++;
 							foreach(OracleExecuteSQL oracleExecuteSQL in command.ExecuteOracleSQLs)

@@ -153,7 +153,7 @@ namespace GarbeLio
             }
             else
             {
-                ShowMode = EditorShowMode.Edit;
+                ShowMode = EditorShowMode.Editor;
 
                 barMenu.Visible = false;
 
@@ -278,7 +278,7 @@ namespace GarbeLio
 
             try
             {
-                if (ShowMode != EditorShowMode.Execute) ShowMode = EditorShowMode.Execute;
+                if (ShowMode != EditorShowMode.Both) ShowMode = EditorShowMode.Both;
 
                 sqlCommand.IsToFile = true;
 
@@ -521,7 +521,7 @@ namespace GarbeLio
 
             // Statements that cannot be classified return silently, with no message and no change
             // to the show mode.
-            if (sqlCommand.CommandType == SQLCommandType.None || sqlCommand.CommandType == SQLCommandType.WrongSQLType)
+            if (sqlCommand.CommandType == SQLCommandType.None || sqlCommand.CommandType == SQLCommandType.Error)
                 return;
 
             sqlCommand.IsMultiGrid = newTab; ///if true then result grid multiple possables. 
@@ -546,7 +546,7 @@ namespace GarbeLio
 
             try
             {
-                if (ShowMode != EditorShowMode.Execute) ShowMode = EditorShowMode.Execute;
+                if (ShowMode != EditorShowMode.Both) ShowMode = EditorShowMode.Both;
                 
 
                 if (sqlCommand.IsMultiParameter)

@@ -71,8 +71,8 @@ namespace GarbeLio
                 // Both panes visible means Both. A hidden editor means ResultOnly whatever the
                 // result panel's state. Anything else reports EditorOnly.
                 if (panelControlResult.Visible && i4Edit.Visible) return EditorShowMode.Both;
-                else if (!i4Edit.Visible) return EditorShowMode.ResultOnly;
-                else return EditorShowMode.EditorOnly;
+                else if (!i4Edit.Visible) return EditorShowMode.Grid;
+                else return EditorShowMode.Editor;
             }
 
             set
@@ -89,7 +89,7 @@ namespace GarbeLio
                     size.Height = this.Size.Height / 10 * 4;
                     i4Edit.Size = size;
                 }
-                else if (value == EditorShowMode.EditorOnly)
+                else if (value == EditorShowMode.Editor)
                 {
                     i4Edit.Dock = DockStyle.Fill;
                     i4Edit.Visible = true;
@@ -98,7 +98,7 @@ namespace GarbeLio
                     // between the two panes.
                     this.panelControlResult.Visible = this.splitterControlMain.Visible = false;
                 }
-                else if (value == EditorShowMode.ResultOnly)
+                else if (value == EditorShowMode.Grid)
                 {
                     this.panelControlResult.Visible = true;
                     this.i4Edit.Visible = this.splitterControlMain.Visible = false;

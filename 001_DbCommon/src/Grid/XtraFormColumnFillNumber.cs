@@ -45,7 +45,7 @@ namespace DbCommon.Grid {
 
       //説明文に列名を書き込む
       emptySpaceItemHelp.Text =
-        string.Format(Properties.ResourceDbCommon.StringFillNumber,FocusedView.Columns[AbsoluteIndex].FieldName);
+        string.Format(ResourceDbCommon.StringFillNumber,FocusedView.Columns[AbsoluteIndex].FieldName);
 
       //列の桁数を取得する範囲
       DataView dwgrid;
@@ -94,7 +94,7 @@ namespace DbCommon.Grid {
       // When the range is reversed, the error is shown and nothing is written, so the dialog stays
       // open.
       if(iEndRow < iStartRow) {
-        dxErrorProvider.SetError(spinEditStartRow,Properties.ResourceDbCommon.StringCheckFromToRow);
+        dxErrorProvider.SetError(spinEditStartRow,ResourceDbCommon.StringCheckFromToRow);
       } else {
 
         //編集形式(ゼロ埋め)
@@ -112,7 +112,7 @@ namespace DbCommon.Grid {
 
         //最大文字数を超える場合は処理しない
         if(sEndRow.Length > (ColumnsSize + NumericScale)) {
-          dxErrorProvider.SetError(textEditPreview,Properties.ResourceDbCommon.StringCheckMaxLength);
+          dxErrorProvider.SetError(textEditPreview,ResourceDbCommon.StringCheckMaxLength);
           return;
         }
 
@@ -154,7 +154,7 @@ namespace DbCommon.Grid {
       var iNumberLength = (int)spinEditNumberLength.Value;
 
       if(iEndRow < iStartRow) {
-        dxErrorProvider.SetError(spinEditStartRow,Properties.ResourceDbCommon.StringCheckFromToRow);
+        dxErrorProvider.SetError(spinEditStartRow,ResourceDbCommon.StringCheckFromToRow);
       } else {
 
         //編集形式(ゼロ埋め)
@@ -170,7 +170,7 @@ namespace DbCommon.Grid {
         //最後の値をプレビュー欄に書く
         textEditPreview.Text = sEndRow;
         if(sEndRow.Length > (ColumnsSize + NumericScale)) {
-          dxErrorProvider.SetError(textEditPreview,Properties.ResourceDbCommon.StringCheckMaxLength);
+          dxErrorProvider.SetError(textEditPreview,ResourceDbCommon.StringCheckMaxLength);
         }
 
       }

@@ -21,7 +21,7 @@ namespace DbCommon.Login
 
 
         public DbServer(DbServerType dbtype, string group, string caption, string service) {
-            ConnectionType = ConnectionType.Tns;
+            ConnectionType = ConnectionType.TNS;
             DbType         = dbtype;
             GroupCaption   = group; 
             ServerCaption  = caption;

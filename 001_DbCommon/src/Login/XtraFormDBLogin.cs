@@ -96,7 +96,7 @@ namespace DbCommon.Login
             names = Enum.GetNames(typeof(Common.Define.DbServerType));
             for (int i = 0; i < names.Length; i++)
             {
-                if ((int)Common.Define.DbServerType.cherry == i) continue;
+                if ((int)Common.Define.DbServerType.Unknow == i) continue;
                 ImageComboBoxItem item = new ImageComboBoxItem(names[i], names[i], i);
                 repositoryItemImageComboBoxDbType.Items.Add(item);
                 imageComboBoxEditDbType.Properties.Items.Add(item);
@@ -281,13 +281,13 @@ namespace DbCommon.Login
 
                         switch (this.dbServers[ServerId].ConnectionType)
                         {
-                            case Common.Define.ConnectionType.TCPIP:
-                            case Common.Define.ConnectionType.TNS:
+                            case Common.Define.ConnectionType.Direct:
+                            case Common.Define.ConnectionType.GENERIC:
                                 this.layoutControlItemPort.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                                 this.layoutControlItemServerName.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                                 this.layoutControlItemProtocol.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                                 break;
-                            case Common.Define.ConnectionType.RODBC:
+                            case Common.Define.ConnectionType.TNS:
                                 this.layoutControlItemPort.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
                                 this.layoutControlItemServerName.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
                                 this.layoutControlItemProtocol.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
@@ -448,8 +448,8 @@ namespace DbCommon.Login
                 {
                     switch (connection_type)
                     {
-                        case Common.Define.ConnectionType.TCPIP:
-                        case Common.Define.ConnectionType.TNS:
+                        case Common.Define.ConnectionType.Direct:
+                        case Common.Define.ConnectionType.GENERIC:
                             Common.Define.DBConnectionInfo connectionInfo = new Common.Define.DBConnectionInfo();
                             connectionInfo.dbtype = db_type;
                             connectionInfo.group = group_caption;
@@ -461,7 +461,7 @@ namespace DbCommon.Login
                             connectionInfo.protocol = protocol;
                             dbServer = dbServers.Add(connectionInfo);
                             break;
-                        case Common.Define.ConnectionType.RODBC:
+                        case Common.Define.ConnectionType.TNS:
                             dbServer = dbServers.Add(db_type, group_caption,
                                 server_caption, service_name);
                             break;

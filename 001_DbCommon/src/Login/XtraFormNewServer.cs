@@ -182,12 +182,12 @@ namespace DbCommon.Login
                 dxErrorProvider.SetError(textEditServerCaption, "서버명을 입력하세요.");
                 if (focus_contorl == null) focus_contorl = textEditServerCaption;
             }
-            if (db_type != Define.DbServerType.MySql && (service_name == null || service_name == string.Empty))//MySql 에서는 제외
+            if (db_type != Define.DbServerType.MySQL && (service_name == null || service_name == string.Empty))//MySql 에서는 제외
             {
                 dxErrorProvider.SetError(mruEditServiceName, "Service name을 입력하세요.");
                 if (focus_contorl == null) focus_contorl = mruEditServiceName;
             }
-            if (connection_type == Define.ConnectionType.Default)
+            if (connection_type == Define.ConnectionType.Direct)
             {
                 if (server_name == null || server_name == string.Empty)
                 {
@@ -326,8 +326,8 @@ namespace DbCommon.Login
             DevExpress.XtraEditors.Controls.ImageComboBoxItem item1 = imageComboBoxEditConnectionType.SelectedItem as DevExpress.XtraEditors.Controls.ImageComboBoxItem;
             switch ((Define.ConnectionType)item1.Value)
             {
-                case Define.ConnectionType.Default:
-                case Define.ConnectionType.RAC:
+                case Define.ConnectionType.Direct:
+                case Define.ConnectionType.GENERIC:
                     layoutControlItemServerName.Visibility = LayoutVisibility.Always;
                     layoutControlItemPort.Visibility = LayoutVisibility.Always;
                     layoutControlItemProtocol.Visibility = LayoutVisibility.Always;
@@ -335,7 +335,7 @@ namespace DbCommon.Login
                     if (spinEditPort.Value == 0)
                         spinEditPort.Value = 1521;
                     break;
-                case Define.ConnectionType.Net_Service_Name:
+                case Define.ConnectionType.TNS:
                     layoutControlItemServerName.Visibility = LayoutVisibility.Never;
                     layoutControlItemPort.Visibility = LayoutVisibility.Never;
                     layoutControlItemProtocol.Visibility = LayoutVisibility.Never;
@@ -377,7 +377,7 @@ namespace DbCommon.Login
                     layoutControlItemConnectAs.Visibility = LayoutVisibility.Always;
                     layoutControlItemServiceName.Text = "Service name";
                     break;
-                case Define.DbServerType.MySql:
+                case Define.DbServerType.MySQL:
                     simpleButtonChangHome.Visible = false;
                     imageComboBoxEditConnectionType.SelectedIndex = 0;
                     imageComboBoxEditConnectionType.Enabled = false;
@@ -392,7 +392,7 @@ namespace DbCommon.Login
                     imageComboBoxEditConnectAs.SelectedIndex = 0;
                     layoutControlItemServiceName.Text = "Default DB name";
                     break;
-                case Define.DbServerType.SqlServer:
+                case Define.DbServerType.SQLServer:
                     simpleButtonChangHome.Visible = false;
                     imageComboBoxEditConnectionType.SelectedIndex = 0;
                     imageComboBoxEditConnectionType.Enabled = false;

@@ -43,7 +43,9 @@ namespace Common.Define
         MySQL,
         SQLServer,
         Tibero,
-        Unknow
+        Unknow,
+        MSAccess,
+        OLEDB
     }
 
     /// <summary>
@@ -61,7 +63,8 @@ namespace Common.Define
     {
         Direct,
         TNS,
-        Unused_Oracle_Client
+        Unused_Oracle_Client,
+        GENERIC
     }
 
     /// <summary>
