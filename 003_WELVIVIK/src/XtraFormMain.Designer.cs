@@ -382,9 +382,9 @@ namespace WELVIVIK
                     string fileName = string.Empty;
                     string filePath = string.Empty;
                     if (string.IsNullOrEmpty(CurrentEditor.RemoteFileName))
-                        I4EditLib.Util.GetFileInfo(CurrentEditor.FileName, ref filePath, ref fileName);
+                        I4EditLib.Util.PathUtil.GetFileInfo(CurrentEditor.FileName, out filePath, out fileName);
                     else
-                        I4EditLib.Util.GetServerFileInfo(CurrentEditor.RemoteFileName, ref filePath, ref fileName);
+                        I4EditLib.Util.PathUtil.GetServerFileInfo(CurrentEditor.RemoteFileName, out filePath, out fileName);
                     System.Windows.Forms.Clipboard.SetText(fileName);
                 }
             }
