@@ -10,11 +10,15 @@ namespace Devart.Data.Oracle
 {
     /// <summary>
     /// A statement with ":name" binds. The text is rewritten for the server (binds, dictionary
-    /// names), and "EXPLAIN PLAN ... FOR sql" fills PLAN_TABLE from the server's own EXPLAIN.
+    /// names, public synonyms), and "EXPLAIN PLAN ... FOR sql" fills PLAN_TABLE from the server's
+    /// own EXPLAIN. Before a statement on a sequence view the server copies the sequences' settings.
     /// Cancel may be called from another thread while the command runs.
     /// </summary>
     public class OracleCommand : DbCommand, ICloneable
     {
+        /// <summary>A sequence view, whose settings are copied from the sequences before it is read.</summary>
+        private static readonly Regex SequenceViews = new Regex(@"\b(ALL|USER|DBA)_SEQUENCES\b", RegexOptions.IgnoreCase);
+
         private static readonly Regex ExplainPlan = new Regex(
             @"^\s*EXPLAIN\s+PLAN\s+(?:SET\s+STATEMENT_ID\s*=\s*'(?<id>(?:[^']|'')*)'\s*)?(?:INTO\s+(?<table>[\w$#.""]+)\s+)?FOR\s+(?<sql>.*)$",
             RegexOptions.IgnoreCase | RegexOptions.Singleline);
@@ -222,7 +226,8 @@ namespace Devart.Data.Oracle
             if (this.connection == null) throw new InvalidOperationException("Connection property has not been initialized.");
             string sql = text ?? this.commandText;
             List<string> binds = new List<string>();
-            string translated = OracleSqlText.Translate(sql, false, binds);
+            string translated = OracleSqlText.Translate(sql, false, binds, this.connection.PublicSynonyms);
+            if (SequenceViews.IsMatch(translated)) this.ReadSequences();
             MySqlCommand c = new MySqlCommand(translated, this.connection.Inner, this.connection.CurrentTransaction);
             c.CommandTimeout = Math.Max(0, this.CommandTimeout);
             foreach (string name in binds)
@@ -251,6 +256,24 @@ namespace Devart.Data.Oracle
             finally
             {
                 this.running = null;
+            }
+        }
+
+        /// <summary>
+        /// Has the server copy every sequence's settings into its sequence views. A user without
+        /// the grant on SYS.READ_SEQUENCES sees the settings as they were copied last.
+        /// </summary>
+        private void ReadSequences()
+        {
+            using (MySqlCommand c = new MySqlCommand("CALL SYS.READ_SEQUENCES()", this.connection.Inner, this.connection.CurrentTransaction))
+            {
+                try
+                {
+                    c.ExecuteNonQuery();
+                }
+                catch (MySqlException ex) when (ex.ErrorCode == MySqlErrorCode.PrecedureAccessDenied)
+                {
+                }
             }
         }
 

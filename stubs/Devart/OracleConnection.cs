@@ -1,5 +1,6 @@
 // Stand-in for Devart's OracleConnection: an Oracle user's session on MariaDB in Oracle mode.
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.IO;
@@ -112,6 +113,12 @@ namespace Devart.Data.Oracle
         /// <summary>The transaction begun last, until it is committed or rolled back.</summary>
         internal MySqlTransaction CurrentTransaction { get; set; }
 
+        /// <summary>
+        /// The public synonyms the session sees, read when it opens: those whose name the user's
+        /// own schema does not use.
+        /// </summary>
+        internal HashSet<string> PublicSynonyms { get; private set; }
+
         #endregion
 
         #region Open / Close
@@ -148,6 +155,14 @@ namespace Devart.Data.Oracle
                 {
                     using (MySqlCommand c = new MySqlCommand("SET autocommit = 0", this.mysql))
                         c.ExecuteNonQuery();
+                }
+                this.PublicSynonyms = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+                using (MySqlCommand c = new MySqlCommand(
+                    "SELECT S.SYNONYM_NAME FROM SYS.ALL_SYNONYMS S WHERE S.OWNER = 'PUBLIC' AND NOT EXISTS " +
+                    "(SELECT 1 FROM information_schema.TABLES T WHERE T.TABLE_SCHEMA = DATABASE() AND T.TABLE_NAME = S.SYNONYM_NAME)", this.mysql))
+                using (MySqlDataReader r = c.ExecuteReader())
+                {
+                    while (r.Read()) this.PublicSynonyms.Add(r.GetString(0));
                 }
             }
             catch (MySqlException ex)

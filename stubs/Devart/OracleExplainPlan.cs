@@ -52,7 +52,7 @@ namespace Devart.Data.Oracle
             List<ExplainRow> rows = new List<ExplainRow>();
             try
             {
-                using (MySqlCommand c = new MySqlCommand("EXPLAIN " + OracleSqlText.Translate(sql, true, null), inner, conn.CurrentTransaction))
+                using (MySqlCommand c = new MySqlCommand("EXPLAIN " + OracleSqlText.Translate(sql, true, null, conn.PublicSynonyms), inner, conn.CurrentTransaction))
                 {
                     c.CommandTimeout = Math.Max(0, command.CommandTimeout);
                     using (MySqlDataReader r = c.ExecuteReader())

@@ -6,9 +6,11 @@ using System.Text;
 namespace Devart.Data.Oracle
 {
     /// <summary>
-    /// Rewrites statement text for the server: ":name" binds become "@name" (or NULL), and bare
-    /// data dictionary names (ALL_OBJECTS, USER_TABLES, SYS_CONTEXT, ...) are qualified with SYS,
-    /// where they live. Literals, quoted names and comments are left as they are.
+    /// Rewrites statement text for the server: ":name" binds become "@name" (or NULL), bare
+    /// data dictionary names (ALL_OBJECTS, USER_TABLES, SYS_CONTEXT, TO_DATE, ...) are qualified
+    /// with SYS, where they live, and public synonyms named as a table (after FROM, JOIN, INTO,
+    /// UPDATE, TABLE or a comma of a FROM list) with PUBLIC, where their views live. Literals,
+    /// quoted names and comments are left as they are.
     /// </summary>
     internal static class OracleSqlText
     {
@@ -30,19 +32,34 @@ namespace Devart.Data.Oracle
             "ALL_DB_LINKS", "USER_DB_LINKS", "DBA_DB_LINKS",
             "ALL_PART_KEY_COLUMNS", "ALL_TAB_PARTITIONS",
             "ALL_ARGUMENTS", "ALL_TRIGGERS",
-            "SYS_CONTEXT"
+            "SYS_CONTEXT", "TO_DATE"
+        };
+
+        /// <summary>Words after which a name is a table (or view) name.</summary>
+        private static readonly HashSet<string> TableWords = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        {
+            "FROM", "JOIN", "INTO", "UPDATE", "TABLE"
+        };
+
+        /// <summary>Words that begin a clause; a comma in the FROM clause is followed by a table.</summary>
+        private static readonly HashSet<string> ClauseWords = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        {
+            "SELECT", "FROM", "WHERE", "GROUP", "ORDER", "HAVING", "SET", "VALUES", "ON", "USING", "UNION", "CONNECT", "START", "INTO"
         };
 
         /// <summary>
         /// Returns the text to send. binds gets each bind name in order of appearance (without the
-        /// colon). With bindsAsNull every bind becomes NULL (for EXPLAIN).
+        /// colon). With bindsAsNull every bind becomes NULL (for EXPLAIN). publicSynonyms are the
+        /// public synonyms the session sees (none when null).
         /// </summary>
-        internal static string Translate(string sql, bool bindsAsNull, List<string> binds)
+        internal static string Translate(string sql, bool bindsAsNull, List<string> binds, ICollection<string> publicSynonyms = null)
         {
             StringBuilder sb = new StringBuilder(sql.Length + 16);
             int n = sql.Length;
             int i = 0;
             char prev = ' ';     // last significant character written outside literals
+            string lastWord = null;  // the word just written, when it was the last token
+            string clause = null;    // the clause word seen last
             while (i < n)
             {
                 char c = sql[i];
@@ -60,6 +77,7 @@ namespace Devart.Data.Oracle
                     sb.Append(sql, i, j - i);
                     i = j;
                     prev = '\'';
+                    lastWord = null;
                 }
                 else if (c == '"')
                 {
@@ -68,6 +86,7 @@ namespace Devart.Data.Oracle
                     sb.Append(sql, i, j - i);
                     i = j;
                     prev = '"';
+                    lastWord = null;
                 }
                 else if (c == '-' && i + 1 < n && sql[i + 1] == '-')
                 {
@@ -92,21 +111,38 @@ namespace Devart.Data.Oracle
                     sb.Append(bindsAsNull ? "NULL" : "@" + name);
                     i = j;
                     prev = 'x';
+                    lastWord = null;
                 }
                 else if (IsNameStart(c))
                 {
                     int j = i;
                     while (j < n && IsNamePart(sql[j])) j++;
                     string word = sql.Substring(i, j - i);
-                    if (prev != '.' && SysNames.Contains(word)) sb.Append("SYS.");
+                    if (prev != '.' && SysNames.Contains(word))
+                    {
+                        sb.Append("SYS.");
+                    }
+                    else if (prev != '.' && publicSynonyms != null && publicSynonyms.Contains(word)
+                        && ((lastWord != null && TableWords.Contains(lastWord)) || (prev == ',' && string.Equals(clause, "FROM", StringComparison.OrdinalIgnoreCase))))
+                    {
+                        int k = j;
+                        while (k < n && char.IsWhiteSpace(sql[k])) k++;
+                        if (k >= n || (sql[k] != '.' && sql[k] != '(')) sb.Append("PUBLIC.");
+                    }
                     sb.Append(word);
+                    if (ClauseWords.Contains(word)) clause = word;
                     i = j;
                     prev = 'x';
+                    lastWord = word;
                 }
                 else
                 {
                     sb.Append(c);
-                    if (!char.IsWhiteSpace(c)) prev = c;
+                    if (!char.IsWhiteSpace(c))
+                    {
+                        prev = c;
+                        lastWord = null;
+                    }
                     i++;
                 }
             }

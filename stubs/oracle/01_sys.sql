@@ -30,22 +30,148 @@ END;
 //
 DELIMITER ;
 
--- Users: one per schema other than MariaDB's own.
+-- Synonyms, which MariaDB lacks: one row each here, and each realised as a view of the same name
+-- in the owner's schema (PUBLIC synonyms in the schema PUBLIC, which the driver puts before their
+-- names) that reads the target with the rights of the user who queries it.
+CREATE TABLE IF NOT EXISTS SYNONYMS$ (
+  OWNER         VARCHAR(128) CHARACTER SET utf8mb3 COLLATE utf8mb3_general_ci NOT NULL,
+  SYNONYM_NAME  VARCHAR(128) CHARACTER SET utf8mb3 COLLATE utf8mb3_general_ci NOT NULL,
+  TABLE_OWNER   VARCHAR(128) CHARACTER SET utf8mb3 COLLATE utf8mb3_general_ci,
+  TABLE_NAME    VARCHAR(128) CHARACTER SET utf8mb3 COLLATE utf8mb3_general_ci NOT NULL,
+  DB_LINK       VARCHAR(128) CHARACTER SET utf8mb3 COLLATE utf8mb3_general_ci,
+  CREATED       DATETIME NOT NULL,
+  LAST_DDL_TIME DATETIME NOT NULL,
+  PRIMARY KEY (OWNER, SYNONYM_NAME)
+);
+
+-- Sequence settings, which MariaDB keeps in each sequence: READ_SEQUENCES copies them here (the
+-- driver calls it before a query on a *_SEQUENCES view). Not transactional, so no session holds
+-- locks on it.
+CREATE TABLE IF NOT EXISTS SEQUENCES$ (
+  SEQUENCE_OWNER VARCHAR(128) CHARACTER SET utf8mb3 COLLATE utf8mb3_general_ci NOT NULL,
+  SEQUENCE_NAME  VARCHAR(128) CHARACTER SET utf8mb3 COLLATE utf8mb3_general_ci NOT NULL,
+  MIN_VALUE      DECIMAL(28) NOT NULL,
+  MAX_VALUE      DECIMAL(28) NOT NULL,
+  INCREMENT_BY   DECIMAL(28) NOT NULL,
+  CYCLE_FLAG     VARCHAR(1) NOT NULL,
+  CACHE_SIZE     DECIMAL(28) NOT NULL,
+  LAST_NUMBER    DECIMAL(28) NOT NULL,
+  PRIMARY KEY (SEQUENCE_OWNER, SEQUENCE_NAME)
+) ENGINE = MEMORY;
+
+DELIMITER //
+-- CREATE [PUBLIC] SYNONYM owner.name FOR table_owner.table_name: records the synonym and makes its
+-- view (for a table or view target; other targets are recorded only).
+CREATE OR REPLACE PROCEDURE CREATE_SYNONYM(p_owner VARCHAR2, p_name VARCHAR2, p_table_owner VARCHAR2, p_table_name VARCHAR2)
+AS
+  v_count INT;
+BEGIN
+  SELECT COUNT(*) INTO v_count FROM information_schema.TABLES
+   WHERE TABLE_SCHEMA = p_table_owner AND TABLE_NAME = p_table_name AND TABLE_TYPE IN ('BASE TABLE', 'VIEW');
+  IF v_count > 0 THEN
+    EXECUTE IMMEDIATE 'CREATE DATABASE IF NOT EXISTS `' || p_owner || '`';
+    EXECUTE IMMEDIATE 'CREATE OR REPLACE SQL SECURITY INVOKER VIEW `' || p_owner || '`.`' || p_name
+                   || '` AS SELECT * FROM `' || p_table_owner || '`.`' || p_table_name || '`';
+  END IF;
+  INSERT INTO SYS.SYNONYMS$ (OWNER, SYNONYM_NAME, TABLE_OWNER, TABLE_NAME, DB_LINK, CREATED, LAST_DDL_TIME)
+  VALUES (UPPER(p_owner), UPPER(p_name), UPPER(p_table_owner), UPPER(p_table_name), NULL, NOW(), NOW())
+  ON DUPLICATE KEY UPDATE
+    LAST_DDL_TIME = CASE WHEN TABLE_OWNER = UPPER(p_table_owner) AND TABLE_NAME = UPPER(p_table_name) THEN LAST_DDL_TIME ELSE NOW() END,
+    TABLE_OWNER = UPPER(p_table_owner), TABLE_NAME = UPPER(p_table_name);
+END;
+//
+
+-- Copies every sequence's settings into SEQUENCES$ and forgets dropped sequences.
+CREATE OR REPLACE PROCEDURE READ_SEQUENCES
+AS
+BEGIN
+  FOR s IN (SELECT TABLE_SCHEMA, TABLE_NAME FROM information_schema.TABLES WHERE TABLE_TYPE = 'SEQUENCE') LOOP
+    EXECUTE IMMEDIATE 'REPLACE INTO SYS.SEQUENCES$ SELECT UPPER(?), UPPER(?), minimum_value, maximum_value, increment,'
+                   || ' CASE cycle_option WHEN 1 THEN ''Y'' ELSE ''N'' END, cache_size, next_not_cached_value'
+                   || ' FROM `' || s.TABLE_SCHEMA || '`.`' || s.TABLE_NAME || '`'
+      USING s.TABLE_SCHEMA, s.TABLE_NAME;
+  END LOOP;
+  DELETE FROM SYS.SEQUENCES$
+   WHERE NOT EXISTS (SELECT 1 FROM information_schema.TABLES t
+                      WHERE t.TABLE_TYPE = 'SEQUENCE' AND t.TABLE_SCHEMA = SEQUENCE_OWNER AND t.TABLE_NAME = SEQUENCE_NAME);
+END;
+//
+
+-- TO_DATE(text, format) with an Oracle format: YYYY, RRRR, YY, RR, MONTH, MON, MM, DDD, DD, DAY,
+-- DY, HH24, HH12, HH, MI, SS, FF, AM/PM, "quoted text" and other characters taken as they are.
+CREATE OR REPLACE FUNCTION TO_DATE(p_text VARCHAR2, p_format VARCHAR2) RETURN DATE
+DETERMINISTIC SQL SECURITY INVOKER
+AS
+  v_mask VARCHAR2(400) := UPPER(p_format);
+  v_out VARCHAR2(800) := '';
+  v_len INT := LENGTH(p_format);
+  v_pos INT := 1;
+  v_end INT;
+  v_date DATE;
+BEGIN
+  IF p_text IS NULL OR p_format IS NULL THEN
+    RETURN NULL;
+  END IF;
+  WHILE v_pos <= v_len LOOP
+    IF SUBSTR(v_mask, v_pos, 1) = '"' THEN
+      v_end := LOCATE('"', p_format, v_pos + 1);
+      IF v_end = 0 THEN v_end := v_len + 1; END IF;
+      v_out := v_out || REPLACE(SUBSTR(p_format, v_pos + 1, v_end - v_pos - 1), '%', '%%');
+      v_pos := v_end + 1;
+    ELSIF SUBSTR(v_mask, v_pos, 5) = 'MONTH' THEN v_out := v_out || '%M'; v_pos := v_pos + 5;
+    ELSIF SUBSTR(v_mask, v_pos, 4) IN ('YYYY', 'RRRR') THEN v_out := v_out || '%Y'; v_pos := v_pos + 4;
+    ELSIF SUBSTR(v_mask, v_pos, 4) = 'HH24' THEN v_out := v_out || '%H'; v_pos := v_pos + 4;
+    ELSIF SUBSTR(v_mask, v_pos, 4) = 'HH12' THEN v_out := v_out || '%h'; v_pos := v_pos + 4;
+    ELSIF SUBSTR(v_mask, v_pos, 3) = 'MON' THEN v_out := v_out || '%b'; v_pos := v_pos + 3;
+    ELSIF SUBSTR(v_mask, v_pos, 3) = 'DDD' THEN v_out := v_out || '%j'; v_pos := v_pos + 3;
+    ELSIF SUBSTR(v_mask, v_pos, 3) = 'DAY' THEN v_out := v_out || '%W'; v_pos := v_pos + 3;
+    ELSIF SUBSTR(v_mask, v_pos, 2) IN ('YY', 'RR') THEN v_out := v_out || '%y'; v_pos := v_pos + 2;
+    ELSIF SUBSTR(v_mask, v_pos, 2) = 'MM' THEN v_out := v_out || '%m'; v_pos := v_pos + 2;
+    ELSIF SUBSTR(v_mask, v_pos, 2) = 'DD' THEN v_out := v_out || '%d'; v_pos := v_pos + 2;
+    ELSIF SUBSTR(v_mask, v_pos, 2) = 'DY' THEN v_out := v_out || '%a'; v_pos := v_pos + 2;
+    ELSIF SUBSTR(v_mask, v_pos, 2) = 'HH' THEN v_out := v_out || '%h'; v_pos := v_pos + 2;
+    ELSIF SUBSTR(v_mask, v_pos, 2) = 'MI' THEN v_out := v_out || '%i'; v_pos := v_pos + 2;
+    ELSIF SUBSTR(v_mask, v_pos, 2) = 'SS' THEN v_out := v_out || '%s'; v_pos := v_pos + 2;
+    ELSIF SUBSTR(v_mask, v_pos, 2) IN ('AM', 'PM') THEN v_out := v_out || '%p'; v_pos := v_pos + 2;
+    ELSIF SUBSTR(v_mask, v_pos, 2) = 'FF' THEN
+      v_out := v_out || '%f';
+      v_pos := v_pos + 2;
+      IF SUBSTR(v_mask, v_pos, 1) BETWEEN '1' AND '9' THEN v_pos := v_pos + 1; END IF;
+    ELSIF SUBSTR(v_mask, v_pos, 1) = '%' THEN v_out := v_out || '%%'; v_pos := v_pos + 1;
+    ELSE
+      v_out := v_out || SUBSTR(p_format, v_pos, 1);
+      v_pos := v_pos + 1;
+    END IF;
+  END LOOP;
+  v_date := STR_TO_DATE(p_text, v_out);
+  IF v_date IS NULL THEN
+    SIGNAL SQLSTATE '22007' SET MYSQL_ERRNO = 1292, MESSAGE_TEXT = 'literal does not match format string';
+  END IF;
+  RETURN v_date;
+END;
+//
+DELIMITER ;
+
+-- Users: one per schema other than MariaDB's own (and PUBLIC, which holds the public synonyms).
+-- CREATED is the schema's first table, or the server's install date for a schema without tables.
 CREATE OR REPLACE VIEW ALL_USERS AS
 SELECT UPPER(s.SCHEMA_NAME) AS USERNAME,
        CAST(CRC32(UPPER(s.SCHEMA_NAME)) AS DECIMAL(20)) AS USER_ID,
-       (SELECT MIN(t.CREATE_TIME) FROM information_schema.TABLES t WHERE t.TABLE_SCHEMA = s.SCHEMA_NAME) AS CREATED
+       COALESCE((SELECT MIN(t.CREATE_TIME) FROM information_schema.TABLES t WHERE t.TABLE_SCHEMA = s.SCHEMA_NAME),
+                (SELECT MIN(t.CREATE_TIME) FROM information_schema.TABLES t WHERE t.TABLE_SCHEMA = 'mysql')) AS CREATED
   FROM information_schema.SCHEMATA s
- WHERE s.SCHEMA_NAME NOT IN ('mysql', 'information_schema', 'performance_schema');
+ WHERE s.SCHEMA_NAME NOT IN ('mysql', 'information_schema', 'performance_schema', 'public');
 CREATE OR REPLACE VIEW DBA_USERS AS SELECT * FROM ALL_USERS;
 
--- Objects: tables, views, sequences, indexes, routines, packages and triggers.
+-- Objects: tables, views, sequences, indexes, routines, packages, triggers and synonyms (whose
+-- views are not shown as views). An object without a date of its own (a view) gets its owner's.
 CREATE OR REPLACE VIEW ALL_OBJECTS AS
 SELECT o.OWNER, o.OBJECT_NAME, CAST(NULL AS VARCHAR(128)) AS SUBOBJECT_NAME,
        CAST(CRC32(o.OBJECT_TYPE || '.' || o.OWNER || '.' || o.OBJECT_NAME) AS DECIMAL(20)) AS OBJECT_ID,
        CASE WHEN o.OBJECT_TYPE IN ('TABLE', 'INDEX') THEN CAST(CRC32(o.OBJECT_TYPE || '.' || o.OWNER || '.' || o.OBJECT_NAME) AS DECIMAL(20)) END AS DATA_OBJECT_ID,
-       o.OBJECT_TYPE, o.CREATED, o.LAST_DDL_TIME,
-       DATE_FORMAT(o.LAST_DDL_TIME, '%Y-%m-%d:%H:%i:%s') AS TIMESTAMP,
+       o.OBJECT_TYPE, COALESCE(o.CREATED, u.CREATED) AS CREATED,
+       COALESCE(o.LAST_DDL_TIME, o.CREATED, u.CREATED) AS LAST_DDL_TIME,
+       DATE_FORMAT(COALESCE(o.LAST_DDL_TIME, o.CREATED, u.CREATED), '%Y-%m-%d:%H:%i:%s') AS TIMESTAMP,
        'VALID' AS STATUS, o.TEMPORARY, 'N' AS GENERATED, 'N' AS SECONDARY,
        CAST(o.NAMESPACE AS DECIMAL(10)) AS NAMESPACE, CAST(NULL AS VARCHAR(128)) AS EDITION_NAME
   FROM (
@@ -55,6 +181,7 @@ SELECT o.OWNER, o.OBJECT_NAME, CAST(NULL AS VARCHAR(128)) AS SUBOBJECT_NAME,
            CASE WHEN t.TABLE_TYPE = 'TEMPORARY' THEN 'Y' ELSE 'N' END AS TEMPORARY, 1 AS NAMESPACE
       FROM information_schema.TABLES t
      WHERE t.TABLE_SCHEMA NOT IN ('mysql', 'information_schema', 'performance_schema')
+       AND NOT EXISTS (SELECT 1 FROM SYS.SYNONYMS$ y WHERE y.OWNER = t.TABLE_SCHEMA AND y.SYNONYM_NAME = t.TABLE_NAME)
     UNION ALL
     SELECT DISTINCT UPPER(i.INDEX_SCHEMA), CASE i.INDEX_NAME WHEN 'PRIMARY' THEN 'PK_' || UPPER(i.TABLE_NAME) ELSE UPPER(i.INDEX_NAME) END,
            'INDEX', t.CREATE_TIME, t.CREATE_TIME, 'N', 4
@@ -70,7 +197,11 @@ SELECT o.OWNER, o.OBJECT_NAME, CAST(NULL AS VARCHAR(128)) AS SUBOBJECT_NAME,
     SELECT UPPER(g.TRIGGER_SCHEMA), UPPER(g.TRIGGER_NAME), 'TRIGGER', g.CREATED, g.CREATED, 'N', 3
       FROM information_schema.TRIGGERS g
      WHERE g.TRIGGER_SCHEMA NOT IN ('mysql', 'information_schema', 'performance_schema')
-  ) o;
+    UNION ALL
+    SELECT y.OWNER, y.SYNONYM_NAME, 'SYNONYM', y.CREATED, y.LAST_DDL_TIME, 'N', 1
+      FROM SYS.SYNONYMS$ y
+  ) o
+  LEFT JOIN SYS.ALL_USERS u ON u.USERNAME = o.OWNER;
 CREATE OR REPLACE VIEW USER_OBJECTS AS SELECT * FROM ALL_OBJECTS WHERE OWNER = UPPER(SUBSTRING_INDEX(USER(), '@', 1));
 CREATE OR REPLACE VIEW DBA_OBJECTS AS SELECT * FROM ALL_OBJECTS;
 
@@ -95,11 +226,12 @@ SELECT UPPER(t.TABLE_SCHEMA) AS OWNER, UPPER(t.TABLE_NAME) AS TABLE_NAME,
        CASE WHEN t.TABLE_TYPE = 'VIEW' OR t.TABLE_COMMENT = '' THEN NULL ELSE t.TABLE_COMMENT END AS COMMENTS
   FROM information_schema.TABLES t
  WHERE t.TABLE_TYPE IN ('BASE TABLE', 'VIEW', 'TEMPORARY')
-   AND t.TABLE_SCHEMA NOT IN ('mysql', 'information_schema', 'performance_schema');
+   AND t.TABLE_SCHEMA NOT IN ('mysql', 'information_schema', 'performance_schema')
+   AND NOT EXISTS (SELECT 1 FROM SYS.SYNONYMS$ y WHERE y.OWNER = t.TABLE_SCHEMA AND y.SYNONYM_NAME = t.TABLE_NAME);
 CREATE OR REPLACE VIEW USER_TAB_COMMENTS AS SELECT * FROM ALL_TAB_COMMENTS WHERE OWNER = UPPER(SUBSTRING_INDEX(USER(), '@', 1));
 CREATE OR REPLACE VIEW DBA_TAB_COMMENTS AS SELECT * FROM ALL_TAB_COMMENTS;
 
--- Columns of tables and views, with Oracle type names.
+-- Columns of tables and views (not of sequences or synonyms), with Oracle type names.
 CREATE OR REPLACE VIEW ALL_TAB_COLUMNS AS
 SELECT UPPER(c.TABLE_SCHEMA) AS OWNER, UPPER(c.TABLE_NAME) AS TABLE_NAME, UPPER(c.COLUMN_NAME) AS COLUMN_NAME,
        CASE WHEN c.DATA_TYPE IN ('decimal', 'double', 'float', 'tinyint', 'smallint', 'mediumint', 'int', 'bigint', 'bit', 'year') THEN 'NUMBER'
@@ -129,7 +261,9 @@ SELECT UPPER(c.TABLE_SCHEMA) AS OWNER, UPPER(c.TABLE_NAME) AS TABLE_NAME, UPPER(
        CAST(CASE WHEN c.CHARACTER_MAXIMUM_LENGTH IS NOT NULL AND c.DATA_TYPE IN ('varchar', 'char') THEN c.CHARACTER_MAXIMUM_LENGTH END AS DECIMAL(20)) AS CHAR_COL_DECL_LENGTH,
        CASE WHEN c.DATA_TYPE IN ('varchar', 'char') THEN 'C' END AS CHAR_USED
   FROM information_schema.COLUMNS c
- WHERE c.TABLE_SCHEMA NOT IN ('mysql', 'information_schema', 'performance_schema');
+ WHERE c.TABLE_SCHEMA NOT IN ('mysql', 'information_schema', 'performance_schema')
+   AND NOT EXISTS (SELECT 1 FROM SYS.SYNONYMS$ y WHERE y.OWNER = c.TABLE_SCHEMA AND y.SYNONYM_NAME = c.TABLE_NAME)
+   AND (c.TABLE_SCHEMA, c.TABLE_NAME) NOT IN (SELECT q.TABLE_SCHEMA, q.TABLE_NAME FROM information_schema.TABLES q WHERE q.TABLE_TYPE = 'SEQUENCE');
 CREATE OR REPLACE VIEW USER_TAB_COLUMNS AS SELECT * FROM ALL_TAB_COLUMNS WHERE OWNER = UPPER(SUBSTRING_INDEX(USER(), '@', 1));
 CREATE OR REPLACE VIEW DBA_TAB_COLUMNS AS SELECT * FROM ALL_TAB_COLUMNS;
 
@@ -137,7 +271,9 @@ CREATE OR REPLACE VIEW ALL_COL_COMMENTS AS
 SELECT UPPER(c.TABLE_SCHEMA) AS OWNER, UPPER(c.TABLE_NAME) AS TABLE_NAME, UPPER(c.COLUMN_NAME) AS COLUMN_NAME,
        CASE WHEN c.COLUMN_COMMENT = '' THEN NULL ELSE c.COLUMN_COMMENT END AS COMMENTS
   FROM information_schema.COLUMNS c
- WHERE c.TABLE_SCHEMA NOT IN ('mysql', 'information_schema', 'performance_schema');
+ WHERE c.TABLE_SCHEMA NOT IN ('mysql', 'information_schema', 'performance_schema')
+   AND NOT EXISTS (SELECT 1 FROM SYS.SYNONYMS$ y WHERE y.OWNER = c.TABLE_SCHEMA AND y.SYNONYM_NAME = c.TABLE_NAME)
+   AND (c.TABLE_SCHEMA, c.TABLE_NAME) NOT IN (SELECT q.TABLE_SCHEMA, q.TABLE_NAME FROM information_schema.TABLES q WHERE q.TABLE_TYPE = 'SEQUENCE');
 CREATE OR REPLACE VIEW USER_COL_COMMENTS AS SELECT * FROM ALL_COL_COMMENTS WHERE OWNER = UPPER(SUBSTRING_INDEX(USER(), '@', 1));
 CREATE OR REPLACE VIEW DBA_COL_COMMENTS AS SELECT * FROM ALL_COL_COMMENTS;
 
@@ -210,36 +346,35 @@ CREATE OR REPLACE VIEW ALL_VIEWS AS
 SELECT UPPER(v.TABLE_SCHEMA) AS OWNER, UPPER(v.TABLE_NAME) AS VIEW_NAME,
        CAST(LENGTH(v.VIEW_DEFINITION) AS DECIMAL(20)) AS TEXT_LENGTH, v.VIEW_DEFINITION AS TEXT
   FROM information_schema.VIEWS v
- WHERE v.TABLE_SCHEMA NOT IN ('mysql', 'information_schema', 'performance_schema');
+ WHERE v.TABLE_SCHEMA NOT IN ('mysql', 'information_schema', 'performance_schema')
+   AND NOT EXISTS (SELECT 1 FROM SYS.SYNONYMS$ y WHERE y.OWNER = v.TABLE_SCHEMA AND y.SYNONYM_NAME = v.TABLE_NAME);
 CREATE OR REPLACE VIEW USER_VIEWS AS SELECT * FROM ALL_VIEWS WHERE OWNER = UPPER(SUBSTRING_INDEX(USER(), '@', 1));
 CREATE OR REPLACE VIEW DBA_VIEWS AS SELECT * FROM ALL_VIEWS;
 
--- MariaDB has no synonyms: the views exist and are empty.
+-- Synonyms (see SYNONYMS$).
 CREATE OR REPLACE VIEW ALL_SYNONYMS AS
-SELECT CAST(NULL AS VARCHAR(128)) AS OWNER, CAST(NULL AS VARCHAR(128)) AS SYNONYM_NAME,
-       CAST(NULL AS VARCHAR(128)) AS TABLE_OWNER, CAST(NULL AS VARCHAR(128)) AS TABLE_NAME,
-       CAST(NULL AS VARCHAR(128)) AS DB_LINK
-  FROM DUAL WHERE 1 = 0;
-CREATE OR REPLACE VIEW USER_SYNONYMS AS SELECT * FROM ALL_SYNONYMS;
+SELECT y.OWNER, y.SYNONYM_NAME, y.TABLE_OWNER, y.TABLE_NAME, y.DB_LINK
+  FROM SYS.SYNONYMS$ y;
+CREATE OR REPLACE VIEW USER_SYNONYMS AS SELECT * FROM ALL_SYNONYMS WHERE OWNER = UPPER(SUBSTRING_INDEX(USER(), '@', 1));
 CREATE OR REPLACE VIEW DBA_SYNONYMS AS SELECT * FROM ALL_SYNONYMS;
 
--- Sequences: owner and name (MariaDB keeps a sequence's settings in the sequence itself, which a
--- view cannot read, so those columns are empty).
+-- Sequences with their settings as READ_SEQUENCES last copied them (empty until it has run).
 CREATE OR REPLACE VIEW ALL_SEQUENCES AS
 SELECT UPPER(t.TABLE_SCHEMA) AS SEQUENCE_OWNER, UPPER(t.TABLE_NAME) AS SEQUENCE_NAME,
-       CAST(NULL AS DECIMAL(28)) AS MIN_VALUE, CAST(NULL AS DECIMAL(28)) AS MAX_VALUE,
-       CAST(NULL AS DECIMAL(28)) AS INCREMENT_BY, CAST(NULL AS VARCHAR(1)) AS CYCLE_FLAG,
-       CAST(NULL AS VARCHAR(1)) AS ORDER_FLAG, CAST(NULL AS DECIMAL(28)) AS CACHE_SIZE,
-       CAST(NULL AS DECIMAL(28)) AS LAST_NUMBER
+       q.MIN_VALUE, q.MAX_VALUE, q.INCREMENT_BY, q.CYCLE_FLAG,
+       CASE WHEN q.SEQUENCE_NAME IS NOT NULL THEN 'N' END AS ORDER_FLAG, q.CACHE_SIZE, q.LAST_NUMBER
   FROM information_schema.TABLES t
+  LEFT JOIN SYS.SEQUENCES$ q ON q.SEQUENCE_OWNER = t.TABLE_SCHEMA AND q.SEQUENCE_NAME = t.TABLE_NAME
  WHERE t.TABLE_TYPE = 'SEQUENCE';
 CREATE OR REPLACE VIEW USER_SEQUENCES AS SELECT * FROM ALL_SEQUENCES WHERE SEQUENCE_OWNER = UPPER(SUBSTRING_INDEX(USER(), '@', 1));
 CREATE OR REPLACE VIEW DBA_SEQUENCES AS SELECT * FROM ALL_SEQUENCES;
 
--- Database links: the servers MariaDB knows (CREATE SERVER).
+-- Database links: the servers MariaDB knows (CREATE SERVER), created when the list last changed.
 CREATE OR REPLACE VIEW ALL_DB_LINKS AS
 SELECT CASE WHEN s.Owner = '' THEN 'PUBLIC' ELSE UPPER(s.Owner) END AS OWNER, UPPER(s.Server_name) AS DB_LINK,
-       UPPER(s.Username) AS USERNAME, s.Host AS HOST, CAST(NULL AS DATETIME) AS CREATED
+       UPPER(s.Username) AS USERNAME, s.Host AS HOST,
+       (SELECT COALESCE(t.UPDATE_TIME, t.CREATE_TIME) FROM information_schema.TABLES t
+         WHERE t.TABLE_SCHEMA = 'mysql' AND t.TABLE_NAME = 'servers') AS CREATED
   FROM mysql.servers s;
 CREATE OR REPLACE VIEW USER_DB_LINKS AS SELECT * FROM ALL_DB_LINKS WHERE OWNER = UPPER(SUBSTRING_INDEX(USER(), '@', 1));
 CREATE OR REPLACE VIEW DBA_DB_LINKS AS SELECT * FROM ALL_DB_LINKS;
@@ -282,7 +417,12 @@ SELECT UPPER(p.TABLE_SCHEMA) AS TABLE_OWNER, UPPER(p.TABLE_NAME) AS TABLE_NAME,
 CREATE OR REPLACE VIEW ALL_ARGUMENTS AS
 SELECT UPPER(a.SPECIFIC_SCHEMA) AS OWNER, UPPER(a.SPECIFIC_NAME) AS OBJECT_NAME, CAST(NULL AS VARCHAR(128)) AS PACKAGE_NAME,
        UPPER(a.PARAMETER_NAME) AS ARGUMENT_NAME, CAST(a.ORDINAL_POSITION AS DECIMAL(20)) AS POSITION,
-       UPPER(a.DATA_TYPE) AS DATA_TYPE, CASE WHEN a.PARAMETER_MODE IS NULL THEN 'OUT' WHEN a.PARAMETER_MODE = 'INOUT' THEN 'IN/OUT' ELSE a.PARAMETER_MODE END AS IN_OUT
+       CASE WHEN a.DATA_TYPE IN ('decimal', 'double', 'float', 'tinyint', 'smallint', 'mediumint', 'int', 'bigint') THEN 'NUMBER'
+            WHEN a.DATA_TYPE = 'varchar' THEN 'VARCHAR2'
+            WHEN a.DATA_TYPE = 'datetime' THEN 'DATE'
+            WHEN a.DATA_TYPE IN ('text', 'tinytext', 'mediumtext', 'longtext') THEN 'CLOB'
+            WHEN a.DATA_TYPE IN ('blob', 'tinyblob', 'mediumblob', 'longblob') THEN 'BLOB'
+            ELSE UPPER(a.DATA_TYPE) END AS DATA_TYPE, CASE WHEN a.PARAMETER_MODE IS NULL THEN 'OUT' WHEN a.PARAMETER_MODE = 'INOUT' THEN 'IN/OUT' ELSE a.PARAMETER_MODE END AS IN_OUT
   FROM information_schema.PARAMETERS a
  WHERE a.SPECIFIC_SCHEMA NOT IN ('mysql', 'information_schema', 'performance_schema');
 
@@ -341,3 +481,8 @@ GRANT SELECT ON SYS.ALL_TAB_PARTITIONS TO PUBLIC;
 GRANT SELECT ON SYS.ALL_ARGUMENTS TO PUBLIC;
 GRANT SELECT ON SYS.ALL_TRIGGERS TO PUBLIC;
 GRANT EXECUTE ON FUNCTION SYS.SYS_CONTEXT TO PUBLIC;
+-- TO_DATE for every user (a grant to PUBLIC is not honoured for routines, so each user also gets
+-- its own grant of TO_DATE and READ_SEQUENCES); public synonyms are used with the rights on their
+-- targets.
+GRANT EXECUTE ON FUNCTION SYS.TO_DATE TO PUBLIC;
+GRANT SELECT, INSERT, UPDATE, DELETE, SHOW VIEW ON "PUBLIC".* TO PUBLIC;
