@@ -487,7 +487,7 @@ namespace DbCommon
                         return true;
                 }                
             }
-            else if (this.ColumnName == column_name && st_col.InTable != null && st_col.InTable.isMember(owner, table_id, this))
+            else if (st_col.ColumnName == column_name && st_col.InTable != null && st_col.InTable.isMember(owner, table_id, st_col))
             {
                 return true;
             }

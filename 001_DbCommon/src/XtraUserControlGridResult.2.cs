@@ -32,12 +32,11 @@ namespace DbCommon {
             // as row 0.
             int row_start = grid.FocusedRowHandle < 0 ? 0 : grid.FocusedRowHandle;
 
-            // column_start is the focused column's position in Columns, but the loops below index
-            // VisibleColumns with it. The two lists line up only when no column is hidden or
-            // reordered.
+            // column_start is the focused column's position in VisibleColumns, which the loops
+            // below index.
             int column_start = 0;
-            for (int i = 0; i < grid.Columns.Count; i++) {
-                if (grid.FocusedColumn.FieldName == grid.Columns[i].FieldName) {
+            for (int i = 0; i < grid.VisibleColumns.Count; i++) {
+                if (grid.FocusedColumn.FieldName == grid.VisibleColumns[i].FieldName) {
                     column_start = i;
                     break;
                 }
@@ -48,7 +47,7 @@ namespace DbCommon {
             // 3 columns and focus at row 2, column 2 on a 3-row grid, the search starts at row 0,
             // column 0.
             if (this.FindReplaceOptions.SearchUp == false) {
-                if (column_start == grid.Columns.Count - 1) {
+                if (column_start == grid.VisibleColumns.Count - 1) {
                     column_start = 0;
                     row_start = row_start + 1; 
                     if (row_start > grid.RowCount - 1) {
@@ -59,10 +58,9 @@ namespace DbCommon {
                 }
                 
                 int j = column_start;
-                // The loop runs to RowCount inclusive, one row past the last visible row index. j
-                // starts at column_start only for the first row and is reset to 0 after each row,
-                // so later rows are scanned from their first column.
-                for (int i = row_start; i <= grid.RowCount; i++) {
+                // j starts at column_start only for the first row and is reset to 0 after each
+                // row, so later rows are scanned from their first column.
+                for (int i = row_start; i < grid.RowCount; i++) {
                     while (j < grid.VisibleColumns.Count)  {
                         if (grid.VisibleColumns[j].VisibleIndex < 0) {
                             j = j + 1;

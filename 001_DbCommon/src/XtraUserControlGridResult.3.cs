@@ -36,6 +36,8 @@ namespace DbCommon
                 resultView = gridControlResult.FocusedView.DataSource as DataView;
 
             OracleDataTable oraDataTable = resultView.Table as OracleDataTable;
+            // Sorting and filtering reorder the grid, so the handle becomes the table's row index.
+            RowHandle = resultView.Table.Rows.IndexOf(((GridView)gridControlResult.FocusedView).GetDataRow(RowHandle));
             DataTable schemaView = oraDataTable.SchemaTable;
 
             if (schemaView == null || schemaView.Rows.Count == 0)
@@ -246,6 +248,8 @@ namespace DbCommon
                 resultView = gridControlResult.FocusedView.DataSource as DataView;
 
             OracleDataTable oraDataTable = resultView.Table as OracleDataTable;
+            // Sorting and filtering reorder the grid, so the handle becomes the table's row index.
+            RowHandle = resultView.Table.Rows.IndexOf(((GridView)gridControlResult.FocusedView).GetDataRow(RowHandle));
             DataTable schemaView = oraDataTable.SchemaTable;
 
             if (schemaView == null || schemaView.Rows.Count == 0)
@@ -476,6 +480,8 @@ namespace DbCommon
                 resultView = gridControlResult.FocusedView.DataSource as DataView;
 
             OracleDataTable oraDataTable = resultView.Table as OracleDataTable;
+            // Sorting and filtering reorder the grid, so the handle becomes the table's row index.
+            RowHandle = resultView.Table.Rows.IndexOf(((GridView)gridControlResult.FocusedView).GetDataRow(RowHandle));
             DataTable schemaView = oraDataTable.SchemaTable;
 
             if (schemaView == null || schemaView.Rows.Count == 0)
@@ -664,6 +670,8 @@ namespace DbCommon
                 resultView = gridControlResult.FocusedView.DataSource as DataView;
 
             OracleDataTable oraDataTable = resultView.Table as OracleDataTable;
+            // Sorting and filtering reorder the grid, so the handle becomes the table's row index.
+            RowHandle = resultView.Table.Rows.IndexOf(((GridView)gridControlResult.FocusedView).GetDataRow(RowHandle));
             DataTable schemaView = oraDataTable.SchemaTable;
 
             if (schemaView == null || schemaView.Rows.Count == 0)

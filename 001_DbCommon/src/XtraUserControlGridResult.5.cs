@@ -24,12 +24,11 @@ namespace DbCommon
             if (gv != null)
             {
                 DataView dv = null;
-                BindingSource bs = gridControlResult.FocusedView.DataSource as BindingSource;
+                BindingSource bs = gv.DataSource as BindingSource;
                 if (bs != null) dv = bs.DataSource as DataView;
-                else dv = gridControlResult.FocusedView.DataSource as DataView;
-                // Both branches read FocusedView rather than gv, so the gv argument only gates the
-                // null check. If the focused view's source is neither a DataView nor a
-                // BindingSource over one, dv is null and this line throws.
+                else dv = gv.DataSource as DataView;
+                // If the view's source is neither a DataView nor a BindingSource over one, dv is
+                // null and this line throws.
                 OracleDataTable odt = dv.Table as OracleDataTable;
                 return odt.SchemaTable;
             }
@@ -40,9 +39,9 @@ namespace DbCommon
             if (gv != null)
             {
                 DataView dv = null;
-                BindingSource bs = gridControlResult.FocusedView.DataSource as BindingSource;
+                BindingSource bs = gv.DataSource as BindingSource;
                 if (bs != null) dv = bs.DataSource as DataView;
-                else dv = gridControlResult.FocusedView.DataSource as DataView;
+                else dv = gv.DataSource as DataView;
                 // The cast yields null when the table is a plain DataTable. Callers must handle a
                 // null result.
                 OracleDataTable odt = dv.Table as OracleDataTable;

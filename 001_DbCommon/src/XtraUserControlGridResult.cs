@@ -126,11 +126,10 @@ namespace DbCommon {
 					DataView dv = null;
 					BindingSource bs = gv.DataSource as BindingSource;
 					if(bs != null) dv = bs.DataSource as DataView;
-					else dv = gridControlResult.FocusedView.DataSource as DataView;
+					else dv = gv.DataSource as DataView;
 
-					// A view without a DataView source ends the whole loop, so later views in the
-					// collection are left untouched.
-					if(dv == null) return;
+					// A view without a DataView source is skipped.
+					if(dv == null) continue;
 					OracleDataTable dt = dv.Table as OracleDataTable;
 					// The check reads the EditMode getter, which already holds the new value
 					// because the navigator Edit button visibility was set above; a table with no

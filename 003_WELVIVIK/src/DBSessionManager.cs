@@ -10,6 +10,20 @@ namespace WELVIVIK
     public static class DBSessionManager
     {
         public static GarbeLio.OracleSessionManager OracleSessionManager;
-        public static XtraForm ParentForm;
+        private static XtraForm parentForm;
+
+        /// <summary>
+        /// The main window; setting it also makes it the owner of the Oracle session manager's
+        /// messages and sessions.
+        /// </summary>
+        public static XtraForm ParentForm
+        {
+            get { return parentForm; }
+            set
+            {
+                parentForm = value;
+                if (OracleSessionManager != null) OracleSessionManager.ParentForm = value;
+            }
+        }
     }
 }

@@ -132,6 +132,7 @@ namespace WELVIVIK
             this.barButtonItemExecuteExplainPlan = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemSQLHistory = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemSetupTimeout = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemSetupGridAppearance = new DevExpress.XtraBars.BarButtonItem();
             this.barSubItemCreateDML = new DevExpress.XtraBars.BarSubItem();
             this.barButtonItemCreateDMLSelect = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemCreateDMLInsert = new DevExpress.XtraBars.BarButtonItem();
@@ -361,9 +362,10 @@ namespace WELVIVIK
             this.barButtonItemSavePoint,
             this.barButtonItemSchemaBrowser,
             this.barButtonItemObjectBrowser,
-            this.barButtonItemLocalSchemaRegister});
+            this.barButtonItemLocalSchemaRegister,
+            this.barButtonItemSetupGridAppearance});
             this.barManagerMain.MainMenu = this.barMainMenu;
-            this.barManagerMain.MaxItemId = 158;
+            this.barManagerMain.MaxItemId = 159;
             this.barManagerMain.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
             this.repositoryItemSpinEditTabsize,
             this.repositoryItemColorEditIndentGuideLineColor,
@@ -1418,6 +1420,7 @@ namespace WELVIVIK
             new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItemTableDescription, true),
             new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItemSQLHistory, true),
             new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItemSetupTimeout, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItemSetupGridAppearance),
             new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItemMultiGrid, true),
             new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItemAllowSchema)});
             this.barSubItemExcute.Name = "barSubItemExcute";
@@ -1445,6 +1448,13 @@ namespace WELVIVIK
             this.barButtonItemSetupTimeout.Id = 152;
             this.barButtonItemSetupTimeout.Name = "barButtonItemSetupTimeout";
             this.barButtonItemSetupTimeout.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemSetupTimeout_ItemClick);
+            // 
+            // barButtonItemSetupGridAppearance
+            // 
+            this.barButtonItemSetupGridAppearance.Caption = "Setup Grid Appearance";
+            this.barButtonItemSetupGridAppearance.Id = 158;
+            this.barButtonItemSetupGridAppearance.Name = "barButtonItemSetupGridAppearance";
+            this.barButtonItemSetupGridAppearance.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemSetupGridAppearance_ItemClick);
             // 
             // barSubItemCreateDML
             // 

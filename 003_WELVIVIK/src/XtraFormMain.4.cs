@@ -393,6 +393,20 @@ namespace WELVIVIK
         }
 
         /// <summary>
+        /// 設定 Grid Appearance
+        /// </summary>
+        private void barButtonItemSetupGridAppearance_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            using (DbCommon.Grid.FormSetupGridAppearance frm = new DbCommon.Grid.FormSetupGridAppearance(DbCommon.SetupFile.Setup))
+            {
+                if (frm.ShowDialog(this) == DialogResult.OK)
+                {
+                    DbCommon.SetupFile.Save();
+                }
+            }
+        }
+
+        /// <summary>
         /// 查詢歷史記錄
         /// </summary>
         private void barButtonItemSQLHistory_ItemClick(object sender, ItemClickEventArgs e)

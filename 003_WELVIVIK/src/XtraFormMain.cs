@@ -332,6 +332,7 @@ namespace WELVIVIK
         private DevExpress.XtraBars.BarButtonItem barButtonItemExecuteExplainPlanInSameSession;
         private DevExpress.Utils.ImageCollection imageCollectionTab;
         private DevExpress.XtraBars.BarButtonItem barButtonItemSetupTimeout;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemSetupGridAppearance;
         private DevExpress.XtraBars.BarButtonItem barButtonItemSQLHistory;
 
         public XtraFormMain()

@@ -395,7 +395,7 @@ namespace GarbeLio
         /// </summary>
         private bool AutoRollback_UpdateTrigger( bool UserChoose
                                                 , DbCommon.DbUpdateType UpdateType
-                                                , string ErrorMessage)
+                                                , ref string ErrorMessage)
         {
             try
             {

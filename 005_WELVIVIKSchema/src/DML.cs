@@ -451,9 +451,9 @@ namespace WELVIVIKSchema
                             string owner = reader.GetString(0);
                             string colname = reader.GetString(1);
                             string datatype = reader.GetString(2);
-                            // Stores field 0 of each key row. Column rows whose field 0 matches
-                            // one of these are left out of SET.
-                            pkcols.Add(owner);
+                            // Stores the key column names. Column rows with one of these names
+                            // are left out of SET.
+                            pkcols.Add(colname);
                             string fmt = string.Empty;
                             if (cnt == 0)
                             {
@@ -523,7 +523,7 @@ namespace WELVIVIKSchema
                             bool isPKCol = false;
                             foreach (var pkcol in pkcols)
                             {
-                                if (owner == pkcol)
+                                if (colname == pkcol)
                                 {
                                     isPKCol = true;
                                     break;

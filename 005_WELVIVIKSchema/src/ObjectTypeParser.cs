@@ -45,15 +45,13 @@ namespace WELVIVIKSchema
         public ObjectTypeParser(string object_name, OracleConnection connection)
         {
             Connection = connection;
-            if (!this.GetDBObjects(object_name)) return;
-            if (this.ObjectInfo.HasError) return;
-
-            if (this.ObjectInfo.Object_Type == OracleObjectType.SYNONYM)
+            if (this.GetDBObjects(object_name) && !this.ObjectInfo.HasError
+                && this.ObjectInfo.Object_Type == OracleObjectType.SYNONYM)
             {
                 this.GetObjectFromSynonym(this.ObjectInfo.Owner, this.ObjectInfo.Object_Name, this.ObjectInfo.ReadTable);
             }
             // Clearing the reference keeps Dispose from closing or disposing the connection the
-            // caller passed in. On the early returns above, the reference is still set.
+            // caller passed in.
             Connection = null;
         }
 
@@ -660,7 +658,7 @@ namespace WELVIVIKSchema
         public void Dispose()
         {
             // The connection is closed only when open and then dropped. It is null here when a
-            // caller-owned connection was used and fully resolved.
+            // caller-owned connection was used.
             if (this.Connection != null)
             {
                 if (this.Connection.State == ConnectionState.Open) this.Connection.Close();

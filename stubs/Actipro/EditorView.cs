@@ -364,6 +364,7 @@ namespace ActiproSoftware.SyntaxEditor
 
             string oldText = Document.Text;
             string newText = Document.NormalizeLineEnds(TextBox.Text);
+            if (newText == oldText) return;
             int prefix = 0;
             int max = Math.Min(oldText.Length, newText.Length);
             while (prefix < max && oldText[prefix] == newText[prefix]) prefix++;
@@ -381,6 +382,8 @@ namespace ActiproSoftware.SyntaxEditor
         private void TextBox_SelectionChanged(object sender, EventArgs e)
         {
             if (updating) return;
+            // Mono moves the caret before it reports the typed text: take the text first.
+            if (TextBox.TextLength != Document.Length) TextBox_TextChanged(sender, e);
             ReadSelection();
             Margin.Invalidate();
             editor.OnViewSelectionChanged(this);

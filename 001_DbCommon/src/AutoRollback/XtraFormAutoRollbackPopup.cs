@@ -7,7 +7,7 @@ namespace DbCommon.AutoRollback {
         /// Subscribers return true when the commit or rollback succeeded; the form then marks
         /// itself accepted.
         /// </summary>
-        public delegate bool UpdateEventHandler(bool UserChoose, DbUpdateType UpdateType, string ErrorMessage);
+        public delegate bool UpdateEventHandler(bool UserChoose, DbUpdateType UpdateType, ref string ErrorMessage);
         public event UpdateEventHandler UpdateTrigger;
         /// <summary>
         /// Countdown start; each one-second timer tick lowers it by one, so auto rollback fires 60
@@ -33,9 +33,8 @@ namespace DbCommon.AutoRollback {
                 this.timerCount.Stop();
                 string ErrorMessage = string.Empty;
                 // UpdateTrigger is invoked without a null check, so a subscriber must be attached
-                // before the countdown reaches zero. ErrorMessage is passed by value, so text set
-                // by the handler never reaches this label.
-                if ( this.UpdateTrigger(false, DbUpdateType.Rollback, ErrorMessage)) {
+                // before the countdown reaches zero.
+                if ( this.UpdateTrigger(false, DbUpdateType.Rollback, ref ErrorMessage)) {
                     this.labelControlInfo.ForeColor = System.Drawing.Color.Red;
                     this.labelControlInfo.Text = string.Format( "{0} {1}", global::DbCommon.ResourceDbCommon.StringRollbackComplete, Common.Util.Sec2Date(AutoRollbackTm));
                 } else {
@@ -53,7 +52,7 @@ namespace DbCommon.AutoRollback {
 
         private void simpleButtonRollback_Click(object sender, EventArgs e) {
             string ErrorMessage = string.Empty;
-            if( ! this.UpdateTrigger(true, DbUpdateType.Rollback, ErrorMessage)) {
+            if( ! this.UpdateTrigger(true, DbUpdateType.Rollback, ref ErrorMessage)) {
                 this.labelControlMsg.Text = ErrorMessage;
             } else { 
                 this.accept = true;
@@ -63,7 +62,7 @@ namespace DbCommon.AutoRollback {
 
         private void simpleButtonCommit_Click(object sender, EventArgs e) {
             string ErrorMessage = string.Empty;
-            if( ! this.UpdateTrigger(true, DbUpdateType.Commit, ErrorMessage)) {
+            if( ! this.UpdateTrigger(true, DbUpdateType.Commit, ref ErrorMessage)) {
                 this.labelControlMsg.Text = ErrorMessage;
             } else {
                 this.accept = true;

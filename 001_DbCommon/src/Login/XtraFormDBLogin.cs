@@ -205,7 +205,7 @@ namespace DbCommon.Login
 
             if (this.dbServers.Count > 0)
             {
-                if (this.dbServers.Count < f_row_handle)
+                if (f_row_handle < this.dbServers.Count)
                     this.gridViewDBServerList.FocusedRowHandle = f_row_handle;
                 else
                     this.gridViewDBServerList.FocusedRowHandle = this.dbServers.Count - 1;
@@ -670,12 +670,12 @@ namespace DbCommon.Login
                         DbHomeName,
                         this.dbServers[ServerId].ConnectionProtocol, DbUserID, DbPassword, DbaPrivilege, Timeout, WinColor);
 
-                this.dbServers.ClearDefault();
-                this.dbServers.ClearAutoLogin();
-
                 if ((!tryConnect || this.closeOK) &&
                      this.dbServers[ServerId].Users[ServerId, DbUserID] != null)
                 {
+                    this.dbServers.ClearDefault();
+                    this.dbServers.ClearAutoLogin();
+
                     if (this.checkEditSavePassword.Checked)
                     {
                         this.dbServers[ServerId].Users[ServerId, DbUserID].Password = 

@@ -264,11 +264,11 @@ namespace WELVIVIKSchema.Browser
             }
             else if (this.tabbedControlGroupObjects.SelectedTabPage.Equals(this.layoutControlGroupArguments))
             {
-                return GetProcedures();
+                return GetArguments();
             }
             else if (this.tabbedControlGroupObjects.SelectedTabPage.Equals(this.layoutControlGroupTriggers))
             {
-                return GetArguments();
+                return GetTriggers();
             }
             else if (this.tabbedControlGroupObjects.SelectedTabPage.Equals(this.layoutControlGroupClusters))
             {

@@ -36,6 +36,7 @@ namespace WELVIVIKSchema.Local
 
             progressBarControlReg.Properties.Maximum = 100;
             progressBarControlReg.Position = 0;        
+            Oscm.FetchObjectsEvent += new OracleSchema.FetchObjectsHandler(Oscm_FetchObjectsEvent);
         }
 
         private void simpleButtonStart_Click(object sender, EventArgs e)
@@ -49,8 +50,6 @@ namespace WELVIVIKSchema.Local
             // The bar maximum is the object count, taken on the UI thread before starting; with
             // zero objects nothing runs and the dialog stays open.
             progressBarControlReg.Properties.Maximum = Oscm.GetAllObjectCount(Connection);
-            // The handler is added on every start, so a second start would add it again.
-            Oscm.FetchObjectsEvent += new OracleSchema.FetchObjectsHandler(Oscm_FetchObjectsEvent);
             labelControlMessage.Text = "작업을 준비 중 입니다.";
             if (progressBarControlReg.Properties.Maximum > 0)
             {

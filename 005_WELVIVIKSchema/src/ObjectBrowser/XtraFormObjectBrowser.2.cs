@@ -32,12 +32,12 @@ namespace WELVIVIKSchema.ObjectBrowser
 			if (lastFocusedObject == null) return;
 			if (lastFocusedObject.Equals(listBoxControlUser))
 			{
-                System.Data.DataRow dataRow = (listBoxControlUser.SelectedItem as DataRow);
+                System.Data.DataRow dataRow = (listBoxControlUser.SelectedItem as DataRowView)?.Row;
                 if (dataRow != null)
                 {
                     hasselect = true;
-					labelControlSelect.Text = dataRow["USER_NAME"] as string;
-                    owner = dataRow["USER_NAME"] as string;
+					labelControlSelect.Text = dataRow["USERNAME"] as string;
+                    owner = dataRow["USERNAME"] as string;
                 }
                 else labelControlSelect.Text = "None";
 			}
@@ -210,7 +210,7 @@ namespace WELVIVIKSchema.ObjectBrowser
 				// ROWNUM <= 100 caps the preview at 100 rows; there is no ORDER BY, so which rows
 				// appear is up to the database.
 				using (OracleDataAdapter oracleDataAdapter = new OracleDataAdapter(string.Format("SELECT * FROM {0}.{1} WHERE ROWNUM <= 100"
-					, QuoteIdentifier(dataRow["TABLE_OWNER"]), QuoteIdentifier(dataRow["TABLE_NAME"]))
+					, QuoteIdentifier(dataRow["OWNER"]), QuoteIdentifier(dataRow["TABLE_NAME"]))
 					, oracleConnection))
 					oracleDataAdapter.Fill(DataPreviewDataTable);
 
@@ -357,17 +357,17 @@ namespace WELVIVIKSchema.ObjectBrowser
 
 		private void tabbedControlGroupObjects_SelectedPageChanged(object sender, DevExpress.XtraLayout.LayoutTabPageChangedEventArgs e)
 		{
-			getTableObjects();
+			getObjects();
 		}
 
 		private void tabbedControlGroupTableDetail_SelectedPageChanged(object sender, DevExpress.XtraLayout.LayoutTabPageChangedEventArgs e)
 		{
-			getObjects();
+			getTableObjects();
 		}
 
 		private void listBoxControlUser_SelectedValueChanged(object sender, EventArgs e)
 		{
-			getTableObjects();
+			getObjects();
 		}
 
 		protected override void Dispose(bool disposing)

@@ -277,7 +277,7 @@ namespace WELVIVIKSchema.ObjectBrowser
                 else
                 {
                     //object 조회
-                    if (!oracleSchema.GetAllTables2DataTable(object_name, dataSetObjects.DataTableTables))
+                    if (!oracleSchema.GetAllTables2DataTable(user_name, dataSetObjects.DataTableTables))
                     {
                         StatusText(oracleSchema.ErrorMessage);
                     }
@@ -347,18 +347,18 @@ namespace WELVIVIKSchema.ObjectBrowser
         }
 
         /// <summary>
-        /// The table list reloads whenever the focused row or the row count changes.
+        /// The table details reload whenever the focused row or the row count changes.
         /// </summary>
         private void gridViewTables_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
         {
             //data
-            getObjects();
+            getTableObjects();
         }
 
         private void gridViewTables_RowCountChanged(object sender, EventArgs e)
         {
             //data
-            getObjects();
+            getTableObjects();
         }
 
         private void StatusText(string text)

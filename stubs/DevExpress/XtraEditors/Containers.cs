@@ -272,6 +272,33 @@ namespace DevExpress.XtraEditors
 
         public AppearanceObject Appearance { get; private set; }
 
+        /// <summary>
+        /// Runs the Click handlers before the form takes the button's DialogResult, as a modal form
+        /// does on Windows. Mono starts closing the form first, so a FormClosing handler would not
+        /// yet see what the Click handler decided; a close the handler started itself is left alone.
+        /// </summary>
+        protected override void OnClick(EventArgs e)
+        {
+            DialogResult result = DialogResult;
+            Form form = FindForm();
+            if (result == DialogResult.None || form == null)
+            {
+                base.OnClick(e);
+                return;
+            }
+            bool closing = false;
+            FormClosingEventHandler seen = (s, a) => closing = true;
+            form.FormClosing += seen;
+            DialogResult = DialogResult.None;
+            try { base.OnClick(e); }
+            finally
+            {
+                DialogResult = result;
+                form.FormClosing -= seen;
+            }
+            if (!closing && !form.IsDisposed) form.DialogResult = result;
+        }
+
         /// <summary>The layout control whose look this button takes; kept for the designer.</summary>
         public object StyleController { get; set; }
 

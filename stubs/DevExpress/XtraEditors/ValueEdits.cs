@@ -231,9 +231,14 @@ namespace DevExpress.XtraEditors
             return new RepositoryItemColorEdit();
         }
 
+        /// <summary>The edit value as a colour; an int value is taken as an ARGB value (0 is none).</summary>
         public Color Color
         {
-            get { return EditValue is Color ? (Color)EditValue : Color.Empty; }
+            get
+            {
+                if (EditValue is int && (int)EditValue != 0) return Color.FromArgb((int)EditValue);
+                return EditValue is Color ? (Color)EditValue : Color.Empty;
+            }
             set { EditValue = value; }
         }
 

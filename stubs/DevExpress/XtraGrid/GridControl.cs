@@ -174,6 +174,9 @@ namespace DevExpress.XtraGrid
             {
                 if (dataSource == value) return;
                 dataSource = value;
+                // A source still initialising (a BindingSource over a DataSet) has its lists only afterwards.
+                ISupportInitializeNotification n = value as ISupportInitializeNotification;
+                if (n != null && !n.IsInitialized) n.Initialized += delegate { if (dataSource == n) BindMainView(); };
                 BindMainView();
                 Events[EventDataSourceChanged]?.DynamicInvoke(this, EventArgs.Empty);
             }
@@ -273,8 +276,12 @@ namespace DevExpress.XtraGrid
             object list = null;
             if (dataSource != null)
             {
-                try { list = ListBindingHelper.GetList(dataSource, dataMember); }
+                // A DataSet without a DataMember shows its first table (none while it is initialising).
+                System.Data.DataSet ds = dataSource as System.Data.DataSet;
+                string member = string.IsNullOrEmpty(dataMember) && ds != null && ds.Tables.Count > 0 ? ds.Tables[0].TableName : dataMember;
+                try { list = ListBindingHelper.GetList(dataSource, member); }
                 catch (ArgumentException) { list = null; }
+                if (list is System.Data.DataViewManager) list = null;
             }
             cv.SetDataSourceCore(list, false);
         }

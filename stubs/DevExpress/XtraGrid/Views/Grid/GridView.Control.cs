@@ -37,6 +37,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public GridView View { get; private set; }
+
+        /// <summary>The control binds its rows again when its handle is made; the view's focus stays as it is.</summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            View.WhileSyncing(delegate { base.OnHandleCreated(e); });
+        }
     }
 
     /// <summary>The panel of a GridView: group panel on top, the table, the footer, and the expanded details below.</summary>
@@ -268,12 +274,21 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void OnGridCellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
+            if (e.ColumnIndex >= 0 && e.RowIndex >= 0 && e.Button == MouseButtons.Left) OpenReadOnlyButtonEditor(e.RowIndex, (GridColumn)grid.Columns[e.ColumnIndex].Tag);
             if (e.ColumnIndex >= 0 || e.RowIndex < 0 || e.Button != MouseButtons.Left) return;
             if (e.X < ExpandBoxWidth && HasRelations(e.RowIndex))
             {
                 if (IsMasterRowExpanded(e.RowIndex)) CollapseMasterRow(e.RowIndex);
                 else ExpandMasterRow(e.RowIndex);
             }
+        }
+
+        /// <summary>A column made read-only through its options still opens a button editor, so that its buttons can be clicked.</summary>
+        private void OpenReadOnlyButtonEditor(int row, GridColumn c)
+        {
+            if (activeEditor != null || !OptionsBehavior.Editable || !c.OptionsColumn.AllowEdit || !c.OptionsColumn.ReadOnly) return;
+            RepositoryItem item = GetRowCellRepositoryItem(row, c);
+            if (item is RepositoryItemButtonEdit) OpenRepositoryEditor(row, c, item);
         }
 
         /// <summary>Asks ShowingEditor and the editing handlers; a repository item's editor replaces the text box.</summary>

@@ -308,6 +308,22 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
+        /// <summary>Runs a change of the control that must not move the view's focus, then shows the focus again.</summary>
+        internal void WhileSyncing(Action change)
+        {
+            bool was = syncing;
+            syncing = true;
+            try
+            {
+                change();
+            }
+            finally
+            {
+                syncing = was;
+            }
+            UpdateFocusedCellInControl();
+        }
+
         internal override void UpdateFocusedCellInControl()
         {
             if (syncing) return;
@@ -698,7 +714,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             activeEditor = null;
             editor.KeyDown -= OnEditorKeyDown;
             editor.Leave -= OnEditorLeave;
-            if (post && editor.IsModified && !Equals(editor.EditValue, GetRowCellValue(activeEditorRow, activeEditorColumn)))
+            if (post && CanEdit(activeEditorColumn) && editor.IsModified && !Equals(editor.EditValue, GetRowCellValue(activeEditorRow, activeEditorColumn)))
                 SetRowCellValue(activeEditorRow, activeEditorColumn, editor.EditValue);
             grid.Controls.Remove(editor);
             editor.Dispose();
