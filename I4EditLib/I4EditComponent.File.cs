@@ -139,11 +139,12 @@ namespace I4EditLib
             int caret = keepCaret ? Caret.Offset : 0;
             currentEncoding = encoding;
             LineTerminator = DetectLineTerminator(text);
+            // The file state comes first: the document's change events read the file name.
+            SetFileState(server, fileName, remoteFileName, false);
             Document.Filename = fileName;
             Document.Text = text;
             Document.UndoRedo.ClearStacks();
             Caret.Offset = Math.Min(caret, Document.Length);
-            SetFileState(server, fileName, remoteFileName, false);
             Modified = false;
             lastWriteTime = System.IO.File.GetLastWriteTimeUtc(fileName);
 

@@ -91,9 +91,9 @@ namespace WELVIVIK
         private void barButtonItemExecuteFromCursor_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             if (!CheckSessionStatus()) return;
-            // Executing from the cursor always passes false for the schema option, whatever the
-            // toggle says.
-            if (CurrentDBType == Db.Define.DbServerType.Oracle) CurrentSQLForm.ExecuteOracleScript(barButtonItemMultiGrid.Down, false);
+            // Executing from the cursor passes false for allExec, so the script starts at the
+            // statement under the caret, and false for the schema option, whatever the toggle says.
+            if (CurrentDBType == Db.Define.DbServerType.Oracle) CurrentSQLForm.ExecuteOracleScript(barButtonItemMultiGrid.Down, false, false);
         }
 
         private void barButtonItemExecuteSaveAsFile_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -174,15 +174,13 @@ namespace WELVIVIK
         }
 
         /// <summary>
-        /// Registers every object of the current session's user in the local schema cache.
+        /// Registers every object of the current session's user in the local schema cache; the
+        /// register dialog collects them and LocalSchema saves the list.
         /// </summary>
         private void barButtonItemLocalSchemaRegister_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             if (Session == null) return;
-            using (WELVIVIKSchema.Local.XtraFormOracleLocalSchemaRegister f = new WELVIVIKSchema.Local.XtraFormOracleLocalSchemaRegister(Session.Connection, Session.ServerID, Session.UserID))
-            {
-                f.ShowDialog(this);
-            }
+            WELVIVIKSchema.Local.LocalSchema.SetObjects(Session.Connection, Session.ServerID, Session.UserID);
         }
 
         /// <summary>

@@ -70,7 +70,7 @@ namespace GarbeLio
                 labelControlConfirm, this.textEditConfirmPassword, this.simpleButtonOK, this.simpleButtonCancel });
             this.AcceptButton = this.simpleButtonOK;
             this.CancelButton = this.simpleButtonCancel;
-            this.ClientSize = new System.Drawing.Size(324, 142);
+            this.ClientSize = new System.Drawing.Size(400, 142);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;

@@ -512,6 +512,11 @@ namespace ActiproSoftware.SyntaxEditor
             else SetSelection(offset + 1, match);
         }
 
+        private static bool IsCommentOrString(string key)
+        {
+            return key != null && (key.IndexOf("Comment", StringComparison.Ordinal) >= 0 || key.IndexOf("String", StringComparison.Ordinal) >= 0);
+        }
+
         private int MatchingBracket(string text, int offset)
         {
             if (offset >= text.Length) return -1;
@@ -527,12 +532,12 @@ namespace ActiproSoftware.SyntaxEditor
             }
             // Brackets inside comments and strings do not count.
             TokenCollection tokens = Document.Tokens;
-            string key = tokens.GetTokenAtOffset(offset).Key;
+            bool quoted = IsCommentOrString(tokens.GetTokenAtOffset(offset).Key);
             int depth = 0;
             for (int i = offset; i >= 0 && i < text.Length; i += direction)
             {
                 if (text[i] != open[kind] && text[i] != close[kind]) continue;
-                if (tokens.GetTokenAtOffset(i).Key != key) continue;
+                if (IsCommentOrString(tokens.GetTokenAtOffset(i).Key) != quoted) continue;
                 depth += text[i] == open[kind] ? direction : -direction;
                 if (depth == 0) return i;
             }

@@ -160,7 +160,10 @@ namespace Devart.Data.Oracle
             if (m.Success)
                 return OracleExplainPlan.Run(this, m.Groups["id"].Success ? m.Groups["id"].Value.Replace("''", "'") : null,
                     m.Groups["table"].Success ? m.Groups["table"].Value : "PLAN_TABLE", m.Groups["sql"].Value);
-            return this.Run(c => c.ExecuteNonQuery(), null);
+            int rows = this.Run(c => c.ExecuteNonQuery(), null);
+            // Only DML reports the rows it touched; DDL and blocks give -1, as ADO.NET says.
+            string word = OracleSqlText.FirstWord(this.commandText);
+            return word == "INSERT" || word == "UPDATE" || word == "DELETE" || word == "MERGE" ? rows : -1;
         }
 
         public override object ExecuteScalar()

@@ -212,7 +212,7 @@ namespace Devart.Data.Oracle
             return this.Clone();
         }
 
-        /// <summary>Sets a new password for the user; works on an expired password too.</summary>
+        /// <summary>Sets a new password for the user; works on an expired password too, and then opens the connection.</summary>
         public void ChangePassword(string newPassword)
         {
             bool wasOpen = this.State == ConnectionState.Open;
@@ -236,6 +236,8 @@ namespace Devart.Data.Oracle
             OracleConnectionStringBuilder b = new OracleConnectionStringBuilder(this.connectionString);
             b.Password = newPassword;
             this.connectionString = b.ConnectionString;
+            // A login refused for an expired password goes on with the new one on this connection.
+            if (!wasOpen) this.Open();
         }
 
         private void OpenForPasswordChange()

@@ -108,6 +108,14 @@ namespace GarbeLio.RelationQuery
             query.Title = Convert.ToString(textEditTitle.EditValue);
             query.IsPublic = checkEditPublic.Checked;
             query.SelectText = Convert.ToString(memoEditSelectText.EditValue);
+            // The binds name the grid row's columns that key the rows loaded for it.
+            query.Parameters.Clear();
+            using (Devart.Data.Oracle.OracleCommand command = new Devart.Data.Oracle.OracleCommand(query.SelectText, Session.Connection))
+            {
+                command.ParameterCheck = true;
+                for (int i = 0; i < command.Parameters.Count; i++)
+                    query.Parameters.Add(command.Parameters[i].ParameterName);
+            }
             if (query.Status != RelationQueryStatus.New) query.Status = RelationQueryStatus.Modifed;
             listBoxControlQuery.Items[listBoxControlQuery.SelectedIndex] = query;
         }

@@ -157,22 +157,40 @@ namespace DevExpress.XtraBars
         {
             ClearViews(target);
             bool first = true;
+            // A menu taller than the screen goes on in a "More" sub menu: a drop-down does not
+            // scroll under Mono.
+            int room = kind == BarViewKind.Menu ? Math.Max(10, Screen.PrimaryScreen.WorkingArea.Height / 22 - 1) : int.MaxValue;
+            int rows = 0;
+            int left = list.Count;
+            ToolStripItemCollection into = target;
             foreach (BarItemLink link in list)
             {
+                if (rows >= room - 1 && left > 1)
+                {
+                    ToolStripMenuItem more = new ToolStripMenuItem("More");
+                    into.Add(more);
+                    BarItem.UpdateSeparators(into);
+                    into = more.DropDownItems;
+                    rows = 0;
+                    first = true;
+                }
                 LinkView view = new LinkView(link, kind);
                 if (link.BeginGroup && !first)
                 {
                     view.Separator = new ToolStripSeparator();
-                    target.Add(view.Separator);
+                    into.Add(view.Separator);
+                    rows++;
                 }
                 view.Item = link.Item.CreateView(view);
                 view.Item.Tag = view;
                 link.views.Add(view);
-                target.Add(view.Item);
+                into.Add(view.Item);
                 link.Item.UpdateView(view);
                 first = false;
+                rows++;
+                left--;
             }
-            BarItem.UpdateSeparators(target);
+            BarItem.UpdateSeparators(into);
         }
 
         /// <summary>Removes and disposes the items of target, unhooking them (and their drop-downs) from their links.</summary>

@@ -163,7 +163,6 @@ namespace DevExpress.XtraBars
                 if (key == Keys.ControlKey || key == Keys.ShiftKey || key == Keys.Menu) return false;
                 Keys keyData = key | Control.ModifierKeys;
                 Control target = Control.FromChildHandle(m.HWnd);
-                Console.Error.WriteLine("DBGRUN3 key " + keyData + " target " + (target == null ? "null" : target.GetType().FullName));
                 if (target == null) return false;
 
                 BarManager[] all;

@@ -8,9 +8,39 @@ namespace DevExpress.XtraEditors
     /// <summary>A list box over Items or a DataSource.</summary>
     public class ListBoxControl : ListBox, ISupportInitialize
     {
+        private CurrencyManager watchedManager;
+
         public ListBoxControl()
         {
             IntegralHeight = false;
+        }
+
+        protected override void OnDataSourceChanged(System.EventArgs e)
+        {
+            base.OnDataSourceChanged(e);
+            WatchManager();
+        }
+
+        protected override void OnBindingContextChanged(System.EventArgs e)
+        {
+            base.OnBindingContextChanged(e);
+            WatchManager();
+        }
+
+        /// <summary>A bound list selects the current row of its data, also when the rows come after binding.</summary>
+        private void WatchManager()
+        {
+            CurrencyManager manager = DataManager;
+            if (manager == watchedManager) return;
+            if (watchedManager != null) watchedManager.ListChanged -= Manager_ListChanged;
+            watchedManager = manager;
+            if (manager != null) manager.ListChanged += Manager_ListChanged;
+        }
+
+        private void Manager_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            int position = watchedManager.Position;
+            if (SelectedIndex < 0 && position >= 0 && position < Items.Count) SelectedIndex = position;
         }
 
         /// <summary>The layout control whose look this list takes; kept for the designer.</summary>

@@ -255,19 +255,25 @@ namespace DevExpress.XtraLayout
                 strip.TabStop = false;
                 strip.SelectedIndexChanged += delegate
                 {
-                    if (!arranging && strip.SelectedIndex >= 0 && strip.SelectedIndex < tabs.TabPages.Count) tabs.SelectedTabPageIndex = strip.SelectedIndex;
+                    List<LayoutControlGroup> shownPages = (List<LayoutControlGroup>)strip.Tag;
+                    if (!arranging && strip.SelectedIndex >= 0 && strip.SelectedIndex < shownPages.Count) tabs.SelectedTabPage = shownPages[strip.SelectedIndex];
                 };
                 tabStrips.Add(tabs, strip);
                 Controls.Add(strip);
             }
-            while (strip.TabPages.Count > tabs.TabPages.Count) strip.TabPages.RemoveAt(strip.TabPages.Count - 1);
-            while (strip.TabPages.Count < tabs.TabPages.Count) strip.TabPages.Add(new TabPage());
-            for (int i = 0; i < tabs.TabPages.Count; i++)
-                if (strip.TabPages[i].Text != tabs.TabPages[i].Text) strip.TabPages[i].Text = tabs.TabPages[i].Text;
-            int index = tabs.SelectedTabPageIndex;
+            // Pages whose Visibility hides them get no tab.
+            List<LayoutControlGroup> pages = new List<LayoutControlGroup>();
+            foreach (LayoutControlGroup page in tabs.TabPages)
+                if (page.Visibility != LayoutVisibility.Never && page.Visibility != LayoutVisibility.OnlyInCustomization) pages.Add(page);
+            strip.Tag = pages;
+            while (strip.TabPages.Count > pages.Count) strip.TabPages.RemoveAt(strip.TabPages.Count - 1);
+            while (strip.TabPages.Count < pages.Count) strip.TabPages.Add(new TabPage());
+            for (int i = 0; i < pages.Count; i++)
+                if (strip.TabPages[i].Text != pages[i].Text) strip.TabPages[i].Text = pages[i].Text;
+            int index = pages.IndexOf(tabs.SelectedTabPage);
             if (index >= 0 && strip.SelectedIndex != index) strip.SelectedIndex = index;
             strip.Enabled = tabs.EnableTabs;
-            strip.Visible = shown && tabs.ShowTabHeader != DefaultBoolean.False && tabs.TabPages.Count > 0;
+            strip.Visible = shown && tabs.ShowTabHeader != DefaultBoolean.False && pages.Count > 0;
             Rectangle b = tabs.Bounds;
             strip.Bounds = new Rectangle(b.X, b.Y, b.Width, TabHeaderHeight);
         }
