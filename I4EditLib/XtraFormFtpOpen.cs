@@ -292,6 +292,8 @@ namespace I4EditLib
             buttonOpen = new Button();
             Button buttonClose = new Button();
             labelStatus = new Label();
+            // The size comes first: the anchored controls keep their distances to the edges it gives.
+            ClientSize = new Size(610, 382);
 
             labelServers.Text = "Servers";
             labelServers.SetBounds(10, 10, 180, 18);
@@ -348,7 +350,6 @@ namespace I4EditLib
             Controls.AddRange(new Control[] { labelServers, listBoxServers, buttonAdd, buttonModify, buttonDelete, textBoxFolder, buttonUp,
                 listViewFiles, labelFileName, textBoxFileName, buttonOpen, buttonClose, labelStatus });
             CancelButton = buttonClose;
-            ClientSize = new Size(610, 382);
             MinimumSize = new Size(500, 300);
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;

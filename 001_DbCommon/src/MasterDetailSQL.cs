@@ -52,7 +52,11 @@ namespace DbCommon
         /// Offset in the explain-plan text where this block's statement begins.
         /// </summary>
         public int PlanEndOffset { get; set; }
-        public SQLStatement SelectStatement { get; set; }
+        /// <summary>
+        /// The parsed select of this block; empty until the command's parser fills it, so a detail
+        /// block read before parsing has no columns to format.
+        /// </summary>
+        public SQLStatement SelectStatement { get; set; } = new SQLStatement();
 
         public OracleDataAdapter DataAdapter { get; set; }
         public OracleCommandBuilder CommandBuilder { get; set; }

@@ -392,8 +392,11 @@ namespace ActiproSoftware.SyntaxEditor
         /// <summary>Takes the selection from the text box, keeping the end that did not move as anchor.</summary>
         private void ReadSelection()
         {
-            int start = TextBox.SelectionStart;
-            int end = start + TextBox.SelectionLength;
+            int start = Math.Min(TextBox.SelectionStart, Document.Length);
+            // Mono counts each line break of the selection twice in SelectionLength; the selected
+            // text has the true length.
+            int length = TextBox.SelectionLength == 0 ? 0 : Document.NormalizeLineEnds(TextBox.SelectedText).Length;
+            int end = Math.Min(start + length, Document.Length);
             if (start == end) anchor = caret = start;
             else if (start == anchor) caret = end;
             else if (end == anchor) caret = start;

@@ -95,6 +95,8 @@ namespace DevExpress.XtraBars
             base.UpdateView(view);
             ToolStripControlHost host = view.Item as ToolStripControlHost;
             if (host == null) return;
+            // Mono leaves the hosted control shown when the item is made unavailable.
+            host.Control.Visible = host.Available;
             Label label = null;
             foreach (Control c in host.Control.Controls)
                 if (c is Label) label = (Label)c;

@@ -95,13 +95,13 @@ namespace DevExpress.XtraEditors.DXErrorProvider
             types[control] = errorType;
         }
 
-        /// <summary>The error of control: the one set, or the one its bound data object reports.</summary>
+        /// <summary>The error of control: the one its bound data object reports, else the one set.</summary>
         public string GetError(Control control)
         {
-            string text;
-            if (control != null && errors.TryGetValue(control, out text)) return text;
             ErrorInfo info = GetDataError(control);
-            return info == null ? "" : info.ErrorText ?? "";
+            if (info != null) return info.ErrorText ?? "";
+            string text;
+            return control != null && errors.TryGetValue(control, out text) ? text : "";
         }
 
         public ErrorType GetErrorType(Control control)

@@ -130,6 +130,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.ColumnWidthChanged += OnGridColumnWidthChanged;
             grid.ColumnDisplayIndexChanged += OnGridColumnDisplayIndexChanged;
             grid.CellMouseClick += OnGridCellMouseClick;
+            grid.MouseClick += OnGridIndicatorMouseClick;
             grid.SelectionChanged += delegate { grid.Invalidate(); };
             grid.Scroll += delegate { CloseActiveEditor(true); };
             grid.MouseDown += delegate(object s, MouseEventArgs e) { OnGridMouse(EventMouseDown, e); };
@@ -143,6 +144,47 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.KeyPress += delegate(object s, KeyPressEventArgs e) { Raise(EventKeyPress, e); if (GridControl != null) GridControl.RaiseKeyPress(e); };
             grid.Enter += delegate { if (GridControl != null) GridControl.SetFocusedView(this); Raise(EventGotFocus, EventArgs.Empty); };
             grid.Leave += delegate { Raise(EventLostFocus, EventArgs.Empty); };
+            grid.RowsAdded += delegate(object s, DataGridViewRowsAddedEventArgs e) { UpdatePreviewRows(e.RowIndex, e.RowCount); };
+            grid.RowPostPaint += OnGridRowPostPaint;
+        }
+
+        private bool PreviewShown
+        {
+            get { return OptionsView.ShowPreview && !string.IsNullOrEmpty(PreviewFieldName); }
+        }
+
+        /// <summary>The text of a row's preview: its PreviewFieldName value.</summary>
+        private string GetPreviewText(int rowHandle)
+        {
+            return rowHandle < RowCount ? Convert.ToString(GetRowCellValue(rowHandle, PreviewFieldName)) : string.Empty;
+        }
+
+        /// <summary>Gives the rows room below their cells for the preview text (one line, or all its lines with AutoCalcPreviewLineCount).</summary>
+        internal void UpdatePreviewRows(int first, int count)
+        {
+            for (int i = first; i < first + count && i < grid.Rows.Count; i++)
+            {
+                int lines = 0;
+                if (PreviewShown)
+                    lines = OptionsView.AutoCalcPreviewLineCount ? Math.Max(1, GetPreviewText(i).Split('\n').Length) : 1;
+                int height = lines == 0 ? 0 : lines * grid.Font.Height + 4;
+                DataGridViewRow row = grid.Rows[i];
+                if (row.DividerHeight == height) continue;
+                row.Height = row.Height - row.DividerHeight + height;
+                row.DividerHeight = height;
+            }
+        }
+
+        /// <summary>Draws the preview text in the room below a row's cells.</summary>
+        private void OnGridRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
+        {
+            DataGridViewRow row = grid.Rows[e.RowIndex];
+            if (!PreviewShown || row.DividerHeight == 0) return;
+            int left = grid.RowHeadersVisible ? grid.RowHeadersWidth : 0;
+            Rectangle b = e.RowBounds;
+            Rectangle r = new Rectangle(b.X + left, b.Bottom - row.DividerHeight, b.Width - left, row.DividerHeight);
+            using (Brush back = new SolidBrush(grid.DefaultCellStyle.BackColor)) e.Graphics.FillRectangle(back, r);
+            TextRenderer.DrawText(e.Graphics, GetPreviewText(e.RowIndex), grid.Font, r, SystemColors.HotTrack, TextFormatFlags.Left | TextFormatFlags.Top | TextFormatFlags.NoPrefix);
         }
 
         private void OnGridCurrentCellChanged(object sender, EventArgs e)
@@ -275,11 +317,17 @@ namespace DevExpress.XtraGrid.Views.Grid
         private void OnGridCellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             if (e.ColumnIndex >= 0 && e.RowIndex >= 0 && e.Button == MouseButtons.Left) OpenReadOnlyButtonEditor(e.RowIndex, (GridColumn)grid.Columns[e.ColumnIndex].Tag);
-            if (e.ColumnIndex >= 0 || e.RowIndex < 0 || e.Button != MouseButtons.Left) return;
-            if (e.X < ExpandBoxWidth && HasRelations(e.RowIndex))
+        }
+
+        /// <summary>A click on the expand box of a master row (the left of its indicator) opens or closes its details.</summary>
+        private void OnGridIndicatorMouseClick(object sender, MouseEventArgs e)
+        {
+            DataGridView.HitTestInfo info = grid.HitTest(e.X, e.Y);
+            if (info.Type != DataGridViewHitTestType.RowHeader || info.RowIndex < 0 || e.Button != MouseButtons.Left) return;
+            if (e.X < ExpandBoxWidth && HasRelations(info.RowIndex))
             {
-                if (IsMasterRowExpanded(e.RowIndex)) CollapseMasterRow(e.RowIndex);
-                else ExpandMasterRow(e.RowIndex);
+                if (IsMasterRowExpanded(info.RowIndex)) CollapseMasterRow(info.RowIndex);
+                else ExpandMasterRow(info.RowIndex);
             }
         }
 
@@ -485,7 +533,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                     hit.HitTest = GridHitTest.ColumnButton;
                     break;
                 case DataGridViewHitTestType.RowHeader:
-                    hit.HitTest = GridHitTest.RowIndicator;
+                    // The expand box of a master row sits at the left of its indicator.
+                    hit.HitTest = p.X < ExpandBoxWidth && HasRelations(info.RowIndex) ? GridHitTest.MasterRowButton : GridHitTest.RowIndicator;
                     hit.RowHandle = info.RowIndex;
                     break;
                 case DataGridViewHitTestType.Cell:

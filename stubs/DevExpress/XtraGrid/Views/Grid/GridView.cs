@@ -146,6 +146,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 dc.ReadOnly = !CanEdit(c);
                 dc.AutoSizeMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnMode.Fill : DataGridViewAutoSizeColumnMode.None;
             }
+            UpdatePreviewRows(0, grid.Rows.Count);
             host.UpdatePanels();
         }
 

@@ -8,7 +8,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
     /// <summary>The kinds of grid element a point can be over.</summary>
     public enum GridHitTest
     {
-        None, Column, ColumnEdge, ColumnButton, ColumnPanel, ColumnFilterButton, Row, RowCell, RowIndicator, RowEdge,
+        None, Column, ColumnEdge, ColumnButton, ColumnPanel, ColumnFilterButton, Row, RowCell, RowIndicator, RowEdge, MasterRowButton,
         RowDetail, RowDetailIndicator, EmptyRow, GroupPanel, GroupPanelColumn, GroupPanelColumnFilterButton,
         Footer, RowFooter, FilterPanel, VScrollBar, HScrollBar, MasterTabPageHeader, CustomizationForm
     }
@@ -29,7 +29,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 
         public bool IsValid { get { return View != null; } }
         public bool InRowCell { get { return HitTest == GridHitTest.RowCell; } }
-        public bool InRow { get { return HitTest == GridHitTest.Row || HitTest == GridHitTest.RowCell || HitTest == GridHitTest.RowIndicator || HitTest == GridHitTest.RowEdge || HitTest == GridHitTest.RowDetail; } }
+        public bool InRow { get { return HitTest == GridHitTest.Row || HitTest == GridHitTest.RowCell || HitTest == GridHitTest.RowIndicator || HitTest == GridHitTest.RowEdge || HitTest == GridHitTest.RowDetail || HitTest == GridHitTest.MasterRowButton; } }
         public bool InColumn { get { return HitTest == GridHitTest.Column || HitTest == GridHitTest.ColumnEdge || HitTest == GridHitTest.ColumnFilterButton; } }
         public bool InColumnPanel { get { return InColumn || HitTest == GridHitTest.ColumnPanel || HitTest == GridHitTest.ColumnButton; } }
         public bool InGroupPanel { get { return HitTest == GridHitTest.GroupPanel || InGroupColumn; } }
