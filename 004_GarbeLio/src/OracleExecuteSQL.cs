@@ -923,6 +923,11 @@ namespace GarbeLio
                         resultCnt = OracleCmd.ExecuteNonQuery();
                         // After DML, the auto-rollback countdown starts.
                         Session.StartAutoRollback();
+                        // Each run is kept in the session's DML proc history until commit or rollback.
+                        SQLExecuteHistory history = Session.SqlExecuteHistorys.BeginExecute(SQLCmd.CommandType, Common.Util.ConvertDate2String(DateTime.Now),
+                            Session.UserID, Session.ServerID, Session.SqlExecuteHistorys.Count + 1, null, null, null);
+                        Session.SqlExecuteHistorys.EndExecute(history, resultCnt, resultCnt, 0, 0,
+                            Session.SavePoints.LastSavePoint == null ? null : Session.SavePoints.LastSavePoint.PointName);
                         if (resultCnt == 0)
                         {
                             Session.LastMessage.Code = 1403;
