@@ -230,7 +230,6 @@ namespace Devart.Data.Oracle
             string sql = text ?? this.commandText;
             List<string> binds = new List<string>();
             string translated = OracleSqlText.Translate(sql, false, binds, this.connection.PublicSynonyms);
-            if (SequenceViews.IsMatch(translated)) this.ReadSequences();
             MySqlCommand c = new MySqlCommand(translated, this.connection.Inner, this.connection.CurrentTransaction);
             c.CommandTimeout = Math.Max(0, this.CommandTimeout);
             foreach (string name in binds)
@@ -240,11 +239,17 @@ namespace Devart.Data.Oracle
                 if (i < 0) throw new OracleException(1008, "not all variables bound (" + name + ")");
                 c.Parameters.AddWithValue("@" + name, this.parameters[i].ServerValue);
             }
+            // A reader keeps the connection until it is closed.
+            this.connection.Enter(this.CommandTimeout);
+            bool reading = false;
             this.cancelled = false;
             this.running = c;
             try
             {
-                return action(c);
+                if (SequenceViews.IsMatch(translated)) this.ReadSequences();
+                T result = action(c);
+                reading = result is OracleDataReader;
+                return result;
             }
             catch (MySqlException ex)
             {
@@ -259,6 +264,7 @@ namespace Devart.Data.Oracle
             finally
             {
                 this.running = null;
+                if (!reading) this.connection.Leave();
             }
         }
 

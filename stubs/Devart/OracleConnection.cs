@@ -5,6 +5,7 @@ using System.Data;
 using System.Data.Common;
 using System.IO;
 using System.Text.RegularExpressions;
+using System.Threading;
 using MySqlConnector;
 
 namespace Devart.Data.Oracle
@@ -19,6 +20,9 @@ namespace Devart.Data.Oracle
         private string connectionString = string.Empty;
         private bool opened;
         private MySqlConnection mysql;
+        private readonly object gate = new object();
+        private Thread user;
+        private int uses;
 
         public OracleConnection()
         {
@@ -183,6 +187,12 @@ namespace Devart.Data.Oracle
                 this.mysql.Dispose();
                 this.mysql = null;
             }
+            lock (this.gate)
+            {
+                this.user = null;
+                this.uses = 0;
+                Monitor.PulseAll(this.gate);
+            }
         }
 
         protected override void Dispose(bool disposing)
@@ -296,6 +306,7 @@ namespace Devart.Data.Oracle
 
         protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel)
         {
+            this.Enter(0);
             try
             {
                 if (isolationLevel == IsolationLevel.Unspecified) isolationLevel = IsolationLevel.ReadCommitted;
@@ -305,6 +316,10 @@ namespace Devart.Data.Oracle
             catch (MySqlException ex)
             {
                 throw OracleException.From(ex, null);
+            }
+            finally
+            {
+                this.Leave();
             }
         }
 
@@ -316,6 +331,41 @@ namespace Devart.Data.Oracle
         protected override DbCommand CreateDbCommand()
         {
             return this.CreateCommand();
+        }
+
+        /// <summary>
+        /// Waits while another thread has a statement or an open reader on this connection, as
+        /// Oracle's client serialises the calls on one session; the same thread enters again at
+        /// once. With timeout seconds (0 waits without limit) the wait fails with ORA-01013.
+        /// </summary>
+        internal void Enter(int timeout)
+        {
+            lock (this.gate)
+            {
+                DateTime end = DateTime.UtcNow.AddSeconds(timeout);
+                while (this.user != null && this.user != Thread.CurrentThread)
+                {
+                    TimeSpan left = end - DateTime.UtcNow;
+                    if (timeout <= 0) Monitor.Wait(this.gate);
+                    else if (left <= TimeSpan.Zero || !Monitor.Wait(this.gate, left))
+                        throw new OracleException(1013, "user requested cancel of current operation");
+                }
+                this.user = Thread.CurrentThread;
+                this.uses++;
+            }
+        }
+
+        /// <summary>Ends one Enter; a reader may end its own from another thread.</summary>
+        internal void Leave()
+        {
+            lock (this.gate)
+            {
+                if (this.uses > 0 && --this.uses == 0)
+                {
+                    this.user = null;
+                    Monitor.PulseAll(this.gate);
+                }
+            }
         }
 
         #endregion

@@ -20,6 +20,7 @@ namespace Devart.Data.Oracle
         private readonly string commandText;
         private DataTable schemaTable;
         private string[] names;
+        private bool holding = true;
 
         internal OracleDataReader(MySqlDataReader reader, OracleConnection connection, string commandText)
         {
@@ -214,12 +215,25 @@ namespace Devart.Data.Oracle
         public override void Close()
         {
             this.reader.Close();
+            this.Release();
         }
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing) this.reader.Dispose();
+            if (disposing)
+            {
+                this.reader.Dispose();
+                this.Release();
+            }
             base.Dispose(disposing);
+        }
+
+        /// <summary>Frees the connection for other threads once the reader is closed.</summary>
+        private void Release()
+        {
+            if (!this.holding) return;
+            this.holding = false;
+            this.connection.Leave();
         }
 
         #endregion

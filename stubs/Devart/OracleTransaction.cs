@@ -61,6 +61,7 @@ namespace Devart.Data.Oracle
         private void End(bool commit)
         {
             if (this.connection == null) throw new InvalidOperationException("The transaction has already been committed or rolled back.");
+            this.connection.Enter(0);
             try
             {
                 if (commit) this.inner.Commit();
@@ -70,6 +71,10 @@ namespace Devart.Data.Oracle
             {
                 throw OracleException.From(ex, null);
             }
+            finally
+            {
+                this.connection.Leave();
+            }
             if (this.connection.CurrentTransaction == this.inner) this.connection.CurrentTransaction = null;
             this.connection = null;
         }
@@ -77,6 +82,7 @@ namespace Devart.Data.Oracle
         private void Execute(string sql)
         {
             if (this.connection == null) throw new InvalidOperationException("The transaction has already been committed or rolled back.");
+            this.connection.Enter(0);
             try
             {
                 using (MySqlCommand c = new MySqlCommand(sql, this.connection.Inner, this.inner))
@@ -85,6 +91,10 @@ namespace Devart.Data.Oracle
             catch (MySqlException ex)
             {
                 throw OracleException.From(ex, sql);
+            }
+            finally
+            {
+                this.connection.Leave();
             }
         }
 

@@ -102,7 +102,7 @@ namespace DevExpress.XtraBars
                 if (c is Label) label = (Label)c;
             BarItemPaintStyle style = view.Link.UserPaintStyle ?? PaintStyle;
             Image image = GetImage(view.Link);
-            bool showCaption = view.Kind == BarViewKind.Menu || style == BarItemPaintStyle.Caption || style == BarItemPaintStyle.CaptionGlyph;
+            bool showCaption = view.Kind == BarViewKind.Menu || image == null || style == BarItemPaintStyle.Caption || style == BarItemPaintStyle.CaptionGlyph;
             label.Text = showCaption ? (view.Link.Caption ?? Caption) : string.Empty;
             label.Image = style == BarItemPaintStyle.Caption ? null : image;
             label.Padding = new Padding(label.Image != null && label.Text.Length > 0 ? 18 : 0, 0, 0, 0);

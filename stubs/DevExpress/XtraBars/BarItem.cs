@@ -130,12 +130,40 @@ namespace DevExpress.XtraBars
             return new BarItemLink(this);
         }
 
-        /// <summary>The image shown: the Glyph, else the manager's image at ImageIndex.</summary>
+        /// <summary>
+        /// The image shown: the Glyph, else the manager's image at ImageIndex; null for a blank
+        /// image (every pixel transparent), so that the caption is shown instead.
+        /// </summary>
         internal Image GetImage(BarItemLink link)
         {
-            if (glyph != null) return glyph;
-            BarManager manager = Manager ?? (link != null ? link.GetManager() : null);
-            return manager == null ? null : DevExpress.Utils.ImageCollection.GetImage(manager.Images, imageIndex);
+            Image image = glyph;
+            if (image == null)
+            {
+                BarManager manager = Manager ?? (link != null ? link.GetManager() : null);
+                image = manager == null ? null : DevExpress.Utils.ImageCollection.GetImage(manager.Images, imageIndex);
+            }
+            return IsBlank(image) ? null : image;
+        }
+
+        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Image, object> blanks =
+            new System.Runtime.CompilerServices.ConditionalWeakTable<Image, object>();
+
+        /// <summary>Whether every pixel of a bitmap is fully transparent.</summary>
+        internal static bool IsBlank(Image image)
+        {
+            Bitmap b = image as Bitmap;
+            if (b == null) return false;
+            lock (blanks)
+            {
+                object known;
+                if (blanks.TryGetValue(b, out known)) return (bool)known;
+                bool blank = true;
+                for (int y = 0; blank && y < b.Height; y++)
+                    for (int x = 0; blank && x < b.Width; x++)
+                        if (b.GetPixel(x, y).A != 0) blank = false;
+                blanks.Add(b, blank);
+                return blank;
+            }
         }
 
         /// <summary>Makes the ToolStripItem that shows a link of this item.</summary>

@@ -211,6 +211,16 @@ namespace DevExpress.XtraEditors
             return t;
         }
 
+        /// <summary>
+        /// Mono's TextBox takes back the height last set on it (not the one its Dock gave it) when
+        /// its handle is made, so the editor's height is also set on it.
+        /// </summary>
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            if (TextBox != null) TextBox.Height = ClientSize.Height;
+        }
+
         protected override void OnPropertiesChanged()
         {
             TextBox.WordWrap = Properties.WordWrap;

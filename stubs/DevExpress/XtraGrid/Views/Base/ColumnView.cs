@@ -347,6 +347,12 @@ namespace DevExpress.XtraGrid.Views.Base
                 properties = ListBindingHelper.GetListItemProperties(list);
             if (dataUpdateCount > 0) return;
             CheckRowCount();
+            if (e.ListChangedType == ListChangedType.ItemAdded) OnListItemAdded();
+        }
+
+        /// <summary>Called when a row has been added to the list the view shows.</summary>
+        internal virtual void OnListItemAdded()
+        {
         }
 
         /// <summary>Keeps the focused row inside the rows and raises RowCountChanged when their number changed.</summary>

@@ -38,6 +38,20 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public GridView View { get; private set; }
 
+        /// <summary>
+        /// Tab in a repository item's editor writes its value and moves on to the next cell, as
+        /// Tab does in the control's own text box.
+        /// </summary>
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if ((keyData & ~Keys.Shift) == Keys.Tab && !IsCurrentCellInEditMode && View.IsEditing)
+            {
+                View.PostEditor();
+                Focus();
+            }
+            return base.ProcessDialogKey(keyData);
+        }
+
         /// <summary>The control binds its rows again when its handle is made; the view's focus stays as it is.</summary>
         protected override void OnHandleCreated(EventArgs e)
         {
@@ -146,6 +160,17 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.Leave += delegate { Raise(EventLostFocus, EventArgs.Empty); };
             grid.RowsAdded += delegate(object s, DataGridViewRowsAddedEventArgs e) { UpdatePreviewRows(e.RowIndex, e.RowCount); };
             grid.RowPostPaint += OnGridRowPostPaint;
+        }
+
+        /// <summary>
+        /// Mono's DataView reports a row added through AddNew a second time when the row is
+        /// committed, and the control then shows a blank row more than the list has: it is bound
+        /// again once the event is over.
+        /// </summary>
+        internal override void OnListItemAdded()
+        {
+            if (!grid.IsHandleCreated) return;
+            grid.BeginInvoke((MethodInvoker)delegate { if (!syncing && !rebuilding && grid.Rows.Count > RowCount) RefreshData(); });
         }
 
         private bool PreviewShown
