@@ -104,7 +104,7 @@ namespace Common
 			{
 				// Below 60 seconds a fractional value keeps three decimals, e.g. 1.5 gives "1.500초
 				// "; negative values also take this branch.
-				int iSec = Convert.ToInt32(tm);
+				int iSec = (int)tm;
 				if ((tm - iSec) > 0)
 				{
 					str_tm = string.Format("{0:N3}초 ", tm);

@@ -310,7 +310,10 @@ namespace Devart.Data.Oracle
             try
             {
                 if (isolationLevel == IsolationLevel.Unspecified) isolationLevel = IsolationLevel.ReadCommitted;
-                this.CurrentTransaction = this.Inner.BeginTransaction(isolationLevel);
+                // An Oracle session is always in a transaction: one begun while another is still
+                // open (as after a rollback to a savepoint) goes on with it.
+                if (this.CurrentTransaction == null)
+                    this.CurrentTransaction = this.Inner.BeginTransaction(isolationLevel);
                 return new OracleTransaction(this, this.CurrentTransaction, isolationLevel);
             }
             catch (MySqlException ex)

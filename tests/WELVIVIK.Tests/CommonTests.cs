@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Common;
 using Xunit;
 
@@ -27,6 +28,47 @@ namespace WELVIVIK.Tests
             Assert.Same(f, f.GetFormat(typeof(ICustomFormatter)));
             Assert.Null(f.GetFormat(typeof(string)));
             Assert.Equal("12****", string.Format(f, "{0:__**-_}", "123456"));
+        }
+
+        [Fact]
+        public void DateStringsConvertByTheirLengthAndBack()
+        {
+            DateTime t = new DateTime(2021, 3, 5, 14, 7, 9);
+            Assert.Equal("20210305140709", Util.ConvertDate2String(t));
+            Assert.Equal(t, Util.ConvertString2DateTime("20210305140709"));
+            Assert.Equal("2021-03-05 14:07", Util.ConvertDateStringFormat("202103051407", "yyyy-MM-dd HH:mm"));
+            Assert.Equal("14:07:09", Util.ConvertDateStringFormat("20210305140709", "HH:mm:ss"));
+            Assert.Equal(string.Empty, Util.ConvertDateStringFormat("2021030514", "HH:mm"));
+        }
+
+        [Fact]
+        public void SecondsReadAsHoursMinutesAndSeconds()
+        {
+            Assert.Equal("1시간2분5초", Util.Sec2Date(3725));
+            Assert.Equal("-", Util.Sec2Date(0, "-"));
+            Assert.Equal(string.Empty, Util.Sec2Date(DBNull.Value));
+            Assert.Equal("1시 1분 ", Util.ConvertSec2String(3660m));
+            Assert.Equal("0초", Util.ConvertSec2String(0m));
+            Assert.Equal(string.Format("{0:N3}초 ", 1.5m), Util.ConvertSec2String(1.5m));
+        }
+
+        [Fact]
+        public void TypeChecksAndPathSplitting()
+        {
+            Assert.True(Util.IsNumeric("12.5"));
+            Assert.False(Util.IsNumeric("12a"));
+            Assert.False(Util.IsNumeric(DateTime.Now));
+            Assert.True(Util.IsNumericType(typeof(decimal)));
+            Assert.False(Util.IsNumericType(typeof(string)));
+            Assert.True(Util.IsDateTime(typeof(DateTime)));
+            string path, file;
+            Util.GetFileInfo(@"C:\sql\a.sql", out path, out file);
+            Assert.Equal(@"C:\sql", path);
+            Assert.Equal("a.sql", file);
+            string err = null;
+            Assert.False(Util.CheckFrToTime(DateTime.Today, DateTime.Today.AddDays(-1), ref err));
+            Assert.NotNull(err);
+            Assert.Equal(new[] { "abcd", "efgh", "ij" }, Util.SplitString("abcdefghij", 4).Cast<string>());
         }
     }
 }
