@@ -148,7 +148,7 @@ namespace GarbeLio
 			oscb.Unicode = true;
 			oscb.Home = home;
 
-			// OCI passes service_name as a client alias. GENERIC builds a full descriptor. TCPIP
+			// TNS passes service_name as a client alias. GENERIC builds a full descriptor. Direct
 			// uses Direct mode, with service_name going to Sid. Example for GENERIC: TCP, db1,
 			// 1521, orcl gives
 			// "(DESCRIPTION=(ADDRESS=(PROTOCOL=TCP)(HOST=db1)(PORT=1521))(CONNECT_DATA=(SERVICE_NAME=orcl)))".

@@ -68,8 +68,8 @@ namespace GarbeLio
         {
             get
             {
-                // Both panes visible means Both. A hidden editor means ResultOnly whatever the
-                // result panel's state. Anything else reports EditorOnly.
+                // Both panes visible means Both. A hidden editor means Grid whatever the
+                // result panel's state. Anything else reports Editor.
                 if (panelControlResult.Visible && i4Edit.Visible) return EditorShowMode.Both;
                 else if (!i4Edit.Visible) return EditorShowMode.Grid;
                 else return EditorShowMode.Editor;
