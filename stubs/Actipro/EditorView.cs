@@ -566,7 +566,9 @@ namespace ActiproSoftware.SyntaxEditor
         {
             string text = SelectedText;
             if (text.Length == 0) return;
-            Clipboard.SetText(text.Replace("\n", Environment.NewLine));
+            // A plain string, not SetText: Mono's SetText marks System.String as a serialized format, and
+            // text from a program that offers every format (as xclip does) would then fail to paste.
+            Clipboard.SetDataObject(text.Replace("\n", Environment.NewLine), true);
         }
 
         public void CutToClipboard()
