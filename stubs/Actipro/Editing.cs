@@ -289,6 +289,9 @@ namespace ActiproSoftware.SyntaxEditor
                     Stop();
                     return true;
             }
+            // A modifier alone, as before Ctrl+I or a capital letter, leaves the search going.
+            Keys code = keyData & Keys.KeyCode;
+            if (code == Keys.ControlKey || code == Keys.ShiftKey || code == Keys.Menu) return false;
             // Other keys with a modifier or navigation end the search and do their own work.
             if ((keyData & (Keys.Control | Keys.Alt)) != 0 || (keyData & Keys.KeyCode) < Keys.Space || (keyData & Keys.KeyCode) >= Keys.PageUp && (keyData & Keys.KeyCode) <= Keys.Down) Stop();
             return false;
