@@ -191,11 +191,15 @@ namespace DevExpress.XtraTabbedMdi
             XtraMdiTabPage page = Pages[child];
             if (page == null) return;
             Unhook(child);
+            int index = selectedPage == page ? Pages.list.IndexOf(page) : -1;
             Pages.list.Remove(page);
             strip.Items.Remove(page.Button);
             page.Button.Dispose();
             if (selectedPage == page) selectedPage = null;
             Sync();
+            // As the real manager, the next page (or the last one) is activated, so the parent's
+            // MdiChildActivate reaches the program after the closed child's FormClosed.
+            if (index >= 0 && Pages.Count > 0) Pages[Math.Min(index, Pages.Count - 1)].MdiChild.Activate();
         }
 
         /// <summary>Adds tabs for new children, drops those of closed ones and selects the active child's tab.</summary>
