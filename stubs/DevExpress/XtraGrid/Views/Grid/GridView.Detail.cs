@@ -65,9 +65,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             return false;
         }
 
+        /// <summary>Shows a detail view for every relation of a master row, each on its tab.</summary>
         public void ExpandMasterRow(int rowHandle)
         {
-            ExpandMasterRow(rowHandle, 0);
+            for (int i = 0; i < GetRelationCount(rowHandle); i++) ExpandMasterRow(rowHandle, i);
         }
 
         /// <summary>
