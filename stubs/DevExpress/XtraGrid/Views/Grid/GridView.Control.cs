@@ -52,6 +52,21 @@ namespace DevExpress.XtraGrid.Views.Grid
             return base.ProcessDialogKey(keyData);
         }
 
+        /// <summary>The view sets the selection a click leaves, in place of the control's own.</summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            DataGridViewCell[] before = new DataGridViewCell[SelectedCells.Count];
+            SelectedCells.CopyTo(before, 0);
+            base.OnMouseDown(e);
+            View.SelectOnMouseDown(e, before);
+        }
+
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            View.SelectOnMouseMove(e);
+            base.OnMouseMove(e);
+        }
+
         /// <summary>The control binds its rows again when its handle is made; the view's focus stays as it is.</summary>
         protected override void OnHandleCreated(EventArgs e)
         {
@@ -129,6 +144,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         private const int ExpandBoxWidth = 14;
         private readonly HashSet<Control> watchedEditingControls = new HashSet<Control>();
+        private int anchorRow = -1, anchorColumn = -1, dragRow = -1;
 
         private void AttachGridEvents()
         {
@@ -354,6 +370,62 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (IsMasterRowExpanded(info.RowIndex)) CollapseMasterRow(info.RowIndex);
                 else ExpandMasterRow(info.RowIndex);
             }
+        }
+
+        /// <summary>
+        /// The selection of a click, as the real grid makes it: a cell (a row on its indicator) is
+        /// selected alone, Ctrl toggles it, Shift selects the range from the last click, and a right
+        /// click inside the selection keeps it. Dragging over the indicators extends the rows.
+        /// </summary>
+        internal void SelectOnMouseDown(MouseEventArgs e, DataGridViewCell[] before)
+        {
+            DataGridView.HitTestInfo hit = grid.HitTest(e.X, e.Y);
+            bool indicator = hit.Type == DataGridViewHitTestType.RowHeader;
+            int row = hit.RowIndex, col = indicator ? -1 : hit.ColumnIndex;
+            dragRow = -1;
+            if (!OptionsSelection.MultiSelect || (e.Button != MouseButtons.Left && e.Button != MouseButtons.Right)) return;
+            if ((!indicator && hit.Type != DataGridViewHitTestType.Cell) || row < 0 || row >= RowCount || (indicator && e.X < ExpandBoxWidth && HasRelations(row))) return;
+            bool selected = Array.Exists(before, c => c.RowIndex == row && (indicator || c.ColumnIndex == col));
+            Keys keys = e.Button == MouseButtons.Left ? Control.ModifierKeys : Keys.None;
+            if (indicator) FocusedRowHandle = row;
+            if ((keys & Keys.Shift) == 0 || anchorRow < 0 || anchorRow >= RowCount)
+            {
+                anchorRow = row;
+                anchorColumn = col;
+            }
+            grid.ClearSelection();
+            if ((keys & Keys.Control) != 0 || (e.Button == MouseButtons.Right && selected))
+                foreach (DataGridViewCell c in before) SetCellSelected(c, true);
+            if (e.Button == MouseButtons.Right && selected) return;
+            SelectRange(anchorRow, anchorColumn, row, col, (keys & (Keys.Control | Keys.Shift)) != Keys.Control || !selected);
+            if (indicator && e.Button == MouseButtons.Left) dragRow = row;
+        }
+
+        internal void SelectOnMouseMove(MouseEventArgs e)
+        {
+            int row = grid.HitTest(e.X, e.Y).RowIndex;
+            if (dragRow < 0 || e.Button != MouseButtons.Left || row < 0 || row >= RowCount || row == dragRow) return;
+            dragRow = row;
+            FocusedRowHandle = row;
+            grid.ClearSelection();
+            SelectRange(anchorRow, -1, row, -1, true);
+        }
+
+        /// <summary>Selects (or unselects) the cells between two cells; a column of -1 stands for whole rows.</summary>
+        private void SelectRange(int row1, int col1, int row2, int col2, bool value)
+        {
+            bool rows = col1 < 0 || col2 < 0;
+            int d1 = rows ? 0 : grid.Columns[col1].DisplayIndex, d2 = rows ? grid.Columns.Count - 1 : grid.Columns[col2].DisplayIndex;
+            for (int r = Math.Min(row1, row2); r <= Math.Max(row1, row2); r++)
+                foreach (DataGridViewColumn dc in grid.Columns)
+                    if (dc.DisplayIndex >= Math.Min(d1, d2) && dc.DisplayIndex <= Math.Max(d1, d2)) SetCellSelected(grid[dc.Index, r], value);
+        }
+
+        /// <summary>Selects a cell, or its row when whole rows are selected.</summary>
+        private void SetCellSelected(DataGridViewCell cell, bool value)
+        {
+            if (grid.SelectionMode == DataGridViewSelectionMode.FullRowSelect) cell.OwningRow.Selected = value;
+            else cell.Selected = value;
         }
 
         /// <summary>A column made read-only through its options still opens a button editor, so that its buttons can be clicked.</summary>
