@@ -252,7 +252,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             GridColumn c = (GridColumn)grid.Columns[e.ColumnIndex].Tag;
             if (!(grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn))
             {
-                e.Value = GetDisplayText(e.RowIndex, c, GetRowCellValue(e.RowIndex, c));
+                // The editor of a cell starts from its value: a null one is empty, not its display text.
+                object v = GetRowCellValue(e.RowIndex, c);
+                bool editing = grid.IsCurrentCellInEditMode && grid.CurrentCellAddress == new Point(e.ColumnIndex, e.RowIndex);
+                e.Value = editing && (v == null || v is DBNull) ? "" : GetDisplayText(e.RowIndex, c, v);
                 e.FormattingApplied = true;
             }
             AppearanceObject a = GetCellAppearance(e.RowIndex, c);
