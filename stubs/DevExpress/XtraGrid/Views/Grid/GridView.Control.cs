@@ -173,7 +173,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.KeyUp += delegate(object s, KeyEventArgs e) { Raise(EventKeyUp, e); if (GridControl != null) GridControl.RaiseKeyUp(e); };
             grid.KeyPress += delegate(object s, KeyPressEventArgs e) { Raise(EventKeyPress, e); if (GridControl != null) GridControl.RaiseKeyPress(e); };
             grid.Enter += delegate { if (GridControl != null) GridControl.SetFocusedView(this); Raise(EventGotFocus, EventArgs.Empty); };
-            grid.Leave += delegate { Raise(EventLostFocus, EventArgs.Empty); };
+            grid.Leave += OnGridLeave;
             grid.RowsAdded += delegate(object s, DataGridViewRowsAddedEventArgs e) { UpdatePreviewRows(e.RowIndex, e.RowCount); };
             grid.RowPostPaint += OnGridRowPostPaint;
         }
@@ -226,6 +226,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             Rectangle r = new Rectangle(b.X + left, b.Bottom - row.DividerHeight, b.Width - left, row.DividerHeight);
             using (Brush back = new SolidBrush(grid.DefaultCellStyle.BackColor)) e.Graphics.FillRectangle(back, r);
             TextRenderer.DrawText(e.Graphics, GetPreviewText(e.RowIndex), grid.Font, r, SystemColors.HotTrack, TextFormatFlags.Left | TextFormatFlags.Top | TextFormatFlags.NoPrefix);
+        }
+
+        /// <summary>As the real grid, leaving the view posts its editor and adds a new row to the list.</summary>
+        private void OnGridLeave(object sender, EventArgs e)
+        {
+            DataRowView drv = GetFocusedRow() as DataRowView;
+            if (drv != null && drv.IsNew) UpdateCurrentRow();
+            else PostEditor();
+            Raise(EventLostFocus, EventArgs.Empty);
         }
 
         private void OnGridCurrentCellChanged(object sender, EventArgs e)
