@@ -13,6 +13,7 @@ namespace DevExpress.XtraEditors
         public ListBoxControl()
         {
             IntegralHeight = false;
+            Application.Idle += Application_Idle;
         }
 
         protected override void OnDataSourceChanged(System.EventArgs e)
@@ -41,6 +42,27 @@ namespace DevExpress.XtraEditors
         {
             int position = watchedManager.Position;
             if (SelectedIndex < 0 && position >= 0 && position < Items.Count) SelectedIndex = position;
+        }
+
+        /// <summary>
+        /// Catches up a reset the data manager missed. On a reset (a new filter) Mono's CurrencyManager
+        /// pushes its simple bindings before it moves the position into the shorter list; the
+        /// binding's error at the old position ends the reset unseen (the DataView swallows it), so
+        /// the list keeps its old rows. The reset is run again with the bindings held, then with them.
+        /// </summary>
+        private void Application_Idle(object sender, System.EventArgs e)
+        {
+            if (watchedManager == null || watchedManager.Count == Items.Count) return;
+            watchedManager.SuspendBinding();
+            watchedManager.Refresh();
+            watchedManager.ResumeBinding();
+            watchedManager.Refresh();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) Application.Idle -= Application_Idle;
+            base.Dispose(disposing);
         }
 
         /// <summary>The layout control whose look this list takes; kept for the designer.</summary>
