@@ -494,6 +494,19 @@ namespace ActiproSoftware.SyntaxEditor
             using (PrintPreviewDialog dialog = new PrintPreviewDialog())
             {
                 dialog.Document = printDocument;
+                // Mono's preview leaves its Print button (the toolbar button tagged 0) without an action,
+                // and its own print controller on the document.
+                foreach (Control c in dialog.Controls)
+                {
+                    ToolBar bar = c as ToolBar;
+                    if (bar == null) continue;
+                    bar.ButtonClick += delegate(object s, ToolBarButtonClickEventArgs e)
+                    {
+                        if (!Equals(e.Button.Tag, 0)) return;
+                        printDocument.PrintController = new StandardPrintController();
+                        printDocument.Print();
+                    };
+                }
                 dialog.ShowDialog(FindForm());
             }
         }

@@ -48,8 +48,67 @@ namespace DevExpress.XtraPrinting
                 dlg.Document = doc;
                 dlg.Width = 800;
                 dlg.Height = 600;
+                AttachPrint(dlg);
                 dlg.ShowDialog(control.FindForm());
             }
+        }
+
+        /// <summary>Makes the preview's Print button (the toolbar button tagged 0, which Mono leaves without an action) print the document.</summary>
+        private static void AttachPrint(PrintPreviewDialog dlg)
+        {
+            foreach (Control c in dlg.Controls)
+            {
+                ToolBar bar = c as ToolBar;
+                if (bar != null) bar.ButtonClick += delegate(object s, ToolBarButtonClickEventArgs e) { if (Equals(e.Button.Tag, 0)) PrintPages(dlg.Document); };
+            }
+        }
+
+        /// <summary>
+        /// Prints document on the default printer as the preview shows it. Mono's printer graphics
+        /// misplaces text drawn into a rectangle (the table's cells come out empty), so the pages are
+        /// drawn to pictures first, as for the preview, and the pictures are printed.
+        /// </summary>
+        private static void PrintPages(PrintDocument document)
+        {
+            PagePictures pictures = new PagePictures();
+            document.PrintController = pictures;
+            document.Print();
+            int next = 0;
+            using (PrintDocument paper = new PrintDocument())
+            {
+                paper.DocumentName = document.DocumentName;
+                paper.DefaultPageSettings = document.DefaultPageSettings;
+                paper.PrintController = new StandardPrintController();
+                paper.PrintPage += delegate(object s, PrintPageEventArgs e)
+                {
+                    e.Graphics.DrawImage(pictures.Pages[next], e.PageBounds);
+                    e.HasMorePages = ++next < pictures.Pages.Count;
+                };
+                paper.Print();
+            }
+            foreach (Bitmap page in pictures.Pages) page.Dispose();
+        }
+    }
+
+    /// <summary>Draws each page of a document to a picture at twice the page's size.</summary>
+    internal class PagePictures : PrintController
+    {
+        public readonly List<Bitmap> Pages = new List<Bitmap>();
+        private Graphics graphics;
+
+        public override Graphics OnStartPage(PrintDocument document, PrintPageEventArgs e)
+        {
+            Bitmap page = new Bitmap(e.PageBounds.Width * 2, e.PageBounds.Height * 2);
+            Pages.Add(page);
+            graphics = Graphics.FromImage(page);
+            graphics.Clear(Color.White);
+            graphics.ScaleTransform(2, 2);
+            return graphics;
+        }
+
+        public override void OnEndPage(PrintDocument document, PrintPageEventArgs e)
+        {
+            graphics.Dispose();
         }
     }
 
