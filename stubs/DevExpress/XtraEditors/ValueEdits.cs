@@ -17,6 +17,7 @@ namespace DevExpress.XtraEditors
         {
             upDown.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             upDown.ValueChanged += OnInnerValueChanged;
+            upDown.TextChanged += OnInnerTextChanged;
             SetInnerControl(upDown);
             Size = new Size(100, 20);
             ApplyRange();
@@ -47,6 +48,13 @@ namespace DevExpress.XtraEditors
         private void OnInnerValueChanged(object sender, EventArgs e)
         {
             if (!Updating) SetEditValue(upDown.Value, false);
+        }
+
+        /// <summary>Typed digits become the edit value at once, as in the real editor, not only when the box loses the focus.</summary>
+        private void OnInnerTextChanged(object sender, EventArgs e)
+        {
+            decimal d;
+            if (!Updating && decimal.TryParse(upDown.Text, out d)) SetEditValue(Math.Max(upDown.Minimum, Math.Min(upDown.Maximum, d)), false);
         }
 
         protected override void SetText(string value)
