@@ -292,17 +292,8 @@ namespace Devart.Data.Oracle
                 if (r["IsLong"] == DBNull.Value) r["IsLong"] = false;
                 r["IsLong"] = typeName == "CLOB" || typeName == "BLOB" || typeName == "LONG";
             }
-            // A join (several tables, or one table twice) has no key of its own: its rows may repeat one.
-            System.Collections.Generic.HashSet<string> tables = new System.Collections.Generic.HashSet<string>();
-            System.Collections.Generic.HashSet<string> columns = new System.Collections.Generic.HashSet<string>();
-            bool join = false;
-            foreach (DataRow r in t.Rows)
-            {
-                if (true.Equals(r["IsExpression"])) continue;
-                tables.Add((string)r["BaseTableName"]);
-                if (!columns.Add((string)r["BaseTableName"] + "." + r["BaseColumnName"])) join = true;
-            }
-            if (join || tables.Count > 1)
+            // Only rows of one table reference have its key: a join or a union may repeat a row of it.
+            if (!OracleSqlText.FromOneTable(this.commandText))
                 foreach (DataRow r in t.Rows) { r["IsKey"] = false; r["IsUnique"] = false; }
             t.AcceptChanges();
             this.schemaTable = t;

@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace Devart.Data.Oracle
 {
@@ -184,6 +185,29 @@ namespace Devart.Data.Oracle
             int k = i;
             while (k < n && IsNamePart(sql[k])) k++;
             return sql.Substring(i, k - i).ToUpperInvariant();
+        }
+
+        /// <summary>
+        /// Whether the rows of the query come from one table reference: a SELECT whose FROM
+        /// (outside brackets) names one table or view, with no list, join, subquery or union.
+        /// </summary>
+        internal static bool FromOneTable(string sql)
+        {
+            if (FirstWord(sql) != "SELECT") return false;
+            string text = Regex.Replace(sql, @"'(?:[^']|'')*'|""[^""]*""|--[^\n]*|/\*[\s\S]*?\*/", m => m.Value[0] == '"' ? " x " : " ");
+            int depth = 0, tables = 0;
+            bool from = false;
+            foreach (Match m in Regex.Matches(text, @"[\w$#]+|\S"))
+            {
+                string t = m.Value.ToUpperInvariant();
+                if (t == "(" && depth++ == 0 && from) tables++;
+                else if (t == ")") depth--;
+                else if (depth > 0) continue;
+                else if (t == "FROM") { from = true; tables++; }
+                else if (from && (t == "," || t == "JOIN")) tables++;
+                else if (ClauseWords.Contains(t) || t == "FOR") from = false;
+            }
+            return tables == 1;
         }
 
         internal static bool IsNameStart(char c)
