@@ -80,7 +80,9 @@ namespace Devart.Data.Oracle
                 case 1062: return 1;        // unique constraint violated
                 case 1451: return 2292;     // child record found
                 case 1452: return 2291;     // parent key not found
-                case 1048: return 1400;     // cannot insert NULL
+                case 1048:
+                case 1364: return 1400;     // cannot insert NULL
+                case 1264: return 1438;     // value larger than specified precision allowed for this column
                 case 1406: return 12899;    // value too large for column
                 case 1366: return 1722;     // invalid number
                 case 1292: return 1861;     // literal does not match format string
