@@ -61,6 +61,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             View.SelectOnMouseDown(e, before);
         }
 
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            View.SelectOnMouseUp(e);
+            base.OnMouseUp(e);
+        }
+
         protected override void OnMouseMove(MouseEventArgs e)
         {
             View.SelectOnMouseMove(e);
@@ -71,6 +77,15 @@ namespace DevExpress.XtraGrid.Views.Grid
         protected override void OnHandleCreated(EventArgs e)
         {
             View.WhileSyncing(delegate { base.OnHandleCreated(e); });
+        }
+    }
+
+    /// <summary>A text cell: closing its editor writes the value only where it differs from the cell's, so an unchanged row stays unchanged.</summary>
+    internal class GridViewTextCell : DataGridViewTextBoxCell
+    {
+        protected override bool SetValue(int rowIndex, object value)
+        {
+            return Equals(GetValue(rowIndex), value) || base.SetValue(rowIndex, value);
         }
     }
 
@@ -145,6 +160,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private const int ExpandBoxWidth = 14;
         private readonly HashSet<Control> watchedEditingControls = new HashSet<Control>();
         private int anchorRow = -1, anchorColumn = -1, dragRow = -1;
+        private Rectangle pressedRect = Rectangle.Empty;
 
         private void AttachGridEvents()
         {
@@ -387,7 +403,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>
         /// The selection of a click, as the real grid makes it: a cell (a row on its indicator) is
         /// selected alone, Ctrl toggles it, Shift selects the range from the last click, and a right
-        /// click inside the selection keeps it. Dragging over the indicators extends the rows.
+        /// click inside the selection keeps it. A left press inside the selection keeps it for a drag
+        /// and selects the cell alone on release. Dragging over the indicators extends the rows.
         /// </summary>
         internal void SelectOnMouseDown(MouseEventArgs e, DataGridViewCell[] before)
         {
@@ -395,6 +412,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             bool indicator = hit.Type == DataGridViewHitTestType.RowHeader;
             int row = hit.RowIndex, col = indicator ? -1 : hit.ColumnIndex;
             dragRow = -1;
+            pressedRect = Rectangle.Empty;
             if (!OptionsSelection.MultiSelect || (e.Button != MouseButtons.Left && e.Button != MouseButtons.Right)) return;
             if ((!indicator && hit.Type != DataGridViewHitTestType.Cell) || row < 0 || row >= RowCount || (indicator && e.X < ExpandBoxWidth && HasRelations(row))) return;
             bool selected = Array.Exists(before, c => c.RowIndex == row && (indicator || c.ColumnIndex == col));
@@ -406,15 +424,27 @@ namespace DevExpress.XtraGrid.Views.Grid
                 anchorColumn = col;
             }
             grid.ClearSelection();
-            if ((keys & Keys.Control) != 0 || (e.Button == MouseButtons.Right && selected))
+            bool keep = selected && (e.Button == MouseButtons.Right || keys == Keys.None);
+            if ((keys & Keys.Control) != 0 || keep)
                 foreach (DataGridViewCell c in before) SetCellSelected(c, true);
-            if (e.Button == MouseButtons.Right && selected) return;
+            if (keep && e.Button == MouseButtons.Left) pressedRect = new Rectangle(e.X - SystemInformation.DragSize.Width / 2, e.Y - SystemInformation.DragSize.Height / 2, SystemInformation.DragSize.Width, SystemInformation.DragSize.Height);
+            if (keep) return;
             SelectRange(anchorRow, anchorColumn, row, col, (keys & (Keys.Control | Keys.Shift)) != Keys.Control || !selected);
             if (indicator && e.Button == MouseButtons.Left) dragRow = row;
         }
 
+        /// <summary>The release of a press inside the selection, where no drag began, selects the pressed cell (or row) alone.</summary>
+        internal void SelectOnMouseUp(MouseEventArgs e)
+        {
+            if (pressedRect.IsEmpty || e.Button != MouseButtons.Left) return;
+            pressedRect = Rectangle.Empty;
+            grid.ClearSelection();
+            SelectRange(anchorRow, anchorColumn, anchorRow, anchorColumn, true);
+        }
+
         internal void SelectOnMouseMove(MouseEventArgs e)
         {
+            if (!pressedRect.Contains(e.Location)) pressedRect = Rectangle.Empty;
             int row = grid.HitTest(e.X, e.Y).RowIndex;
             if (dragRow < 0 || e.Button != MouseButtons.Left || row < 0 || row >= RowCount || row == dragRow) return;
             dragRow = row;

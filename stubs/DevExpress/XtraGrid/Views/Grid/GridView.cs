@@ -232,7 +232,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 foreach (GridColumn c in GetVisibleOrder())
                 {
                     if (!OptionsView.ShowGroupedColumns && c.GroupIndex >= 0) continue;
-                    DataGridViewColumn dc = c.ColumnType == typeof(bool) && c.ColumnEdit == null ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+                    DataGridViewColumn dc = c.ColumnType == typeof(bool) && c.ColumnEdit == null ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn { CellTemplate = new GridViewTextCell() };
                     dc.Tag = c;
                     dc.Name = c.FieldName;
                     dc.DataPropertyName = GetProperty(c.FieldName) != null ? c.FieldName : "";
