@@ -95,7 +95,7 @@ namespace DevExpress.XtraBars
             if (kind == BarViewKind.MainMenu)
                 strip = new MenuStrip();
             else if (kind == BarViewKind.Status)
-                strip = new StatusStrip { SizingGrip = false, LayoutStyle = ToolStripLayoutStyle.HorizontalStackWithOverflow };
+                strip = new StatusBarControl { SizingGrip = false, LayoutStyle = ToolStripLayoutStyle.HorizontalStackWithOverflow };
             else
                 strip = new Controls.CustomBarControl(this);
             strip.Tag = this;
@@ -122,6 +122,56 @@ namespace DevExpress.XtraBars
             BarControl.ResumeLayout();
             BarDockControl dock = BarControl.Parent as BarDockControl;
             if (dock != null) dock.UpdateSize();
+        }
+    }
+
+    /// <summary>A status bar keeps its items: where they don't fit, its widest text is cut at its end.</summary>
+    internal class StatusBarControl : StatusStrip
+    {
+        private ToolStripItem cut;
+        private bool fitting;
+
+        public StatusBarControl()
+        {
+            Renderer = new OneLineRenderer();
+        }
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            if (!fitting)
+            {
+                fitting = true;
+                try { FitTexts(); }
+                finally { fitting = false; }
+            }
+            base.OnLayout(e);
+        }
+
+        private void FitTexts()
+        {
+            if (cut != null) cut.AutoSize = true;
+            cut = null;
+            int excess = -DisplayRectangle.Width, cutWidth = 0;
+            foreach (ToolStripItem i in Items)
+            {
+                if (!i.Available) continue;
+                int w = i.GetPreferredSize(Size.Empty).Width;
+                excess += w + i.Margin.Horizontal;
+                if (i is ToolStripStatusLabel && w > cutWidth) { cut = i; cutWidth = w; }
+            }
+            if (excess <= 0 || cut == null) { cut = null; return; }
+            cut.AutoSize = false;
+            cut.Size = new Size(Math.Max(cutWidth - excess, 16), cut.Font.Height + cut.Padding.Vertical);
+        }
+
+        /// <summary>Draws each text on one line, cut where its room is short.</summary>
+        private class OneLineRenderer : ToolStripProfessionalRenderer
+        {
+            protected override void OnRenderItemText(ToolStripItemTextRenderEventArgs e)
+            {
+                e.TextFormat = (e.TextFormat & ~TextFormatFlags.WordBreak) | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis;
+                base.OnRenderItemText(e);
+            }
         }
     }
 

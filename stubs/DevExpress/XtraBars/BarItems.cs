@@ -161,6 +161,7 @@ namespace DevExpress.XtraBars
         internal override void UpdateView(LinkView view)
         {
             base.UpdateView(view);
+            if (view.Kind == BarViewKind.Status) view.Item.Text = view.Item.Text.Replace("\r\n", " ").Replace('\n', ' ');
             view.Item.DisplayStyle = view.Item.Image == null ? ToolStripItemDisplayStyle.Text : ToolStripItemDisplayStyle.ImageAndText;
             view.Item.TextAlign = TextAlignment == StringAlignment.Far ? ContentAlignment.MiddleRight
                 : TextAlignment == StringAlignment.Center ? ContentAlignment.MiddleCenter : ContentAlignment.MiddleLeft;
