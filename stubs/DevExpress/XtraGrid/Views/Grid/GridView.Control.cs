@@ -34,6 +34,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             RowTemplate.Height = 20;
             ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             ColumnHeadersHeight = 22;
+            EnableHeadersVisualStyles = false;
         }
 
         public GridView View { get; private set; }
@@ -118,7 +119,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public Label Footer { get { return footer; } }
         public TabControl Details { get { return details; } }
 
-        /// <summary>Shows the group panel and footer as the options ask, with their texts.</summary>
+        /// <summary>Shows the group panel and footer as the options ask, with their texts, and the appearances of the panels, headers and lines.</summary>
         public void UpdatePanels()
         {
             groupPanel.Visible = view.OptionsView.ShowGroupPanel;
@@ -126,6 +127,14 @@ namespace DevExpress.XtraGrid.Views.Grid
             foreach (GridColumn c in view.SortedColumns) if (c.GroupIndex >= 0) groups.Add(c.GetCaption());
             groupPanel.Text = groups.Count > 0 ? string.Join(" > ", groups.ToArray()) : view.GroupPanelText;
             if (view.Appearance.GroupPanel.Options.UseBackColor) groupPanel.BackColor = view.Appearance.GroupPanel.BackColor;
+            AppearanceObject h = view.Appearance.HeaderPanel;
+            DataGridViewCellStyle hs = view.Grid.ColumnHeadersDefaultCellStyle;
+            if (h.Options.UseBackColor && !h.BackColor.IsEmpty) hs.BackColor = h.BackColor;
+            if (h.Options.UseForeColor && !h.ForeColor.IsEmpty) hs.ForeColor = h.ForeColor;
+            if (h.Options.UseFont) hs.Font = h.Font;
+            // The control has one colour for all its lines: the vertical lines' over the horizontal ones'.
+            foreach (AppearanceObject line in new[] { view.Appearance.HorzLine, view.Appearance.VertLine })
+                if (line.Options.UseBackColor && !line.BackColor.IsEmpty) view.Grid.GridColor = line.BackColor;
             string summary = view.GetFooterText();
             footer.Visible = view.OptionsView.ShowFooter || (summary.Length > 0 && view.GroupFooterShowMode == GroupFooterShowMode.VisibleAlways);
             footer.Text = summary;
