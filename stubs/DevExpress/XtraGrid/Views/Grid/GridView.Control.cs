@@ -219,6 +219,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             get { return OptionsView.ShowPreview && !string.IsNullOrEmpty(PreviewFieldName); }
         }
 
+        /// <summary>The font of the preview text: the Preview appearance's, else the grid's.</summary>
+        private Font PreviewFont
+        {
+            get { return Appearance.Preview.Options.UseFont ? Appearance.Preview.Font : grid.Font; }
+        }
+
         /// <summary>The text of a row's preview: its PreviewFieldName value.</summary>
         private string GetPreviewText(int rowHandle)
         {
@@ -233,7 +239,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 int lines = 0;
                 if (PreviewShown)
                     lines = OptionsView.AutoCalcPreviewLineCount ? Math.Max(1, GetPreviewText(i).Split('\n').Length) : 1;
-                int height = lines == 0 ? 0 : lines * grid.Font.Height + 4;
+                int height = lines == 0 ? 0 : lines * PreviewFont.Height + 4;
                 DataGridViewRow row = grid.Rows[i];
                 if (row.DividerHeight == height) continue;
                 row.Height = row.Height - row.DividerHeight + height;
@@ -250,7 +256,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             Rectangle b = e.RowBounds;
             Rectangle r = new Rectangle(b.X + left, b.Bottom - row.DividerHeight, b.Width - left, row.DividerHeight);
             using (Brush back = new SolidBrush(grid.DefaultCellStyle.BackColor)) e.Graphics.FillRectangle(back, r);
-            TextRenderer.DrawText(e.Graphics, GetPreviewText(e.RowIndex), grid.Font, r, SystemColors.HotTrack, TextFormatFlags.Left | TextFormatFlags.Top | TextFormatFlags.NoPrefix);
+            AppearanceObject p = Appearance.Preview;
+            Color fore = p.Options.UseForeColor && !p.ForeColor.IsEmpty ? p.ForeColor : SystemColors.HotTrack;
+            TextRenderer.DrawText(e.Graphics, GetPreviewText(e.RowIndex), PreviewFont, r, fore, TextFormatFlags.Left | TextFormatFlags.Top | TextFormatFlags.NoPrefix);
         }
 
         /// <summary>As the real grid, leaving the view posts its editor and adds a new row to the list.</summary>
