@@ -304,6 +304,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (a.Options.UseBackColor && !a.BackColor.IsEmpty) e.CellStyle.BackColor = a.BackColor;
             if (a.Options.UseForeColor && !a.ForeColor.IsEmpty) e.CellStyle.ForeColor = a.ForeColor;
             if (a.Options.UseFont) e.CellStyle.Font = a.Font;
+            // The focused row's colours, also over the selection's (the focused row is usually selected).
+            AppearanceObject f = Appearance.FocusedRow;
+            if (e.RowIndex == FocusedRowHandle && OptionsSelection.EnableAppearanceFocusedRow)
+            {
+                if (f.Options.UseBackColor && !f.BackColor.IsEmpty) e.CellStyle.BackColor = e.CellStyle.SelectionBackColor = f.BackColor;
+                if (f.Options.UseForeColor && !f.ForeColor.IsEmpty) e.CellStyle.ForeColor = e.CellStyle.SelectionForeColor = f.ForeColor;
+            }
             if (a.Options.UseTextOptions)
             {
                 e.CellStyle.Alignment = a.TextOptions.HAlignment == HorzAlignment.Far ? DataGridViewContentAlignment.MiddleRight
