@@ -72,7 +72,8 @@ namespace DbCommon.Grid
                 // handler would return early and the editors would keep their old values.
                 Loading = false;
                 // Setting하자마자 New Row의 Appearance를 보여준다.
-                listBoxControlRowType.SelectedIndex = 0;
+                if (listBoxControlRowType.SelectedIndex == 0) listBoxControlRowType_SelectedIndexChanged(listBoxControlRowType, EventArgs.Empty);
+                else listBoxControlRowType.SelectedIndex = 0;
             }
         }
 
@@ -103,7 +104,7 @@ namespace DbCommon.Grid
             // Set GradientMode
             imageComboBoxEditGradientMode.EditValue = gao.GradientMode;
             // set Font
-            fontEditFont.Text = gao.Font.Name;
+            fontEditFont.Text = gao.Font != null ? gao.Font.Name : null;
             colorEditForeColor.Color = gao.ForeColor;
             // When there is no font, the size and style editors are set to null so they show no
             // stale values from another row type.
