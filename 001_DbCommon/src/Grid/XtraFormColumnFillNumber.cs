@@ -98,11 +98,11 @@ namespace DbCommon.Grid {
       } else {
 
         //編集形式(ゼロ埋め)
-        string sFormatNoFillZero = string.Format("{0}{{0}}{1}",textEditPreText.Text,textEditPostText.Text);
+        string sFormatNoFillZero = string.Format("{0}{{0}}{1}",textEditPreText.Text.Replace("{","{{").Replace("}","}}"),textEditPostText.Text.Replace("{","{{").Replace("}","}}"));
         // Fill-zero format nests a custom pattern in the placeholder, e.g. 0 / 5 / "No-" / "" with
-        // a scale of 2 gives "No-{0:00000.00}", so 42 renders "No-00042.00". The "D" count comes
+        // a scale of 2 gives "No-{0:00000.00}", so 42 renders "No-00042.00". The zero count comes
         // from the length editor, whose maximum is ColumnsSize.
-        string sFormatFillZero = string.Format("{0}{{0:{1}{2}}}{3}",textEditPreText.Text,0.ToString("D" + iNumberLength),NumericScale > 0 ? "." + 0.ToString("D" + NumericScale) : string.Empty,textEditPostText.Text);
+        string sFormatFillZero = string.Format("{0}{{0:{1}{2}}}{3}",textEditPreText.Text.Replace("{","{{").Replace("}","}}"),new string('0',Math.Max(1,iNumberLength)),NumericScale > 0 ? "." + new string('0',NumericScale) : string.Empty,textEditPostText.Text.Replace("{","{{").Replace("}","}}"));
         string sFormat = sFormatNoFillZero;
         if(bFillZero) sFormat = sFormatFillZero;
 
@@ -158,8 +158,8 @@ namespace DbCommon.Grid {
       } else {
 
         //編集形式(ゼロ埋め)
-        string sFormatNoFillZero = string.Format("{0}{{0}}{1}",textEditPreText.Text,textEditPostText.Text);
-        string sFormatFillZero = string.Format("{0}{{0:{1}{2}}}{3}",textEditPreText.Text,0.ToString("D" + iNumberLength),NumericScale > 0 ? "." + 0.ToString("D" + NumericScale) : string.Empty,textEditPostText.Text);
+        string sFormatNoFillZero = string.Format("{0}{{0}}{1}",textEditPreText.Text.Replace("{","{{").Replace("}","}}"),textEditPostText.Text.Replace("{","{{").Replace("}","}}"));
+        string sFormatFillZero = string.Format("{0}{{0:{1}{2}}}{3}",textEditPreText.Text.Replace("{","{{").Replace("}","}}"),new string('0',Math.Max(1,iNumberLength)),NumericScale > 0 ? "." + new string('0',NumericScale) : string.Empty,textEditPostText.Text.Replace("{","{{").Replace("}","}}"));
         string sFormat = sFormatNoFillZero;
         if(bFillZero) sFormat = sFormatFillZero;
 
