@@ -196,11 +196,16 @@ namespace DbCommon
                             // and table names must match them exactly.
                             if (SelectStatements[i].Tables[ti].TableName == ViewTables[vi].TableName)
                             {
-                                // The shared view object takes on the alias of the latest select
-                                // that uses it, so the alias written here can change when the next
-                                // select runs.
                                 ViewTables[vi].TableAlias = SelectStatements[i].Tables[ti].TableAlias;
-                                SelectStatements[i].Tables[ti] = ViewTables[vi];
+                                // Each reference gets its own table object that shares the view's
+                                // parsed body, so two aliases of one view stay apart.
+                                SQLTableStruct _viewTable = new SQLTableStruct();
+                                _viewTable.TableText = ViewTables[vi].TableText;
+                                _viewTable.TableName = ViewTables[vi].TableName;
+                                _viewTable.TableAlias = ViewTables[vi].TableAlias;
+                                _viewTable.TableColumns = ViewTables[vi].TableColumns;
+                                _viewTable.InnerSelects = ViewTables[vi].InnerSelects;
+                                SelectStatements[i].Tables[ti] = _viewTable;
                             }
                         }
                     }
@@ -244,6 +249,8 @@ namespace DbCommon
                             if (Tables[i].InnerSelects.Count > 0)
                             {
                                 JoinColumnTableFromTableInnerSelect(SelectIndex, ColumnIndex, Column, Tables[i]);
+                                if (!FromInnerSelect && Column.ParentColumn == null)
+                                    GridIndex++;
                             }
                             else
                             {
@@ -320,10 +327,9 @@ namespace DbCommon
                                     SelectColumnLists.Add(SelectIndex, ColumnIndex, GridIndex, Column.InTable.TableOwner, Column.InTable.TableName, Column.ColumnName);
                                 }
                             }
-                            // This increment also runs after the "*" expansion above, so an
-                            // unqualified "*" advances GridIndex one extra time past its expanded
-                            // columns.
-                            if (!FromInnerSelect && Column.ParentColumn == null)
+                            // The "*" expansion above has already advanced GridIndex for each
+                            // expanded column, so this increment is skipped for it.
+                            if (!FromInnerSelect && Column.ParentColumn == null && (Column.ColumnName != "*" || Tables[i].InnerSelects.Count > 0))
                                 GridIndex++;
 
                             break;
@@ -341,7 +347,8 @@ namespace DbCommon
                     {
                         JoinColumnTableFromTables(SelectIndex, ColumnIndex, _columnExp, Tables, ParentColumn, FromInnerSelect);
                     }
-                    GridIndex++;
+                    if (!FromInnerSelect && Column.ParentColumn == null)
+                        GridIndex++;
                 }
                 if (Column.InnerSelect.Count > 0)
                 {
@@ -350,7 +357,8 @@ namespace DbCommon
                     {
                         JoinColumnTableFromColumnInnerSelect(SelectIndex, ColumnIndex, _innerSelect, Column);
                     }
-                    GridIndex++;
+                    if (!FromInnerSelect && Column.ParentColumn == null)
+                        GridIndex++;
                 }
             }
         }
@@ -414,7 +422,7 @@ namespace DbCommon
                     }
                     else
                     {
-                        if (Column.ColumnName == Table.InnerSelects[i].Colunms[j].ColumnName || (Column.ColumnName == "*" && Column.inTableAlias == Table.TableAlias))
+                        if (Column.ColumnName == Table.InnerSelects[i].Colunms[j].ColumnName || (Column.ColumnName == "*" && (string.IsNullOrEmpty(Column.inTableAlias) || Column.inTableAlias == Table.TableAlias)))
                         {
                             JoinColumnTableFromTables(SelectIndex, ColumnIndex, Table.InnerSelects[i].Colunms[j], Table.InnerSelects[i].Tables, Column, true);
                         }
