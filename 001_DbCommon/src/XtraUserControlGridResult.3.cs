@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text;
 
 using System.Data;
@@ -112,9 +113,9 @@ namespace DbCommon
                         case "System.Int32":
                         case "System.Int64":
                         case "System.Double":
-                            // Numbers are written without quotes, with the formatting of the
-                            // current culture.
-                            fieldInfo = string.Format("{0}", resultView.Table.Rows[RowHandle][i]);
+                            // Numbers are written without quotes, in the invariant culture, so
+                            // the decimal separator is always '.'.
+                            fieldInfo = string.Format(CultureInfo.InvariantCulture, "{0}", resultView.Table.Rows[RowHandle][i]);
                             break;
 
                         case "System.DateTime":
@@ -132,11 +133,10 @@ namespace DbCommon
                             break;
                     }
 
-                    // The test uses the byte count but stores the char count, so the width is the
-                    // char length of whichever value first had more bytes than the running
-                    // maximum.
+                    // The width is the largest byte count among the values, so a value's pad
+                    // width can later be cut by its extra bytes.
                     if (Encoding.Default.GetByteCount(fieldInfo) > maxFieldInfoLen)
-                        maxFieldInfoLen = fieldInfo.Length;
+                        maxFieldInfoLen = Encoding.Default.GetByteCount(fieldInfo);
                 }
             }
 
@@ -185,7 +185,7 @@ namespace DbCommon
                         case "System.Int32":
                         case "System.Int64":
                         case "System.Double":
-                            strField = string.Format("{0}", resultView.Table.Rows[RowHandle][columnOrdinal]);
+                            strField = string.Format(CultureInfo.InvariantCulture, "{0}", resultView.Table.Rows[RowHandle][columnOrdinal]);
                             break;
 
                         case "System.DateTime":
@@ -199,9 +199,9 @@ namespace DbCommon
                 }               
                 if (new_line)
                 {
-                    // The '(' opens the list only when schema row 0 is not skipped as an
-                    // expression; otherwise every line starts with ','.
-                    sbFields.AppendFormat(lineFormat1, i == 0 ? '(' : ',', columnName, Comments);
+                    // The '(' opens the list on the first written column, while sbValues is
+                    // still empty; every later line starts with ','.
+                    sbFields.AppendFormat(lineFormat1, sbValues.Length == 0 ? '(' : ',', columnName, Comments);
                     // Encoding.Default counts the bytes this string takes in the system ANSI code
                     // page, so each double-byte character adds one to format2Adj. Example: a value
                     // of 4 double-byte characters quoted is 6 chars and 10 bytes, so format2Adj =
@@ -214,17 +214,17 @@ namespace DbCommon
                         // the 6-char value to 16 chars, that is 20 bytes, and keeps the "--"
                         // comments lined up.
                         string lineFormat3 = string.Format("\r\n{{0}}{{1,-{0}}} -- {{2}}", maxFieldInfoLen - format2Adj);
-                        sbValues.AppendFormat(lineFormat3, i == 0 ? '(' : ',', strField, Comments);
+                        sbValues.AppendFormat(lineFormat3, sbValues.Length == 0 ? '(' : ',', strField, Comments);
                     }
                     else
                     {
-                        sbValues.AppendFormat(lineFormat2, i == 0 ? '(' : ',', strField, Comments);
+                        sbValues.AppendFormat(lineFormat2, sbValues.Length == 0 ? '(' : ',', strField, Comments);
                     }
                 }
                 else
                 {
-                    sbFields.AppendFormat(" {0}{1}", i == 0 ? '(' : ',', columnName);
-                    sbValues.AppendFormat(" {0}{1}", i == 0 ? '(' : ',', strField);
+                    sbFields.AppendFormat(" {0}{1}", sbValues.Length == 0 ? '(' : ',', columnName);
+                    sbValues.AppendFormat(" {0}{1}", sbValues.Length == 0 ? '(' : ',', strField);
                 }
             }
 
@@ -347,12 +347,12 @@ namespace DbCommon
                     if (isKey)
                     {
                         if (Encoding.Default.GetByteCount(fieldInfo) > maxPkFieldInfoLen)
-                            maxPkFieldInfoLen = fieldInfo.Length;
+                            maxPkFieldInfoLen = Encoding.Default.GetByteCount(fieldInfo);
                     }
                     else
                     {
                         if (Encoding.Default.GetByteCount(fieldInfo) > maxFieldInfoLen)
-                            maxFieldInfoLen = fieldInfo.Length;
+                            maxFieldInfoLen = Encoding.Default.GetByteCount(fieldInfo);
                     }
                 }
             }
@@ -402,7 +402,7 @@ namespace DbCommon
                         case "System.Int32":
                         case "System.Int64":
                         case "System.Double":
-                            strField = string.Format("{0}", resultView.Table.Rows[RowHandle][columnOrdinal]);
+                            strField = string.Format(CultureInfo.InvariantCulture, "{0}", resultView.Table.Rows[RowHandle][columnOrdinal]);
                             break;
 
                         case "System.DateTime":
@@ -569,7 +569,7 @@ namespace DbCommon
                     if (isKey)
                     {
                         if (Encoding.Default.GetByteCount(fieldInfo) > maxPkFieldInfoLen)
-                            maxPkFieldInfoLen = fieldInfo.Length;
+                            maxPkFieldInfoLen = Encoding.Default.GetByteCount(fieldInfo);
                     }
                 }
             }
@@ -608,7 +608,7 @@ namespace DbCommon
                         case "System.Int32":
                         case "System.Int64":
                         case "System.Double":
-                            strField = string.Format("{0}", resultView.Table.Rows[RowHandle][columnOrdinal]);
+                            strField = string.Format(CultureInfo.InvariantCulture, "{0}", resultView.Table.Rows[RowHandle][columnOrdinal]);
                             break;
 
                         case "System.DateTime":
@@ -758,7 +758,7 @@ namespace DbCommon
                     if (isKey)
                     {
                         if (Encoding.Default.GetByteCount(fieldInfo) > maxPkFieldInfoLen)
-                            maxPkFieldInfoLen = fieldInfo.Length;
+                            maxPkFieldInfoLen = Encoding.Default.GetByteCount(fieldInfo);
                     }
                 }
             }
@@ -795,7 +795,7 @@ namespace DbCommon
                         case "System.Int32":
                         case "System.Int64":
                         case "System.Double":
-                            strField = string.Format("{0}", resultView.Table.Rows[RowHandle][columnOrdinal]);
+                            strField = string.Format(CultureInfo.InvariantCulture, "{0}", resultView.Table.Rows[RowHandle][columnOrdinal]);
                             break;
 
                         case "System.DateTime":
