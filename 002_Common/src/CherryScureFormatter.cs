@@ -53,7 +53,7 @@ namespace Common
 				char replace = '*';
 
 				// iterate through each character in the format string
-				for(int i = 0; i < fFormat.Length && i < sArg.Length; ++i)
+				for(int i = 0; (infinity || i < fFormat.Length) && i < sArg.Length; ++i)
 				{
 					// start at the -
 					if (!infinity)
