@@ -1146,7 +1146,8 @@ namespace WELVIVIK
             this.barButtonItemFormatCapitalize.Caption = "Capitalize";
             this.barButtonItemFormatCapitalize.Glyph = ((System.Drawing.Image)(resources.GetObject("barButtonItemFormatCapitalize.Glyph")));
             this.barButtonItemFormatCapitalize.Id = 79;
-            this.barButtonItemFormatCapitalize.ItemShortcut = new DevExpress.XtraBars.BarShortcut(System.Windows.Forms.Keys.F5);
+            this.barButtonItemFormatCapitalize.ItemShortcut = new DevExpress.XtraBars.BarShortcut(((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.F5 | System.Windows.Forms.Keys.Shift) 
+            | System.Windows.Forms.Keys.Control))));
             this.barButtonItemFormatCapitalize.Name = "barButtonItemFormatCapitalize";
             this.barButtonItemFormatCapitalize.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemFormatCapitalize_ItemClick);
             // 
