@@ -142,7 +142,10 @@ namespace WELVIVIK {
 
         public XtraFormSQL OpenCherrySQL(string SQLStr, DbServerType DbType) {
             OpenSQLString = SQLStr;
-            return ActivateSQLClient(DbType);
+            XtraFormSQL frm = ActivateSQLClient(DbType);
+            if (frm != null && OpenSQLString != String.Empty) frm.SQLText = OpenSQLString;
+            OpenSQLString = String.Empty;
+            return frm;
         }
         public XtraFormSQL OpenCherrySQL() {
             return OpenCherrySQL(string.Empty);
@@ -630,7 +633,8 @@ namespace WELVIVIK {
         /// </summary>
         private void barButtonItemCommit_ItemClick(object sender, ItemClickEventArgs e) {
             if (CurrentDBType == DbServerType.Oracle) {
-                foreach (XtraFormSQL sql in this.MdiChildren) {
+                foreach (Form child in this.MdiChildren) {
+                    XtraFormSQL sql = child as XtraFormSQL;
                     if (sql == null) {
                         continue;
                     }
@@ -674,6 +678,7 @@ namespace WELVIVIK {
         private void barButtonItemChangePassword_ItemClick(object sender, ItemClickEventArgs e) {
             if (CurrentDBType == DbServerType.Oracle) {
                 GarbeLio.OracleSession cherry = DBSessionManager.OracleSessionManager.Session;
+                if (cherry == null) return;
                 using (XtraFormChangePassword frm = new XtraFormChangePassword(cherry.Connection, cherry.ServiceID, cherry.UserID, false)) {
                     frm.PasswordCheanged += new XtraFormChangePassword.PasswordCheangedHandler(DBSessionManager.OracleSessionManager.ChangedPassword);
                     if (frm.ShowDialog(this) == DialogResult.Cancel) return;
