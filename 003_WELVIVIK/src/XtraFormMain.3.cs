@@ -308,7 +308,7 @@ namespace WELVIVIK
             // Files in the FTP temp folder are removed on exit. An empty setting skips this. Any
             // failure, such as a locked file or a missing folder, is swallowed so it can't block
             // the exit.
-            if (!string.IsNullOrEmpty(editOptions.FtpTempFolder))
+            if (!e.Cancel && !string.IsNullOrEmpty(editOptions.FtpTempFolder))
             {
                 try
                 {
