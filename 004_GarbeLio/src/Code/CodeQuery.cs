@@ -35,7 +35,7 @@ namespace GarbeLio.Code
             // shared one when it exists.
             if (d != null)
             {
-               if(c!=null) for (int i=0; i < c.Count; i++) d.Add(c[i]);
+               if(c!=null) for (int i=0; i < c.Count; i++) { try { d.Add(c[i]); } catch (ArgumentException) { } }
                return d;
             }
             else return c;
