@@ -223,10 +223,10 @@ namespace GarbeLio.Explainplan
                 using (OracleDataAdapter Adapter = new OracleDataAdapter())
                 {
                     DateTime dt = DateTime.Now;
-                    // The statement id joins the machine name with the hour, minute, second and
-                    // millisecond, each without padding. Two runs in the same millisecond on one
-                    // machine produce the same id, and their PLAN_TABLE rows are read together.
-                    string statement_id = Environment.MachineName + ":" + dt.Hour + dt.Minute + dt.Second + dt.Millisecond;
+                    // The statement id joins the machine name with the zero-padded hour, minute,
+                    // second and millisecond, and the id of this MasterDetailSQL, so child plans
+                    // explained in the same millisecond get distinct ids.
+                    string statement_id = Environment.MachineName + ":" + dt.ToString("HHmmssfff") + ":" + mds.id;
                     // The id is cut to at most 30 characters so that it fits a 30-character
                     // statement_id column.
                     if (statement_id.Length > 30) statement_id = statement_id.Substring(0, 30);
@@ -456,6 +456,11 @@ namespace GarbeLio.Explainplan
             BarCheckItem item = new BarCheckItem();
             this.barManagerExplainPlan.Items.Add(item);
             item.Caption = tab_name;
+            foreach (BarItemLink link in this.barExplainPlan.ItemLinks)
+            {
+                BarCheckItem prevItem = link.Item as BarCheckItem;
+                if (prevItem != null) prevItem.Checked = false;
+            }
             item.Checked = true;
             item.PaintStyle = BarItemPaintStyle.CaptionGlyph;
             item.ItemClick += new ItemClickEventHandler(barCheckItemExplainPlan_ItemClick);
