@@ -366,10 +366,14 @@ namespace GarbeLio.Explainplan
             string strObjectOwner = row["ObjectOwner"] as string;
             string strObjectName = row["ObjectName"] as string;
 
-            OracleConnectionStringBuilder csb = new OracleConnectionStringBuilder(Session.Connection.ConnectionString);
+            OracleSession session = Session;
+            if (session == null)
+                return;
+
+            OracleConnectionStringBuilder csb = new OracleConnectionStringBuilder(session.Connection.ConnectionString);
             // Puts the session's password into the connection string given to the popup, so it
             // connects with the same credentials.
-            csb.Password = Session.Password;
+            csb.Password = session.Password;
 
             OracleObjectType objType = ObjectTypeParser.StringToOracleObjectType(strObjectType);
 
@@ -377,7 +381,7 @@ namespace GarbeLio.Explainplan
 
             XtraFormTablePopup frm = new XtraFormTablePopup();
 
-            frm.LoadData(Session.SessionName, parser);
+            frm.LoadData(session.SessionName, parser);
             // Modeless and owned by the containing form, so several popups can stay open at once.
             frm.Show(this.FindForm());
 
