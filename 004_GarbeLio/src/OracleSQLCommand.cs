@@ -356,7 +356,7 @@ namespace GarbeLio
                                             case "SquareStringDefaultToken":
                                             case "SquareStringStartToken":
                                             case "SquareStringEndToken":
-                                                i = i - _token.Length;
+                                                i = _token.StartOffset - 1;
 												break;
 											default:
 												if (MasterDetailSQL.ChildMasterDetailSQLs.Count == 0) ePos = i;
@@ -401,7 +401,7 @@ namespace GarbeLio
 										IToken _token = ste.Document.Tokens.GetTokenAtOffset(i);
                                         //Whitespace는 들어갈 수 있다.
 										CurrentMasterDetailSQL.EndPos = i;
-                                        i = i - _token.Length;
+                                        i = _token.StartOffset - 1;
 										bool found = false;
 										switch (_token.Key)
 										{
@@ -431,7 +431,7 @@ namespace GarbeLio
 							else if (tokenText2.StartsWith("UNIQUE"))
 							{
 								string[] com = tokenText.Split(':');
-								if (com.Length != 2)
+								if (com.Length != 2 || CurrentMasterDetailSQL == null)
 								{
 									XtraMessageBox.Show("잘못된 스크립트입니다.\n예) [UNIQUE:Column1]");
 									CommandType = (SQLCommandType)(-2); return;
@@ -447,7 +447,7 @@ namespace GarbeLio
 							else if (tokenText2.StartsWith("MAP"))
 							{
 								string[] com = tokenText.Split(':');
-								if (com.Length != 2)
+								if (com.Length != 2 || CurrentMasterDetailSQL == null)
 								{
 									XtraMessageBox.Show("잘못된 스크립트입니다.\n예) [MAP:MasterColumn,JoinColumn]");
 									CommandType = (SQLCommandType)(-2); return;
