@@ -366,7 +366,7 @@ namespace GarbeLio
 
         ~OracleSQLResult()
         {
-            Dispose();
+            Dispose(false);
         }
 
         /// <summary>
@@ -376,18 +376,27 @@ namespace GarbeLio
         private bool disposed = false;
         public void Dispose()
         {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+        private void Dispose(bool disposing)
+        {
             if (disposed == false)
             {
-                if (ExecuteSQL != null)
+                if (disposing)
                 {
-                    ExecuteSQL.Dispose();
-                    ExecuteSQL = null;
+                    if (ExecuteSQL != null)
+                    {
+                        ExecuteSQL.Dispose();
+                        ExecuteSQL = null;
+                    }
+
+                    if (GridResultControl != null)
+                        GridResultControl.Dispose();
+
+                    GridResultControl = null;
                 }
-
-                if (GridResultControl != null)
-                    GridResultControl.Dispose();
-
-                GridResultControl = null;
 
                 disposed = true;
             }
