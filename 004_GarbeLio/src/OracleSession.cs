@@ -580,8 +580,10 @@ namespace GarbeLio
         {
             if (ConnectionState == System.Data.ConnectionState.Executing)
             {
-                this.SqlCommand.BackgroundWorker.CancelAsync();
-                this.SqlCommand.ExecuteOracleSQL.OracleCommand.Cancel();
+                if (this.SqlCommand != null && this.SqlCommand.BackgroundWorker != null)
+                    this.SqlCommand.BackgroundWorker.CancelAsync();
+                if (this.SqlCommand != null && this.SqlCommand.ExecuteOracleSQL != null && this.SqlCommand.ExecuteOracleSQL.OracleCommand != null)
+                    this.SqlCommand.ExecuteOracleSQL.OracleCommand.Cancel();
             }
 
             if (!Update(DbUpdateType.Commit))
@@ -764,7 +766,7 @@ namespace GarbeLio
             {
                 // Uncommitted work is rolled back before closing. The transaction's connection
                 // reads null once it has ended.
-                if (this.Transaction.Connection != null)
+                if (this.Transaction != null && this.Transaction.Connection != null)
                     this.Transaction.Rollback();
 
                 if (Connection != null)
