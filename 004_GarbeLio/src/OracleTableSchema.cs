@@ -33,9 +33,9 @@ namespace GarbeLio
         {
             // 나의 테이블 인지 확인
             OracleConnectionStringBuilder cb = new OracleConnectionStringBuilder(Connection.ConnectionString);
-            // The login user from the connection string is the owner tested first, compared as
-            // stored there.
-            string str_user = cb.UserId;
+            // The login user from the connection string is the owner tested first, compared in
+            // upper case as the dictionary stores it.
+            string str_user = cb.UserId == null ? null : cb.UserId.ToUpperInvariant();
             string str_chkcmd = "";
 
             // With a database link, both the dictionary view and the check run on the remote side.
@@ -61,10 +61,10 @@ namespace GarbeLio
                 // 시노님이 있는지 확인
                 string stmt = "";
                 if (TableStruct.DBLink != null)
-                    stmt = string.Format("SELECT TABLE_OWNER, TABLE_NAME FROM SYS.ALL_SYNONYMS@{0} WHERE OWNER IN (:owner, 'PUBLIC') AND SYNONYM_NAME = :synonym_name"
+                    stmt = string.Format("SELECT TABLE_OWNER, TABLE_NAME, OWNER FROM SYS.ALL_SYNONYMS@{0} WHERE OWNER IN (:owner, 'PUBLIC') AND SYNONYM_NAME = :synonym_name"
                         , TableStruct.DBLink);
                else 
-                   stmt = "SELECT TABLE_OWNER, TABLE_NAME FROM SYS.ALL_SYNONYMS WHERE OWNER IN (:owner, 'PUBLIC') AND SYNONYM_NAME = :synonym_name";
+                   stmt = "SELECT TABLE_OWNER, TABLE_NAME, OWNER FROM SYS.ALL_SYNONYMS WHERE OWNER IN (:owner, 'PUBLIC') AND SYNONYM_NAME = :synonym_name";
 
                 com = new OracleCommand(stmt, Connection);
                 com.Parameters.AddWithValue("owner", (object)str_user ?? DBNull.Value);
@@ -76,9 +76,9 @@ namespace GarbeLio
                 // comes later.
                 while (reader.Read())
                 {
-                    // Compares the synonym's target owner, not the synonym owner, with the login
+                    // Compares the synonym owner with the login
                     // user.
-                    if (reader.GetString(0) == str_user)
+                    if (reader.GetString(2) == str_user)
                     {
                         TableStruct.TableOwner = reader.GetString(0);
                         TableStruct.TableName = reader.GetString(1);
