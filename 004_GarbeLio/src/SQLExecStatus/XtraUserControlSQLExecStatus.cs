@@ -101,6 +101,7 @@ namespace GarbeLio.SQLExecStatus
             {
                 // Count reads back this maximum, so the two always agree.
                 repositoryItemProgressBarStatus.Maximum = value;
+                barEditItemProgress.EditValue = 0;
                 SuccessCount = 0;
                 ErrorCount = 0;
                 barStaticItemTotalCnt.Caption = String.Format("{0:N0}", value);
@@ -278,6 +279,8 @@ namespace GarbeLio.SQLExecStatus
             if (gridViewSQLExecStatus.FocusedRowHandle < 0) return;
 
             DbCommon.SQLProcStatus p = (DbCommon.SQLProcStatus)gridViewSQLExecStatus.GetFocusedRow();
+            // Commit rows carry no statement or input, so there is nothing to show.
+            if (p.Commit) return;
             int inputidx = p.ExecuteInputSeq - 1;
             int sqlidx = (int)p.SqlSeq - 1;
 
