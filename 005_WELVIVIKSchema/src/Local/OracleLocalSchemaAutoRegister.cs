@@ -72,6 +72,8 @@ namespace WELVIVIKSchema.Local
         }
         private void backgroundWorkerQuery_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            Connection.Close();
+            Connection.Dispose();
             
         }
     }
