@@ -46,9 +46,10 @@ namespace SQLEdit
     }
 
     /// <summary>
-    /// This type has no Serializable attribute, even though it sits in the Values list of a
+    /// This type is Serializable, as it sits in the Values list of a
     /// Serializable class.
     /// </summary>
+    [Serializable]
     public class SqlInputValueHistory
     {
         public object Value { get; set; }
