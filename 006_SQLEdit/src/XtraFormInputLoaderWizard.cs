@@ -272,7 +272,7 @@ namespace SQLEdit
                                 {
                                     // The check runs before advancing so that st never passes the
                                     // last index.
-                                    if (line[st] != ' ' && line[st] != Convert.ToChar(9)) break;    // 공백이나 Tab은 건너뛴다.
+                                    if (line.Length == 0 || (line[st] != ' ' && line[st] != Convert.ToChar(9))) break;    // 공백이나 Tab은 건너뛴다.
                                     if (line.Length > (st + 1)) ++st;   // Length가 입력문자보다 작으면 예외가 발생하기 때문에 먼저 확인
                                     else break;
                                 }
@@ -295,6 +295,7 @@ namespace SQLEdit
                                 }
 
                                 DataTableInputLoader.Rows[i]["end"] = en;
+                                st = en;
                             }
                         }
                         sr.Close();
