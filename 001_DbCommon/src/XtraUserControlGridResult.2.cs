@@ -412,9 +412,9 @@ namespace DbCommon {
                                 drag_data = string.Format("{2} {0} = :{1}", HitInfo.Column.FieldName, HitInfo.Column.FieldName.ToLower(), header_separator);
                                 break;
                             case "System.Int16": case "System.Int32": case "System.Int64": case "System.Double": case "System.Decimal":
-                                // Numbers are formatted with the current culture. A decimal
-                                // separator other than "." gives invalid SQL.
-                                drag_data = string.Format("{2} {0} = {1}", HitInfo.Column.FieldName, cellValue, header_separator);
+                                // Numbers are formatted in the invariant culture, so the decimal
+                                // separator is always ".".
+                                drag_data = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{2} {0} = {1}", HitInfo.Column.FieldName, cellValue, header_separator);
                                 break;
                             case "System.DateTime":
                                 // Dates are written as a fixed yyyyMMddHHmmss literal inside
