@@ -28,6 +28,7 @@ namespace WELVIVIK.Tests
             Assert.Same(f, f.GetFormat(typeof(ICustomFormatter)));
             Assert.Null(f.GetFormat(typeof(string)));
             Assert.Equal("12****", string.Format(f, "{0:__**-_}", "123456"));
+            Assert.Equal("12******", string.Format(f, "{0:__*-}", "12345678"));
         }
 
         [Fact]

@@ -70,6 +70,9 @@ namespace WELVIVIK.Tests
             SQLStatement st = Parse("WITH V AS (SELECT DEPTNO, DNAME FROM DEPT) SELECT V.DNAME FROM V");
             Assert.Single(st.ViewTables);
             Assert.Equal("V", st.ViewTables[0].TableName);
+
+            st = Parse("WITH V AS (SELECT DEPTNO, DNAME FROM DEPT) SELECT A.DNAME, E.ENAME FROM V A, V B, EMP E");
+            Assert.Equal(1, st.SelectColumnLists.Cast<SelectColumn>().Single(c => c.ColumnName == "ENAME").GridIndex);
         }
 
         [Fact]
@@ -78,6 +81,11 @@ namespace WELVIVIK.Tests
             SQLStatement st = Parse("SELECT ENAME, (SELECT DNAME FROM DEPT D WHERE D.DEPTNO = E.DEPTNO) DN, SAL FROM EMP E");
             SelectColumn[] mapped = st.SelectColumnLists.Cast<SelectColumn>().ToArray();
             Assert.Contains(mapped, c => c.GridIndex == 2 && c.TableName == "EMP" && c.ColumnName == "SAL");
+
+            // A column taken from a derived table takes one grid position, whether it is qualified
+            // or an expression there.
+            Assert.Equal(1, Parse("SELECT TOTAL, E.ENAME FROM (SELECT NVL(SAL, 0) TOTAL FROM EMP) X, EMP E").SelectColumnLists.Cast<SelectColumn>().Single().GridIndex);
+            Assert.Equal(1, Parse("SELECT X.DEPTNO, E.ENAME FROM (SELECT DEPTNO FROM DEPT) X, EMP E").SelectColumnLists.Cast<SelectColumn>().Single().GridIndex);
 
             Assert.Empty(Parse("SELECT X FROM NO_SUCH_TABLE").SelectColumnLists.Cast<SelectColumn>());
         }
@@ -124,6 +132,16 @@ namespace WELVIVIK.Tests
                 view.Columns["DEPTNO"].SortOrder = DevExpress.Data.ColumnSortOrder.Descending;
                 Assert.Equal(40, Convert.ToInt32(view.GetRowCellValue(0, "DEPTNO")));
                 Assert.Contains("'OPERATIONS'", (string)Fixture.Call(grid, "MakeInsertCommandFromGrid", 0, false));
+            });
+        }
+
+        [Fact]
+        public void AnInsertCopyOpensItsListsAfterAnExpressionColumn()
+        {
+            WithGrid("SELECT DEPTNO + 0 N, DEPTNO, DNAME FROM DEPT WHERE DEPTNO = 10", (form, grid) =>
+            {
+                string insert = (string)Fixture.Call(grid, "MakeInsertCommandFromGrid", 0, false);
+                Assert.Matches(@"^INSERT INTO SCOTT\.DEPT \(DEPTNO ,DNAME \) VALUES +\('?10'? ,'ACCOUNTING' \);$", insert);
             });
         }
 

@@ -282,6 +282,14 @@ namespace WELVIVIK.Tests
             Assert.Contains("FROM EMP", child.SQLCommandText);
             Assert.DoesNotContain("FROM EMP", cmd.SQLCommandText);
             Assert.Empty(cmd.OracleParameters);
+
+            // Each block's range, which its SELECT is parsed in, ends at the last character of its
+            // statement.
+            text = "[BEGIN:Departments]\nSELECT * FROM DEPT\n[BEGIN:Employees]\nSELECT * FROM EMP\n[END]\n[END]";
+            root = Fixture.Command(text, 0).MasterDetailSQL;
+            Assert.Equal("SELECT * FROM DEPT", text.Substring(root.StartPos, root.EndPos - root.StartPos + 1));
+            child = root.ChildMasterDetailSQLs[0];
+            Assert.Equal("SELECT * FROM EMP", text.Substring(child.StartPos, child.EndPos - child.StartPos + 1));
         }
 
         [Fact]
@@ -293,6 +301,7 @@ namespace WELVIVIK.Tests
                 Assert.Equal(SQLCommandType.Error, Fixture.Command("[BEGIN]\r\nSELECT * FROM DEPT\r\n[END]", 0).CommandType);
                 Assert.Equal(SQLCommandType.Error, Fixture.Command("[BEGIN:D]\r\nSELECT * FROM DEPT\r\n[MAP:DEPTNO]\r\n[END]", 0).CommandType);
                 Assert.Equal(SQLCommandType.Error, Fixture.Command("SELECT * FROM DEPT\r\n[END]", 0).CommandType);
+                Assert.Equal(SQLCommandType.Error, Fixture.Command("[UNIQUE:DEPTNO]\r\nSELECT * FROM DEPT", 0).CommandType);
             });
         }
 
