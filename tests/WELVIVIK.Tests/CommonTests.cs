@@ -6,7 +6,7 @@ using Xunit;
 namespace WELVIVIK.Tests
 {
     /// <summary>
-    /// 002_Common: the compression the history files use and the mask formatter of masked grid columns.
+    /// Common: the compression the history files use and the mask formatter of masked grid columns.
     /// </summary>
     public class CommonTests
     {

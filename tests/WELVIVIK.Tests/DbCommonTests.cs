@@ -12,7 +12,7 @@ using Xunit;
 namespace WELVIVIK.Tests
 {
     /// <summary>
-    /// 001_DbCommon: the SQL parsers, the result grid's copy, find/replace, fill number and export,
+    /// DbCommon: the SQL parsers, the result grid's copy, find/replace, fill number and export,
     /// the SQL history, and the login's server file.
     /// </summary>
     public class DbCommonTests

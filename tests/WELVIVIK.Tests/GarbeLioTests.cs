@@ -10,7 +10,7 @@ using Xunit;
 namespace WELVIVIK.Tests
 {
     /// <summary>
-    /// 004_GarbeLio: sessions, transactions and save points, statements and their markers,
+    /// GarbeLio: sessions, transactions and save points, statements and their markers,
     /// paging, code columns and relation queries, against SCOTT.
     /// </summary>
     public class GarbeLioTests

@@ -13,7 +13,7 @@ using Xunit;
 namespace WELVIVIK.Tests
 {
     /// <summary>
-    /// 003_WELVIVIK: the jobs as the user starts them from the main window's menus, against SCOTT.
+    /// WELVIVIK: the jobs as the user starts them from the main window's menus, against SCOTT.
     /// </summary>
     public class MainWindowTests
     {

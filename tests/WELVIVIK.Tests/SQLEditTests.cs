@@ -5,7 +5,7 @@ using Xunit;
 namespace WELVIVIK.Tests
 {
     /// <summary>
-    /// 006_SQLEdit: the object name at the caret, and the input-parameter panel's history.
+    /// SQLEdit: the object name at the caret, and the input-parameter panel's history.
     /// </summary>
     public class SQLEditTests
     {

@@ -9,7 +9,7 @@ using Xunit;
 namespace WELVIVIK.Tests
 {
     /// <summary>
-    /// 005_WELVIVIKSchema: DML text for a table, the object type parser behind Describe, and the
+    /// WELVIVIKSchema: DML text for a table, the object type parser behind Describe, and the
     /// local schema cache, against SCOTT.
     /// </summary>
     public class SchemaTests
