@@ -1,5 +1,5 @@
 // The second declaration of XtraFormMain.components, taken from XtraFormMain.cs; the one in
-// XtraFormMain.2.Designer.cs is built. This file stays out of the build (WELVIVIK.csproj).
+// XtraFormMain.Designer.cs is built. This file stays out of the build (WELVIVIK.csproj).
 namespace WELVIVIK
 {
     public partial class XtraFormMain
