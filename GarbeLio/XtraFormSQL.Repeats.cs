@@ -1,4 +1,4 @@
-// The older copies of members that XtraFormSQL.7.cs declares with the signatures the callers
+// The older copies of members that XtraFormSQL.Delegates.cs declares with the signatures the callers
 // use. This file stays out of the build (WELVIVIK.csproj); the lines are kept as they were.
 using System;
 using System.Windows.Forms;
@@ -17,7 +17,7 @@ namespace GarbeLio
         public delegate void MessageBoxHandler(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon);
         public delegate void GridEditModeHandler(bool editMode);
 
-        // from XtraFormSQL.2.cs
+        // from XtraFormSQL.ExecuteScript.cs
 		public delegate void ShowOracleGridResultCallback(OracleSQLResult SQLResult);
 		public delegate void RefreshOracleGridResultCallback(OracleSQLResult SQLResult);
     }
