@@ -1,5 +1,5 @@
-// The older handlers of XtraFormObjectBrowser, moved unchanged out of XtraFormObjectBrowser.3.cs;
-// not built: XtraFormObjectBrowser.cs and XtraFormObjectBrowser.2.cs hold the handlers that are built.
+// The older handlers of XtraFormObjectBrowser, moved unchanged out of XtraFormObjectBrowser.Designer.cs;
+// not built: XtraFormObjectBrowser.cs and XtraFormObjectBrowser.Handlers.cs hold the handlers that are built.
 using System;
 using System.Data;
 using System.Windows.Forms;
