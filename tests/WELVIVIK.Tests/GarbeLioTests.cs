@@ -331,7 +331,7 @@ namespace WELVIVIK.Tests
         #region Code columns and relation queries
 
         [Fact]
-        public void Job16_CodeAndRelationQueriesAreStoredPerServerAndReadBack()
+        public void CodeAndRelationQueriesAreStoredPerServerAndReadBack()
         {
             string owner = Fixture.Unique("O");
             GarbeLio.Code.CodeTable codes = new GarbeLio.Code.CodeTable("EMP");

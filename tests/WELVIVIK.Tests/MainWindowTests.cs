@@ -23,7 +23,7 @@ namespace WELVIVIK.Tests
         }
 
         [Fact]
-        public void Job01_StartRestoresEditorOptionsAndRecentFilesAndExitSavesThem()
+        public void StartRestoresEditorOptionsAndRecentFilesAndExitSavesThem()
         {
             I4EditLib.EditOptions options = new I4EditLib.EditOptions();
             options.TabSize = 7;
@@ -49,7 +49,7 @@ namespace WELVIVIK.Tests
         }
 
         [Fact]
-        public void Job02_AutoLoginOpensTheSavedSessionAndCloseSessionEndsIt()
+        public void AutoLoginOpensTheSavedSessionAndCloseSessionEndsIt()
         {
             DbServerCollection servers = new DbServerCollection();
             DbServer server = new DbServer(DbServerType.Oracle, "TEST", "DEMO", ConnectionType.Direct, "SCOTT", "localhost", 3306, ConnectionProtocol.TCP);
@@ -73,7 +73,7 @@ namespace WELVIVIK.Tests
         }
 
         [Fact]
-        public void Job03_OpenEditSaveWritesTheFileWithItsLineEnds()
+        public void OpenEditSaveWritesTheFileWithItsLineEnds()
         {
             string file = Path.Combine(Path.GetTempPath(), Fixture.Unique("file") + ".sql");
             File.WriteAllText(file, "SELECT 1\nFROM DUAL\n");
@@ -90,7 +90,7 @@ namespace WELVIVIK.Tests
         }
 
         [Fact]
-        public void Job04_FtpFileSavedBackIsOnTheServer()
+        public void FtpFileSavedBackIsOnTheServer()
         {
             I4Ftp.FtpServer server = new I4Ftp.FtpServer { Caption = "local", Host = "localhost", Port = 21, UserID = "welvivik", Password = "welvivik" };
             string remote = "sql/" + Fixture.Unique("ftp") + ".sql";
@@ -110,7 +110,7 @@ namespace WELVIVIK.Tests
         }
 
         [Fact]
-        public void Job05_CommentUncommentAndUpperCaseEditTheSelection()
+        public void CommentUncommentAndUpperCaseEditTheSelection()
         {
             Fixture.Sta(() =>
             {
@@ -128,7 +128,7 @@ namespace WELVIVIK.Tests
         }
 
         [Fact]
-        public void Job06_ExecuteRunsTheStatementAtTheCaretIntoAGrid()
+        public void ExecuteRunsTheStatementAtTheCaretIntoAGrid()
         {
             Fixture.Sta(() =>
             {
@@ -142,7 +142,7 @@ namespace WELVIVIK.Tests
         }
 
         [Fact]
-        public void Job07_ResultGridRowCopiesAsAnInsertOfItsTable()
+        public void ResultGridRowCopiesAsAnInsertOfItsTable()
         {
             Fixture.Sta(() =>
             {
@@ -158,7 +158,7 @@ namespace WELVIVIK.Tests
         }
 
         [Fact]
-        public void Job08_CommitFromTheMenuMakesAnUpdateLastingAndRollbackUndoesOne()
+        public void CommitFromTheMenuMakesAnUpdateLastingAndRollbackUndoesOne()
         {
             string table = Fixture.Unique("T_COMMIT");
             using (var scott = Fixture.Scott())
@@ -191,7 +191,7 @@ namespace WELVIVIK.Tests
         }
 
         [Fact]
-        public void Job09_ExplainPlanShowsThePlanOfTheStatement()
+        public void ExplainPlanShowsThePlanOfTheStatement()
         {
             Fixture.Sta(() =>
             {
@@ -207,7 +207,7 @@ namespace WELVIVIK.Tests
         }
 
         [Fact]
-        public void Job10_DescribeOpensTheTablePopupWithItsColumns()
+        public void DescribeOpensTheTablePopupWithItsColumns()
         {
             Fixture.Sta(() =>
             {
@@ -223,7 +223,7 @@ namespace WELVIVIK.Tests
         }
 
         [Fact]
-        public void Job11_CreateDmlOpensASelectOfTheTableAtTheCaret()
+        public void CreateDmlOpensASelectOfTheTableAtTheCaret()
         {
             Fixture.Sta(() =>
             {
@@ -239,7 +239,7 @@ namespace WELVIVIK.Tests
         }
 
         [Fact]
-        public void Job12_ExecutedStatementIsInTheSqlHistory()
+        public void ExecutedStatementIsInTheSqlHistory()
         {
             string marker = Fixture.Unique("H");
             Fixture.Sta(() =>
@@ -254,7 +254,7 @@ namespace WELVIVIK.Tests
         }
 
         [Fact]
-        public void Job13_SchemaBrowserOpensOnTheSessionUser()
+        public void SchemaBrowserOpensOnTheSessionUser()
         {
             Fixture.Sta(() =>
             {
@@ -269,7 +269,7 @@ namespace WELVIVIK.Tests
         }
 
         [Fact]
-        public void Job14_ObjectBrowserListsTheUsersTables()
+        public void ObjectBrowserListsTheUsersTables()
         {
             Fixture.Sta(() =>
             {
@@ -317,7 +317,7 @@ namespace WELVIVIK.Tests
         }
 
         [Fact]
-        public void Job17_GridAppearanceSetupChangesTheNewRowColourAndSavesIt()
+        public void GridAppearanceSetupChangesTheNewRowColourAndSavesIt()
         {
             Fixture.Sta(() =>
             {

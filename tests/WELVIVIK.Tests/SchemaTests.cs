@@ -127,7 +127,7 @@ namespace WELVIVIK.Tests
         }
 
         [Fact]
-        public void Job15_RegisterAllObjectsFromTheMainWindowThenReadThemFromTheCache()
+        public void RegisterAllObjectsFromTheMainWindowThenReadThemFromTheCache()
         {
             Objects all = null;
             string server = null;
