@@ -1,3 +1,3 @@
-// Namespaces that 001's files import but take no type from.
+// Namespaces that DbCommon's files import but take no type from.
 namespace XtraFormGridResultExport { }
 namespace SqlEditUserControl { }

@@ -1,4 +1,4 @@
-// Namespaces that 003's files import but take no type from.
+// Namespaces that WELVIVIK's files import but take no type from.
 namespace Common.Macro { }
 namespace Common.Storage.Profile { }
 namespace WELVIVIKSchema.Setup { }
