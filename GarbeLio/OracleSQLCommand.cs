@@ -21,8 +21,8 @@ namespace GarbeLio
         /// marker was malformed. OracleSQLCommands stops splitting on either value. An error return
         /// skips the hash step, so both hashes stay 0.
         /// </summary>
-        public SQLCommandType CommandType = (SQLCommandType)(-1);
-        public SQLCommandType SubCommandType = (SQLCommandType)(-1);
+        public SQLCommandType CommandType = SQLCommandType.None;
+        public SQLCommandType SubCommandType = SQLCommandType.None;
         public string SQLScript { get; private set; }
         public string SQLCommandText { get; private set; }
         public long SQLHashCode { get; private set; }
@@ -275,7 +275,7 @@ namespace GarbeLio
 							break;
 						case "ReservedWordToken": //키워드 토큰
 							//Command 구성 체크
-							if (CommandType == (SQLCommandType)(-1))
+							if (CommandType == SQLCommandType.None)
 							{
 								//INSERT / UPDATE / DELETE / UPSERT
 								sPos = token.StartOffset;
@@ -293,7 +293,7 @@ namespace GarbeLio
 							else
 							{
 								//SubCommand parser
-								if (CommandType == (SQLCommandType)5 && SubCommandType == (SQLCommandType)(-1))
+								if (CommandType == SQLCommandType.MERGE && SubCommandType == SQLCommandType.None)
 								{
 									for (int i=0; i < OraclekeyWord.Length; i++)
 									{
@@ -307,7 +307,7 @@ namespace GarbeLio
 							}
 
 							//Cherry Pick Command
-							if (MasterDetailSQL != null && CurrentMasterDetailSQL.CommandType == (SQLCommandType)(-1))
+							if (MasterDetailSQL != null && CurrentMasterDetailSQL.CommandType == SQLCommandType.None)
 							{
                                 CurrentMasterDetailSQL.StartPos = _pos;
 								for (int i=0; i < OraclekeyWord.Length; i++)
@@ -331,7 +331,7 @@ namespace GarbeLio
 								if (com.Length != 2)
 								{
 									XtraMessageBox.Show("잘못된 스크립트입니다.\n예) [BEGIN:고객정보]");
-									CommandType = (SQLCommandType)(-2);
+									CommandType = SQLCommandType.Error;
 									return;
 								}
 								// A new BEGIN while the previous block is still open closes that
@@ -392,7 +392,7 @@ namespace GarbeLio
 								if (beginCnt < 0)
 								{
 									XtraMessageBox.Show("잘못된 구문입니다. BEGIN/END의 조합이 틀립니다.");
-									CommandType = (SQLCommandType)(-2); return;
+									CommandType = SQLCommandType.Error; return;
 								}
 								if (CurrentMasterDetailSQL.EndPos == 0)
 								{
@@ -434,7 +434,7 @@ namespace GarbeLio
 								if (com.Length != 2 || CurrentMasterDetailSQL == null)
 								{
 									XtraMessageBox.Show("잘못된 스크립트입니다.\n예) [UNIQUE:Column1]");
-									CommandType = (SQLCommandType)(-2); return;
+									CommandType = SQLCommandType.Error; return;
 								}
 								string[] cols = com[1].Split(',');
 								for (int i = 0; i < cols.Length; i++)
@@ -450,14 +450,14 @@ namespace GarbeLio
 								if (com.Length != 2 || CurrentMasterDetailSQL == null)
 								{
 									XtraMessageBox.Show("잘못된 스크립트입니다.\n예) [MAP:MasterColumn,JoinColumn]");
-									CommandType = (SQLCommandType)(-2); return;
+									CommandType = SQLCommandType.Error; return;
 								}
 								// MAP takes exactly two names, master column then join column.
 								string[] row = com[1].Split(',');
 								if (row.Length != 2)
 								{
 									XtraMessageBox.Show("잘못된 스크립트입니다.\n예) [MAP:MasterColumn,JoinColumn]");
-									CommandType = (SQLCommandType)(-2); return;
+									CommandType = SQLCommandType.Error; return;
 								}
 								CurrentMasterDetailSQL.AddParameter(new MasterDetailRelation(row[0].Trim(), row[1].Trim()));
 							}
@@ -586,8 +586,8 @@ namespace GarbeLio
 
 		public void SQLParser(OracleConnection oc)
 		{
-			// Only command types 0 and 1 get statement parsing and owner lookup.
-			if (CommandType == (SQLCommandType)0 || CommandType == (SQLCommandType)1)
+			// Only SELECT and WITH statements get statement parsing and owner lookup.
+			if (CommandType == SQLCommandType.SELECT || CommandType == SQLCommandType.WITH)
 			{
 				if (!IsTableQuery)
 				{
@@ -777,7 +777,8 @@ namespace GarbeLio
             }
         }
         /// <summary>
-        /// Names in declaration order; the index into this array is cast back to SQLCommandType.
+        /// Names in the order of their values read as unsigned numbers, so SELECT is first and Error
+        /// and None come last; below Error, a name's index is its SQLCommandType value.
         /// </summary>
         public static string[] OraclekeyWord = Enum.GetNames(typeof(SQLCommandType));
     }

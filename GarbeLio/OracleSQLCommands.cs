@@ -40,7 +40,7 @@ namespace GarbeLio
                 OracleSQLCommand cmd = new OracleSQLCommand(this, ste, offset);
                 // No keyword (only comments or blanks remain) or a marker error ends the split.
                 // Commands already added stay in the list.
-                if (cmd.CommandType == (SQLCommandType)(-1) || cmd.CommandType == (SQLCommandType)(-2)) return;
+                if (cmd.CommandType == SQLCommandType.None || cmd.CommandType == SQLCommandType.Error) return;
                 this.Commands.Add(cmd);
 
                 IToken token = null;
