@@ -25,8 +25,8 @@ namespace Common
 		/// <summary>
 		/// The format is a mask over the argument's characters: '_' copies the input character and
 		/// any other character replaces it. A '-' repeats the character before it to the end of the
-		/// input, or '*' if it comes first. For example "___-" on "12345678" gives "123_____"... in
-		/// fact each repeated '_' copies, giving "12345678", while "__*-" gives "12******".
+		/// input, or '*' if it comes first. For example "___-" on "12345678" gives "12345678", as
+		/// each repeated '_' copies, and "__*-" gives "12******".
 		/// </summary>
 		public string Format(string fFormat, object arg, IFormatProvider provider)
 		{
