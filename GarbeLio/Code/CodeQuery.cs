@@ -35,7 +35,7 @@ namespace GarbeLio.Code
             // shared one when it exists.
             if (d != null)
             {
-               if(c!=null) for (int i=0; i < c.Count; i++) { try { d.Add(c[i]); } catch (ArgumentException) { } }
+               if(c!=null) for (int i=0; i < c.Count; i++) if (d[c[i].ToString()] == null) d.Add(c[i]);
                return d;
             }
             else return c;
