@@ -98,11 +98,14 @@ namespace DbCommon.Grid {
       } else {
 
         //編集形式(ゼロ埋め)
-        string sFormatNoFillZero = string.Format("{0}{{0}}{1}",textEditPreText.Text.Replace("{","{{").Replace("}","}}"),textEditPostText.Text.Replace("{","{{").Replace("}","}}"));
+        // Braces in the prefix and suffix are doubled so the format keeps them as text.
+        string sPreText = textEditPreText.Text.Replace("{","{{").Replace("}","}}");
+        string sPostText = textEditPostText.Text.Replace("{","{{").Replace("}","}}");
+        string sFormatNoFillZero = string.Format("{0}{{0}}{1}",sPreText,sPostText);
         // Fill-zero format nests a custom pattern in the placeholder, e.g. 0 / 5 / "No-" / "" with
         // a scale of 2 gives "No-{0:00000.00}", so 42 renders "No-00042.00". The zero count comes
         // from the length editor, whose maximum is ColumnsSize.
-        string sFormatFillZero = string.Format("{0}{{0:{1}{2}}}{3}",textEditPreText.Text.Replace("{","{{").Replace("}","}}"),new string('0',Math.Max(1,iNumberLength)),NumericScale > 0 ? "." + new string('0',NumericScale) : string.Empty,textEditPostText.Text.Replace("{","{{").Replace("}","}}"));
+        string sFormatFillZero = string.Format("{0}{{0:{1}{2}}}{3}",sPreText,new string('0',Math.Max(1,iNumberLength)),NumericScale > 0 ? "." + new string('0',NumericScale) : string.Empty,sPostText);
         string sFormat = sFormatNoFillZero;
         if(bFillZero) sFormat = sFormatFillZero;
 
@@ -158,8 +161,11 @@ namespace DbCommon.Grid {
       } else {
 
         //編集形式(ゼロ埋め)
-        string sFormatNoFillZero = string.Format("{0}{{0}}{1}",textEditPreText.Text.Replace("{","{{").Replace("}","}}"),textEditPostText.Text.Replace("{","{{").Replace("}","}}"));
-        string sFormatFillZero = string.Format("{0}{{0:{1}{2}}}{3}",textEditPreText.Text.Replace("{","{{").Replace("}","}}"),new string('0',Math.Max(1,iNumberLength)),NumericScale > 0 ? "." + new string('0',NumericScale) : string.Empty,textEditPostText.Text.Replace("{","{{").Replace("}","}}"));
+        // Braces in the prefix and suffix are doubled so the format keeps them as text.
+        string sPreText = textEditPreText.Text.Replace("{","{{").Replace("}","}}");
+        string sPostText = textEditPostText.Text.Replace("{","{{").Replace("}","}}");
+        string sFormatNoFillZero = string.Format("{0}{{0}}{1}",sPreText,sPostText);
+        string sFormatFillZero = string.Format("{0}{{0:{1}{2}}}{3}",sPreText,new string('0',Math.Max(1,iNumberLength)),NumericScale > 0 ? "." + new string('0',NumericScale) : string.Empty,sPostText);
         string sFormat = sFormatNoFillZero;
         if(bFillZero) sFormat = sFormatFillZero;
 
