@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.IO.Compression;
+using System.Security.Cryptography;
 using System.Text;
 
 
@@ -74,6 +75,30 @@ namespace Common
 					zipFile.Close();
 					return ms.ToArray();
 				}
+			}
+		}
+
+		/// <summary>
+		/// 암호화: 압축한 뒤 현재 사용자 계정으로만 풀 수 있게 암호화한다 (저장되는 비밀번호).
+		/// </summary>
+		public static byte[] Protect(string inStr)
+		{
+			return ProtectedData.Protect(Compress(inStr), null, DataProtectionScope.CurrentUser);
+		}
+
+		/// <summary>
+		/// 복호화: Protect의 역. Protect 이전에 압축만 해서 저장된 값도 그대로 읽는다.
+		/// </summary>
+		public static string Unprotect(byte[] buffer)
+		{
+			if( buffer == null ) return null;
+			try
+			{
+				return Decompress(ProtectedData.Unprotect(buffer, null, DataProtectionScope.CurrentUser));
+			}
+			catch (CryptographicException)
+			{
+				return Decompress(buffer);
 			}
 		}
 	}

@@ -520,7 +520,7 @@ namespace WELVIVIK {
                     if (db != null && his != null) {
                         this.Text = string.Format("Auto Connecting... - {0}", db.ToString());
                         NewConnected = flogin_DbConnected(this, db.DbType, db.GroupCaption, db.ServerId, db.ServerCaption, db.ConnectionType, db.ServiceName,
-                                                            db.ServerName, db.Port, DbCommon.SetupFile.Setup.LastUsedClient, db.ConnectionProtocol, his.DbUserId, Common.Compression.Decompress(his.Password), his.Dba, db.ConnectionTimeOut, his.Color.ToArgb());
+                                                            db.ServerName, db.Port, DbCommon.SetupFile.Setup.LastUsedClient, db.ConnectionProtocol, his.DbUserId, Common.Compression.Unprotect(his.Password), his.Dba, db.ConnectionTimeOut, his.Color.ToArgb());
                         this.Text = saveTitle;
                     }
                 } catch {

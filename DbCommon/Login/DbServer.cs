@@ -71,8 +71,8 @@ namespace DbCommon.Login
                 throw new System.ArgumentException("이미 등록된 사용자입니다.");
             }
             
-            // The password is stored compressed, not as given.
-            return this.Users.Add(this.ServerId, db_user_id, Compression.Compress(password), dba, color);
+            // The password is stored compressed and encrypted for the current user, not as given.
+            return this.Users.Add(this.ServerId, db_user_id, Compression.Protect(password), dba, color);
         }
 
 

@@ -338,7 +338,7 @@ namespace DbCommon.Login
                     if (user != null)
                     {
                         this.textEditUser.Text = user.DbUserId;
-                        this.textEditPassword.Text = Common.Compression.Decompress(user.Password) ;
+                        this.textEditPassword.Text = Common.Compression.Unprotect(user.Password) ;
                         this.imageComboBoxEditConnectAs.SelectedIndex = Convert.ToInt32(user.Dba);
                         this.colorEditColor.Color = user.Color;
                         this.checkEditDefaultServer.Checked = this.dbServers[ServerId].Users[ServerId, userId].Default;
@@ -489,7 +489,7 @@ namespace DbCommon.Login
                         if (dbServers[key_server_id].Users[key_server_id, db_user_id] != null)
                         {
                             dbServers[key_server_id].Users[key_server_id, db_user_id].DbUserId = db_user_id;
-                            dbServers[key_server_id].Users[key_server_id, db_user_id].Password = Common.Compression.Compress( db_password );
+                            dbServers[key_server_id].Users[key_server_id, db_user_id].Password = Common.Compression.Protect( db_password );
                             dbServers[key_server_id].Users[key_server_id, db_user_id].Dba = ConnectAs;
                             dbServers[key_server_id].Users[key_server_id, db_user_id].Color = color;
                         }
@@ -679,7 +679,7 @@ namespace DbCommon.Login
                     if (this.checkEditSavePassword.Checked)
                     {
                         this.dbServers[ServerId].Users[ServerId, DbUserID].Password = 
-                            Common.Compression.Compress( DbPassword );
+                            Common.Compression.Protect( DbPassword );
                     }
 
                     this.dbServers[ServerId].Users[ServerId, DbUserID].LastLoginDate = DateTime.Now;
@@ -871,7 +871,7 @@ namespace DbCommon.Login
 			{
 				modify = true;
 			}
-			else if (Common.Compression.Decompress(this.dbServers[ServerId].Users[ServerId, DbUserID].Password) != DbPassword )
+			else if (Common.Compression.Unprotect(this.dbServers[ServerId].Users[ServerId, DbUserID].Password) != DbPassword )
 			{
 				modify = true;
 			}

@@ -145,7 +145,7 @@ namespace DbCommon.Login
                 {
                     //USER + Password
                     textEditDbUserId.Text = sbsc[server_id].Users[server_id, _user_id].DbUserId;
-                    textEditDbPassword.Text = Compression.Decompress(sbsc[server_id].Users[server_id, _user_id].Password);
+                    textEditDbPassword.Text = Compression.Unprotect(sbsc[server_id].Users[server_id, _user_id].Password);
                     imageComboBoxEditConnectAs.EditValue = sbsc[server_id].Users[server_id, _user_id].Dba;
                     colorEditColor.Color = sbsc[server_id].Users[server_id, _user_id].Color;
                 }
