@@ -157,9 +157,10 @@ namespace DbCommon
         {
             if (e.Button.ButtonType == DevExpress.XtraEditors.NavigatorButtonType.Remove)
             {
-                // Handled is set when the user declines, which stops the navigator's default
-                // removal. When confirmed, the rows are already gone through DeleteRows.
-                e.Handled = !DeleteRows();
+                // Handled is always set, which stops the navigator's default removal of the
+                // focused row. When confirmed, the selected rows are gone through DeleteRows.
+                DeleteRows();
+                e.Handled = true;
             }
             else if (e.Button.ButtonType == NavigatorButtonType.Custom)
             {
@@ -204,8 +205,9 @@ namespace DbCommon
             if (cells.Length <= 1 && (gv.OptionsSelection.MultiSelect && gv.OptionsSelection.MultiSelectMode == GridMultiSelectMode.CellSelect))
             {
                 if (CopyHeader) Rtn = string.Format("{0}\n", gv.FocusedColumn.FieldName);
-                // Switches on the runtime type name. If FocusedValue is null, GetType throws here.
-                switch (gv.FocusedValue.GetType().ToString())
+                // Switches on the runtime type name. With no focused value, as on an empty grid,
+                // nothing is added.
+                if (gv.FocusedValue != null) switch (gv.FocusedValue.GetType().ToString())
                 {
                     case "System.Byte[]":
                         byte[] b = gv.FocusedValue as byte[];
@@ -346,8 +348,8 @@ namespace DbCommon
                 }
             }
             // The true argument keeps the text on the clipboard after the application exits. A
-            // null Rtn, as with no selected rows, is passed on as it is.
-            Clipboard.SetDataObject(Rtn, true);
+            // null Rtn, as with no selected rows, leaves the clipboard as it was.
+            if (Rtn != null) Clipboard.SetDataObject(Rtn, true);
         }
         public void PasteFromClipboard()
         {
