@@ -345,13 +345,13 @@ namespace GarbeLio
 			int tabCnt = 0;
 			try
 			{ 
-				commands = (OracleSQLCommands)e.Result;
 				if (e.Error != null)
 				{
 					OracleErrorMessage = new ErrorMessage{ Message = string.Format("An error occurred: {0}", e.Error.Message) };
 				}
 				else
 				{
+					commands = (OracleSQLCommands)e.Result;
 					for(int ic = 0; ic < commands.Commands.Count; ic++)
 					{
 						OracleSQLCommand command = commands.Commands[ic];
@@ -409,12 +409,12 @@ namespace GarbeLio
 				// Other script workers may still be running on the same session.
 				if(work_count == 0)
 					Session.ConnectionState = ConnectionState.Open;
-				// The editor is unlocked and the finish message set only when there was a command
-				// list to process.
-				if(commands.Commands != null && commands.Commands.Count > 0)
+				// The editor is unlocked when the worker failed or there was a command list to
+				// process; the finish message is set only when it ran through.
+				if(e.Error != null || commands.Commands != null && commands.Commands.Count > 0)
 				{
 					WorkCompleted(Session);
-					if(!jobCancel) 
+					if(!jobCancel && e.Error == null) 
 						SessionManager.StatusMessage = "SQL을 실행을 완료했습니다. 작업상태창의 결과를 확인하세요.";
 					i4Edit.ReadOnly = false;
 				}

@@ -434,14 +434,13 @@ namespace GarbeLio
 
             try
             {
-                execList = e.Result as Collection<OracleExecuteSQL>;
-
                 if (e.Error != null)
                 {
                     OracleErrorMessage = new ErrorMessage { Message = string.Format("An error occurred: {0}", e.Error.Message) };
                 }
                 else
                 {
+                    execList = e.Result as Collection<OracleExecuteSQL>;
                     int nCount = 0;
 
                     // execList is read only when e.Error is null; if DoWork threw, the result is

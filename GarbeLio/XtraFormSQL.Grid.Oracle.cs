@@ -229,10 +229,8 @@ namespace GarbeLio
 
             try
             {
-                resultRun = e.Result as Collection<OracleExecuteSQL>;
-
-                // When DoWork threw, e.Result holds no collection, so only the exception message
-                // is shown.
+                // When DoWork threw, e.Result cannot be read, so only the exception message is
+                // shown.
                 if (e.Error != null)
                 {
                     OracleErrorMessage = new DbCommon.ErrorMessage()
@@ -242,6 +240,7 @@ namespace GarbeLio
                 }
                 else
                 {
+                    resultRun = e.Result as Collection<OracleExecuteSQL>;
                     int resultCount = 0;
 
                     foreach (OracleExecuteSQL SQLRun in resultRun)
@@ -391,7 +390,7 @@ namespace GarbeLio
 
         private void backgroundWorkerGetOracleNext_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            OracleSQLResult SQLResult = e.Result as OracleSQLResult;
+            OracleSQLResult SQLResult = e.Error == null ? e.Result as OracleSQLResult : null;
 
             try
             {
@@ -421,9 +420,9 @@ namespace GarbeLio
             finally
             {
                 work_count--;
-                // EndMoreSelect runs in finally so the grid's fetch-more state is always reset,
-                // even after an error.
-                SQLResult.ExecuteSQL.SQLCommand.EndMoreSelect();
+                // EndMoreSelect runs in finally so the grid's fetch-more state is reset after a
+                // failed or cancelled fetch too; a worker that threw hands back no result.
+                if (SQLResult != null) SQLResult.ExecuteSQL.SQLCommand.EndMoreSelect();
 
                 WorkCompleted(this.Session);
             }
@@ -465,7 +464,7 @@ namespace GarbeLio
 
         private void backgroundWorkerGetOracleAll_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            OracleSQLResult SQLResult = (OracleSQLResult)e.Result;
+            OracleSQLResult SQLResult = e.Error == null ? (OracleSQLResult)e.Result : null;
 
             try
             {
@@ -493,7 +492,7 @@ namespace GarbeLio
             {
                 work_count--;
 
-                SQLResult.ExecuteSQL.SQLCommand.EndMoreSelect();
+                if (SQLResult != null) SQLResult.ExecuteSQL.SQLCommand.EndMoreSelect();
                 WorkCompleted(this.Session);
             }
         }
@@ -533,7 +532,7 @@ namespace GarbeLio
         {
             try
             {
-                OracleSQLResult SQLResult = (OracleSQLResult)e.Result;
+                OracleSQLResult SQLResult = e.Error == null ? (OracleSQLResult)e.Result : null;
                 if (e.Error != null)
                 {
                     OracleErrorMessage = new DbCommon.ErrorMessage()
