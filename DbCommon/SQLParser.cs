@@ -897,11 +897,11 @@ namespace DbCommon
         /// <summary>
         /// Hands the rest of the range to AddInnerColumn with modProc true, starting from its first
         /// token that is not a comment or whitespace. Returns ePos when it did so, and sPos when
-        /// only comments and whitespace lay before ePos; ePos itself is not scanned.
+        /// only comments and whitespace lay up to ePos, which is scanned too.
         /// </summary>
         private int AddInnerModColumn(SyntaxEditor Editor, int sPos, int ePos, string function)
         {
-            for (int i = sPos; i < ePos; )
+            for (int i = sPos; i <= ePos; )
             {
                 IToken stParserToken = Editor.Document.Tokens.GetTokenAtOffset(i);
                 switch (stParserToken.Key)
