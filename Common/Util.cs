@@ -542,7 +542,8 @@ namespace Common
 				}
 				// When a full piece ends on a byte that the test treats as part of a two-byte
 				// character, that byte is carried to the next piece so the character is not cut.
-				if (len == count)
+				// A piece of one byte has nothing to carry and is cut there.
+				if (len == count && len > 1)
 				{
 					char chk_multichar = System.Convert.ToChar(get_string[split_point + count - 1]);
 					if (Util.Is2ByteChar(chk_multichar))
