@@ -556,8 +556,9 @@ namespace GarbeLio
 				return -1;
 			}
 
-			// Clone copies the connection settings before the old objects are disposed and set to
-			// null below, so this must stay ahead of that block.
+			// Clone copies the connection settings before the old objects are disposed below, so
+			// this must stay ahead of that block. The session then holds the clone, so after a
+			// failed open the next try still has a connection to clone.
 			OracleConnection con = os.Connection.Clone();
 
 			// Errors while disposing are ignored because the old connection may already be broken.
@@ -568,7 +569,7 @@ namespace GarbeLio
 				os.Transaction.Dispose();
 				os.Connection.Dispose();
 				os.Transaction = null;
-				os.Connection = null;               
+				os.Connection = con;               
 			}
 			catch
 			{
