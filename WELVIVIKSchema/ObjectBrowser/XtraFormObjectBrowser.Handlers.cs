@@ -377,15 +377,16 @@ namespace WELVIVIKSchema.ObjectBrowser
 				components.Dispose();
 			}
 
-			// Dispose also releases the connection and the preview tables, whatever mustbe_close
-			// was; each field is set to null so that a second pass skips the work already done.
+			// Dispose also releases the preview tables, and the connection when mustbe_close says
+			// it is the form's own; each field is set to null so that a second pass skips the work
+			// already done.
 			if (oracleSchema != null)
 			{
 				oracleSchema.Dispose();
 				oracleSchema = null;
 			}
 
-			if (oracleConnection != null)
+			if (mustbe_close && oracleConnection != null)
 			{
 				if (oracleConnection.State == ConnectionState.Open)
 				{

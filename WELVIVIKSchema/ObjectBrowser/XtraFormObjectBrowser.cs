@@ -328,9 +328,9 @@ namespace WELVIVIKSchema.ObjectBrowser
                         // FocusedRowChanged and reloads the objects.
                         gridViewTables.TopRowIndex =
                             gridViewTables.FocusedRowHandle = i;
-                        // lastFocusedObject starts as null, so this throws unless a focus handler
-                        // has set it before the form loads.
-                        if (lastFocusedObject.Equals(listBoxControlUser))
+                        // lastFocusedObject is still null when no focus handler has run before
+                        // the form loads; the user list then has the focus, as after loading.
+                        if (lastFocusedObject == null || lastFocusedObject.Equals(listBoxControlUser))
                         {
                             lastFocusedObject = gridViewTables;
                             gridViewTables.Focus();
