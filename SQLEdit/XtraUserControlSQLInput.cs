@@ -800,7 +800,7 @@ namespace SQLEdit
                 if (this.vGridControlInput.FocusedRow == null) return;
                 column_name = this.vGridControlInput.FocusedRow.Properties.FieldName;
             }
-            this.InputParmaters[column_name].InputType = type;
+            if (this.InputParmaters != null) this.InputParmaters[column_name].InputType = type;
             int index = this.DataTableSQLInput.Columns.IndexOf(column_name);
 
             // Values are captured before the column is removed, because removing it drops them
@@ -815,7 +815,7 @@ namespace SQLEdit
             DataColumn oldDataColumn = this.DataTableSQLInput.Columns[index];
             this.DataTableSQLInput.Columns.RemoveAt(index);
             oldDataColumn.Dispose();
-            DataColumn newDataColumn = new DataColumn(column_name, this.InputParmaters[column_name].SystemDataType);
+            DataColumn newDataColumn = new DataColumn(column_name, SqlInputParmater.GetSystemDataType(type));
             this.DataTableSQLInput.Columns.Add(newDataColumn);
             newDataColumn.SetOrdinal(index);
             // Refocusing by index keeps the rebuilt column selected so the editor set below goes
@@ -829,7 +829,7 @@ namespace SQLEdit
                 // stopping the rest of the rows.
                 try
                 {
-                    switch (this.InputParmaters[column_name].InputType)
+                    switch (type)
                     {
                         case InputType.Date:
                             this.DataTableSQLInput.Rows[i][index] = Convert.ToDateTime(oldValues[i]);
