@@ -70,6 +70,10 @@ namespace WELVIVIK.Tests
             Assert.False(Util.CheckFrToTime(DateTime.Today, DateTime.Today.AddDays(-1), ref err));
             Assert.NotNull(err);
             Assert.Equal(new[] { "abcd", "efgh", "ij" }, Util.SplitString("abcdefghij", 4).Cast<string>());
+            // Pieces of one byte end, though a byte of the Korean text is in the two-byte range.
+            var split = System.Threading.Tasks.Task.Run(() => Util.SplitString("가", 1));
+            Assert.True(split.Wait(2000));
+            Assert.Equal(System.Text.Encoding.Default.GetByteCount("가"), split.Result.Count);
         }
     }
 }

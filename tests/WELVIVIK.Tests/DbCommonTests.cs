@@ -88,6 +88,10 @@ namespace WELVIVIK.Tests
             Assert.Equal(1, Parse("SELECT X.DEPTNO, E.ENAME FROM (SELECT DEPTNO FROM DEPT) X, EMP E").SelectColumnLists.Cast<SelectColumn>().Single().GridIndex);
 
             Assert.Empty(Parse("SELECT X FROM NO_SUCH_TABLE").SelectColumnLists.Cast<SelectColumn>());
+
+            // An item is split at an operator with no space before it, up to its last character.
+            SQLColumnStruct product = Parse("SELECT 2*SAL FROM EMP").SelectStatements[0].Colunms[0];
+            Assert.Equal(new[] { "2", "SAL" }, product.InnerColumn.Cast<SQLColumnStruct>().Select(c => c.ColumnName));
         }
 
         #endregion
@@ -217,12 +221,33 @@ namespace WELVIVIK.Tests
             Assert.Equal(2, rows.Length);
         }
 
+        [Fact]
+        public void NavigatorRemoveDeletesTheSelectedRowsOnlyAndCopyOfNoRowsCopiesNothing()
+        {
+            WithGrid("SELECT * FROM DEPT", (form, grid) =>
+            {
+                DevExpress.XtraGrid.Views.Grid.GridView view = Fixture.Get<DevExpress.XtraGrid.Views.Grid.GridView>(grid, "gridViewMain");
+                view.OptionsSelection.MultiSelectMode = DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.RowSelect;
+                view.ClearSelection();
+                grid.CopyToClipboard(false);
+
+                Fixture.Click(form, "barButtonItemGridFileEditMode");
+                view.FocusedRowHandle = 1;
+                view.ClearSelection();
+                view.SelectRow(0);
+                Fixture.Answer(DialogResult.Yes, true);
+                DevExpress.XtraEditors.ControlNavigator navigator = Fixture.Get<DevExpress.XtraGrid.GridControl>(grid, "gridControlResult").EmbeddedNavigator;
+                Fixture.Call(navigator, "OnButtonClick", navigator.Buttons.Remove);
+                Assert.Single(Fixture.Result(form).Rows.Cast<DataRow>(), r => r.RowState == DataRowState.Deleted);
+            });
+        }
+
         #endregion
 
         #region Login: the server file
 
         [Fact]
-        public void ServerFileKeepsServersAndUsersWithCompressedPasswordsAndOneDefault()
+        public void ServerFileKeepsServersAndUsersWithEncryptedPasswordsAndOneDefault()
         {
             DbServerCollection servers = new DbServerCollection();
             DbServer a = servers.Add(DbServerType.Oracle, "G", "A", "SCOTT");
@@ -238,7 +263,11 @@ namespace WELVIVIK.Tests
             I4EditLib.Setup.ClassFile.SaveClass(Common.Setup.File.DBServerFileName, servers);
             DbServerCollection read = (DbServerCollection)I4EditLib.Setup.ClassFile.OpenClass(Common.Setup.File.DBServerFileName);
             Assert.Equal(2, read.Count);
-            Assert.Equal("tiger", Common.Compression.Decompress(read[a.ServerId].Users[a.ServerId, "SCOTT"].Password));
+            byte[] stored = read[a.ServerId].Users[a.ServerId, "SCOTT"].Password;
+            Assert.Equal("tiger", Common.Compression.Unprotect(stored));
+            Assert.ThrowsAny<IOException>(() => Common.Compression.Decompress(stored));
+            // A password saved before encryption, only compressed, still reads.
+            Assert.Equal("tiger", Common.Compression.Unprotect(Common.Compression.Compress("tiger")));
             read[a.ServerId].DeleteUser("SCOTT");
             Assert.Null(read.DefaultLoginHistory);
         }

@@ -279,6 +279,12 @@ namespace WELVIVIK.Tests
                 Assert.NotNull(browser);
                 WELVIVIKSchema.ObjectBrowser.DataSetObjects data = Fixture.Get<WELVIVIKSchema.ObjectBrowser.DataSetObjects>(browser, "dataSetObjects");
                 Assert.True(Fixture.Pump(() => data.DataTableTables.Rows.Cast<DataRow>().Any(r => "EMP".Equals(r["TABLE_NAME"])), 10000));
+                // Opened on a table name to choose from, it selects that table.
+                using (var named = new WELVIVIKSchema.ObjectBrowser.XtraFormObjectBrowser("S", main.Session.Connection, "SCOTT", "EMP", false, true))
+                {
+                    named.Show();
+                    Assert.Equal("SCOTT.EMP", Fixture.Get<Control>(named, "labelControlSelect").Text);
+                }
                 Fixture.Close(main);
             });
         }

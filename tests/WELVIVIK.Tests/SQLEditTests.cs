@@ -55,6 +55,24 @@ namespace WELVIVIK.Tests
                     Assert.Equal(0, next["JOB"].ValueCount);
                     Assert.True(input.IsValidateParamaterName("JOB"));
                 }
+
+                // An input loaded from a table changes a column's type with its values.
+                using (XtraUserControlSQLInput input = new XtraUserControlSQLInput())
+                {
+                    System.Data.DataTable parms = new System.Data.DataTable();
+                    parms.Columns.Add("input_var");
+                    parms.Columns.Add("input_type");
+                    parms.Columns.Add("editor_type");
+                    parms.Rows.Add("DEPTNO", "String", "Text");
+                    System.Data.DataTable values = new System.Data.DataTable();
+                    values.Columns.Add("input_var");
+                    values.Columns.Add("seq");
+                    values.Columns.Add("input_val");
+                    values.Rows.Add("DEPTNO", 1, "20");
+                    input.LodFromDataTable(parms, values);
+                    Fixture.Call(input, "SetColumnType", InputType.Number);
+                    Assert.Equal(20d, Fixture.Get<System.Data.DataTable>(input, "DataTableSQLInput").Rows[0]["DEPTNO"]);
+                }
             });
         }
     }
