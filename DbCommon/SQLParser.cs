@@ -606,10 +606,11 @@ namespace DbCommon
                             case "ELSE":
                             case "END":
                                 // Each keyword of the outermost CASE closes the part since the
-                                // previous one as an inner column tagged with Func.
+                                // previous one, up to the character before the keyword, as an
+                                // inner column tagged with Func.
                                 if (CaseWhen == 1 && FuncallCheck == false && InnerSelect == 0)
                                 {
-                                    this.AddInnerColumn(Editor, CasePos, i - stParserToken.Length, Func);
+                                    this.AddInnerColumn(Editor, CasePos, i - 1, Func);
                                     sPosTemp = i + stParserToken.Length;
                                     CasePos = i + stParserToken.Length;
                                 }
