@@ -373,11 +373,12 @@ namespace WELVIVIKSchema.Browser
                     this.comboBoxEditTableTableName.Tag != null && this.comboBoxEditTableTableName.Tag.Equals(TableName))
                     return true;
 
-                // With no table chosen, the grid is emptied and the Tags are left unchanged. A
-                // later choice of table is then still compared against the last real load.
+                // With no table chosen, the grid is emptied and the table Tag cleared, so a later
+                // choice of the same table loads it again.
                 if (TableName == null || TableName == string.Empty)
                 {
                     this.gridControlColumns.DataSource = null;
+                    this.comboBoxEditTableTableName.Tag = null;
                     return false;
                 }
 
@@ -414,11 +415,12 @@ namespace WELVIVIKSchema.Browser
                     this.comboBoxEditIndexTableName.Tag != null && this.comboBoxEditIndexTableName.Tag.Equals(TableName))
                     return true;
 
-                // An empty table choice clears the index grid, while the index columns grid is
-                // handled by its own loader.
+                // An empty table choice clears the index grid and the table Tag, while the index
+                // columns grid is handled by its own loader.
                 if (TableName == null || TableName == string.Empty)
                 {
                     this.gridControlIndex.DataSource = null;
+                    this.comboBoxEditIndexTableName.Tag = null;
                     return false;
                 }
 
@@ -530,11 +532,12 @@ namespace WELVIVIKSchema.Browser
                     this.comboBoxEditForeignTableName.Tag != null && this.comboBoxEditForeignTableName.Tag.Equals(TableName))
                     return true;
 
-                // An empty table choice clears the foreign key grid, and the Tags are kept for the
-                // next comparison.
+                // An empty table choice clears the foreign key grid and the table Tag, so the same
+                // table chosen again is loaded again.
                 if (TableName == null || TableName == string.Empty)
                 {
                     this.gridControlForeignKeys.DataSource = null;
+                    this.comboBoxEditForeignTableName.Tag = null;
                     return false;
                 }
 
