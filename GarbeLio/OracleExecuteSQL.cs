@@ -1040,6 +1040,7 @@ namespace GarbeLio
             OracleDataReader dr = null;
             System.IO.StreamWriter sw = null;
             working = true;
+            resultCnt = 0;
             try
             {
                 Session.ConnectionState = ConnectionState.Executing;
@@ -1060,7 +1061,8 @@ namespace GarbeLio
                 dr = OracleCmd.ExecuteReader();
                 if (SQLCmd.ExecuteToFileInfo.FileType == "T")
                 {
-                    sw = new System.IO.StreamWriter(SQLCmd.ExecuteToFileInfo.FileName, false, System.Text.Encoding.Default);
+                    // Later parameter sets are appended to the file the first one wrote.
+                    sw = new System.IO.StreamWriter(SQLCmd.ExecuteToFileInfo.FileName, input_index > 0, System.Text.Encoding.Default);
 
                     System.Text.StringBuilder sb = new System.Text.StringBuilder();
                     System.Text.StringBuilder headerLine = new System.Text.StringBuilder();
