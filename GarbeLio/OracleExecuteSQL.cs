@@ -1529,6 +1529,8 @@ namespace GarbeLio
                 MasterDetailSQL mds = pmds.ChildMasterDetailSQLs[i];
                 string master_table = pmds.TableName;
                 string detail_table = mds.TableName;
+                // The detail rows this pass adds start here; their own details are loaded from it.
+                int detail_first_row = ds.Tables[detail_table] == null ? 0 : ds.Tables[detail_table].Rows.Count;
                 bool NoUniqueKey = true;
                 if (mds.DataAdapter == null)
                 {
@@ -1684,9 +1686,10 @@ namespace GarbeLio
                     }
                 }
 
-                // Grandchild tables are loaded after their own parent table, using the same
-                // first_row.
-                if (mds.ChildMasterDetailSQLs.Count > 0) GetDetailData(mds, first_row);
+                // Grandchild tables are loaded after their own parent table, for the detail rows
+                // this pass added. While the detail table was still empty, first_row is passed on,
+                // so a later pass does not make the relation a second time.
+                if (mds.ChildMasterDetailSQLs.Count > 0) GetDetailData(mds, detail_first_row > 0 ? detail_first_row : first_row);
             }
         }
         /// <summary>
