@@ -203,9 +203,11 @@ namespace GarbeLio
         {
             if (Session == null || Connection == null)
             {
-                Session.LastMessage.Message = "종료된 Session입니다.";
-                this.OracleSQLResult.Message = Session.LastMessage;
-                this.OracleSQLResult.GridResultControl.ShowGridMessage(Session.LastMessage.Message);
+                // A session that is gone has no LastMessage, so the message gets one of its own.
+                DbCommon.ErrorMessage message = Session == null ? new DbCommon.ErrorMessage() : Session.LastMessage;
+                message.Message = "종료된 Session입니다.";
+                this.OracleSQLResult.Message = message;
+                this.OracleSQLResult.GridResultControl.ShowGridMessage(message.Message);
                 return false;
             }
 
