@@ -213,8 +213,8 @@ namespace GarbeLio
 
 			OracleSQLCommands commands = (OracleSQLCommands)e.Argument;
 			// The editor stays read-only until the completed handler finishes, so the marked
-			// offsets keep matching the text.
-			i4Edit.ReadOnly = true;
+			// offsets keep matching the text. The editor is changed on its own thread.
+			this.Invoke((MethodInvoker)delegate { i4Edit.ReadOnly = true; });
 			for(int i = 0; i < commands.Commands.Count; i++)
 			{
 				// Every statement in a script gets its own result tab.
@@ -224,7 +224,7 @@ namespace GarbeLio
 
 			SessionManager.StatusMessage = "전체 SQL을 실행 중 입니다.";
 			// Marks left by a previous run are removed before the new statements are marked.
-			SQLEdit.SetupFile.Setup.ExecuteLineMarkClear(i4Edit);
+			this.Invoke((MethodInvoker)delegate { SQLEdit.SetupFile.Setup.ExecuteLineMarkClear(i4Edit); });
 
 			try
 			{
@@ -241,12 +241,12 @@ namespace GarbeLio
 						{
 							xtraUserControlSQLExecStatus.AddSQL(command);
 
-							SQLEdit.SetupFile.Setup.ExecuteLineMarking(i4Edit, command.StartOffset);						
+							this.Invoke((MethodInvoker)delegate { SQLEdit.SetupFile.Setup.ExecuteLineMarking(i4Edit, command.StartOffset); });
 						}
 						if(command.CommandType == SQLCommandType.DESC)
 						{   
 							RunTime runtime = new RunTime();
-							GetOracleTableDESC();
+							this.Invoke((MethodInvoker)GetOracleTableDESC);
 							xtraUserControlSQLExecStatus.AddStatus(false, commands.ProInputCnt + 1, commands.ProInputCnt + 1, ic + 1,
 								command.CommandType.ToString(), 0, string.Empty, -1, runtime.ToString());
 						}
@@ -329,7 +329,8 @@ namespace GarbeLio
 						}
 					}
 					commands.ProInputCnt++;
-				} while(commands.ProInputCnt < commands.ParameterValueCount);
+					// A cancel also ends the runs for the remaining parameter values.
+				} while(commands.ProInputCnt < commands.ParameterValueCount && !commands.BackgroundWorker.CancellationPending);
 			}
 			finally
 			{
