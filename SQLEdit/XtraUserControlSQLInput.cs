@@ -335,6 +335,9 @@ namespace SQLEdit
         /// </summary>
         public void LodFromDataTable(DataTable paramater_datatable, DataTable input_datatable)
         {
+            // As in SetParmaters, loading keeps the focus and combo handlers from applying a type
+            // or an editor while the table is loaded.
+            this.loading = true;
             this.SetComboBox();
 
             this.gridControlInput.DataSource = null;
@@ -431,6 +434,7 @@ namespace SQLEdit
                 this.gridViewInput.BestFitColumns();
                 ShowColumnType(this.gridViewInput.FocusedColumn);
             }
+            this.loading = false;
         }
 
         public object DataSource
