@@ -664,7 +664,7 @@ namespace GarbeLio
 			}
 			catch(Exception ex)
 			{
-				XtraMessageBox.Show(ParentForm, ex.InnerException.Message, "System error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				XtraMessageBox.Show(ParentForm, (ex.InnerException != null) ? ex.InnerException.Message : ex.Message, "System error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return -1;
 			}
 		}
