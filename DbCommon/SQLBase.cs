@@ -644,6 +644,7 @@ namespace DbCommon
                         TableName = _TableName_Alias[0];
                         if (_TableName_Alias.Length > 1)
                             TableAlias = _TableName_Alias[1];
+                        IsTableObject = true;
                     }
                     else
                     {
@@ -810,6 +811,7 @@ namespace DbCommon
                             TableName = _TableName_Alias[0];
                             if (_TableName_Alias.Length > 1)
                                 TableAlias = _TableName_Alias[1];
+                            IsTableObject = true;
                         }
                         else
                         {
