@@ -252,13 +252,10 @@ namespace Common
 			if (byteArrayIn == null)
 				return null;
 
-			using (MemoryStream ms = new MemoryStream(byteArrayIn))
-			{
-				// The returned image is built from a stream that is disposed when this method
-				// returns.
-				System.Drawing.Image returnImage = System.Drawing.Image.FromStream(ms);
-				return returnImage;
-			}
+			// The stream stays open, as the image reads from it for as long as it lives.
+			MemoryStream ms = new MemoryStream(byteArrayIn);
+			System.Drawing.Image returnImage = System.Drawing.Image.FromStream(ms);
+			return returnImage;
 		}
 
 		public static void GetFileInfo(string fpath, out string path, out string file)
