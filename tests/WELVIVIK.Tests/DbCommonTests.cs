@@ -51,6 +51,9 @@ namespace WELVIVIK.Tests
             Assert.Contains(mapped, c => c.GridIndex == 1 && c.TableName == "DEPT" && c.ColumnName == "DNAME");
             Assert.Contains(mapped, c => c.GridIndex == 3 && c.TableName == "EMP" && c.ColumnName == "JOB");
             Assert.False(st.HasError);
+
+            // An owner-qualified table with an alias is a table too.
+            Assert.Contains(Parse("SELECT ENAME FROM SCOTT.EMP E").SelectColumnLists.Cast<SelectColumn>(), c => c.TableName == "EMP" && c.ColumnName == "ENAME");
         }
 
         [Fact]
@@ -92,6 +95,10 @@ namespace WELVIVIK.Tests
             // An item is split at an operator with no space before it, up to its last character.
             SQLColumnStruct product = Parse("SELECT 2*SAL FROM EMP").SelectStatements[0].Colunms[0];
             Assert.Equal(new[] { "2", "SAL" }, product.InnerColumn.Cast<SQLColumnStruct>().Select(c => c.ColumnName));
+
+            // Each part of a CASE runs up to its keyword, however short.
+            SQLColumnStruct when = Parse("SELECT CASE WHEN SAL > 1000 THEN 1 ELSE 0 END S FROM EMP").SelectStatements[0].Colunms[0];
+            Assert.Equal(new[] { null, "1", "0" }, when.InnerColumn.Cast<SQLColumnStruct>().Select(c => c.ColumnName));
         }
 
         #endregion

@@ -49,7 +49,7 @@ namespace WELVIVIK.Tests
         }
 
         [Fact]
-        public void LoginWithAWrongPasswordReturnsTheServersCodeAndAddsNoSession()
+        public void LoginWithAWrongPasswordAddsNoSessionAndReconnectionWithoutItsServerFails()
         {
             Fixture.Sta(() =>
             {
@@ -61,6 +61,11 @@ namespace WELVIVIK.Tests
                 Assert.Empty(manager.Sessions);
                 Assert.False(manager.TestConnection(ConnectionType.Direct, "SCOTT", "localhost", 3306, string.Empty, ConnectionProtocol.TCP, "SCOTT", "wrong", DBUserConnectionType.Normal));
                 Assert.True(manager.TestConnection(ConnectionType.Direct, "SCOTT", "localhost", 3306, string.Empty, ConnectionProtocol.TCP, "SCOTT", "tiger", DBUserConnectionType.Normal));
+
+                // A reconnection whose server is not in the server file reports an error.
+                OracleSession session = Fixture.Open(manager);
+                Assert.Equal(-1, manager.Reconnection(session.Sessionkey));
+                session.CloseSession();
             });
         }
 

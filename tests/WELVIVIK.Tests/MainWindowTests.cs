@@ -142,6 +142,34 @@ namespace WELVIVIK.Tests
         }
 
         [Fact]
+        public void ExecuteAndSaveAsFileWritesTheRowsOfEveryInputValue()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Fixture.Unique("wv-out") + ".txt");
+            Fixture.Sta(() =>
+            {
+                XtraFormMain main = Fixture.StartMain(true);
+                XtraFormSQL sql = Fixture.Sql(main, "SELECT DNAME FROM DEPT WHERE DEPTNO = :D");
+                Fixture.OnDialog<SQLEdit.XtraFormInputParameter>(d =>
+                {
+                    DataTable input = Fixture.Get<DataTable>(d.xtraUserControlSQLInput, "DataTableSQLInput");
+                    input.Rows[0]["D"] = "10";
+                    input.Rows.Add("20");
+                    Fixture.Call(d, "simpleButtonOK_Click", null, EventArgs.Empty);
+                });
+                Fixture.OnDialog<DbCommon.ExecuteToFile.XtraFormResultToFile>(d =>
+                {
+                    Fixture.Get<DevExpress.XtraEditors.ButtonEdit>(d, "buttonEditFileName").EditValue = file;
+                    Fixture.Call(d, "simpleButtonOK_Click", null, EventArgs.Empty);
+                });
+                Fixture.Click(main, "barButtonItemExecuteSaveAsFile");
+                Fixture.Wait(sql);
+                Fixture.Close(main);
+            });
+            Assert.Equal(new[] { "DNAME", "ACCOUNTING", "RESEARCH" }, File.ReadAllLines(file).Select(l => l.Trim('\uFEFF')));
+            File.Delete(file);
+        }
+
+        [Fact]
         public void ResultGridRowCopiesAsAnInsertOfItsTable()
         {
             Fixture.Sta(() =>
@@ -264,6 +292,17 @@ namespace WELVIVIK.Tests
                 Assert.NotNull(browser);
                 DevExpress.XtraGrid.GridControl users = Fixture.Get<DevExpress.XtraGrid.GridControl>(browser, "gridControlUsers");
                 Assert.Contains(((DataTable)users.DataSource).Rows.Cast<DataRow>(), r => "SCOTT".Equals(r["Name"]));
+
+                // A table chosen again after an empty choice shows its columns again.
+                Fixture.Get<DevExpress.XtraLayout.TabbedControlGroup>(browser, "tabbedControlGroupObjects").SelectedTabPage = Fixture.Get<DevExpress.XtraLayout.LayoutControlGroup>(browser, "layoutControlGroupColumns");
+                DevExpress.XtraEditors.ComboBoxEdit table = Fixture.Get<DevExpress.XtraEditors.ComboBoxEdit>(browser, "comboBoxEditTableTableName");
+                DevExpress.XtraGrid.GridControl columns = Fixture.Get<DevExpress.XtraGrid.GridControl>(browser, "gridControlColumns");
+                object name = table.EditValue;
+                Assert.NotNull(columns.DataSource);
+                table.EditValue = null;
+                Assert.Null(columns.DataSource);
+                table.EditValue = name;
+                Assert.NotNull(columns.DataSource);
                 Fixture.Close(main);
             });
         }
@@ -315,6 +354,16 @@ namespace WELVIVIK.Tests
                         Fixture.Wait(sql);
                         Assert.Equal(1600, Fixture.Result(sql).Rows.Count);
                         Assert.False(sql.CurrentOracleSQLResult.ExecuteSQL.MoreRows);
+
+                        // Each page loads the details of its own rows, and their details in turn.
+                        sql = Fixture.Sql(main, "[BEGIN:M]\r\nSELECT ID FROM " + table + " ORDER BY ID\r\n[BEGIN:C]\r\nSELECT ID, SEQ K FROM " + table + ", SEQ_1_TO_2 WHERE ID = :ID\r\n[MAP:ID,ID]\r\n" +
+                            "[BEGIN:G]\r\nSELECT SEQ K FROM SEQ_1_TO_2 WHERE SEQ = :K\r\n[MAP:K,K]\r\n[END]\r\n[END]\r\n[END]");
+                        Fixture.Click(main, "barButtonItemExecute");
+                        Fixture.Wait(sql);
+                        Fixture.Click(sql, "barButtonItemGridFileFetchNext");
+                        Fixture.Wait(sql);
+                        DataSet pages = sql.CurrentOracleSQLResult.ExecuteSQL.DataSet;
+                        Assert.Equal(new[] { 1000, 2000, 2000 }, pages.Tables.Cast<DataTable>().Select(t => t.Rows.Count));
                         Fixture.Close(main);
                     });
                 }

@@ -56,20 +56,21 @@ namespace WELVIVIK.Tests
                     Assert.True(input.IsValidateParamaterName("JOB"));
                 }
 
-                // An input loaded from a table changes a column's type with its values.
+                // An input loaded from a table keeps its editors, and changes a column's type with its values.
                 using (XtraUserControlSQLInput input = new XtraUserControlSQLInput())
                 {
                     System.Data.DataTable parms = new System.Data.DataTable();
                     parms.Columns.Add("input_var");
                     parms.Columns.Add("input_type");
                     parms.Columns.Add("editor_type");
-                    parms.Rows.Add("DEPTNO", "String", "Text");
+                    parms.Rows.Add("DEPTNO", "String", "Memo");
                     System.Data.DataTable values = new System.Data.DataTable();
                     values.Columns.Add("input_var");
                     values.Columns.Add("seq");
                     values.Columns.Add("input_val");
                     values.Rows.Add("DEPTNO", 1, "20");
                     input.LodFromDataTable(parms, values);
+                    Assert.Equal(CellEditorType.Memo, Fixture.Get<DevExpress.XtraVerticalGrid.VGridControl>(input, "vGridControlInput").Rows["rowDEPTNO"].Properties.RowEdit.Tag);
                     Fixture.Call(input, "SetColumnType", InputType.Number);
                     Assert.Equal(20d, Fixture.Get<System.Data.DataTable>(input, "DataTableSQLInput").Rows[0]["DEPTNO"]);
                 }
